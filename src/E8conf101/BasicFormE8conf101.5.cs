@@ -1,0 +1,730 @@
+using SpecializedTools;
+using System;
+using System.Drawing;
+using System.IO.Ports;
+using System.Windows.Forms;
+
+namespace E8conf101
+{
+    public partial class BasicFormE8conf101 : System.Windows.Forms.Form
+    {
+        /// <summary>
+        /// Builds the request picked by cntr_send, sends it over Bluetooth or the serial port, and
+        /// echoes the frame to the debug window. If cntr_send is EMPTY or matches no case, nothing
+        /// is sent and the status shows "не отправил".
+        /// </summary>
+        async private void SendPendingRequest()
+        {
+            bool F_is_send = false;
+
+            // An empty address falls back to 255. NumDevComboBox_TextChanged keeps the text to
+            // digits in 1..255, so the conversion fits a byte.
+            if (NumDev1ComboBox.Text.Length == 0)
+            {
+                NumDev1ComboBox.Text = "255";
+            }
+
+            NumDev = Convert.ToByte(NumDev1ComboBox.Text);
+
+            // Cleared on every call, even when no request ends up being sent.
+            ModBus.Cntr_rx = 0;
+
+            switch (cntr_send)
+            {
+                case 0:
+                    F_is_send = AskDev_Name();
+                    break;
+
+                case 15:
+                    F_is_send = AskSaveAn1Par();
+                    break;
+                case 16:
+                    F_is_send = AskSaveAn2Par();
+                    break;
+                case 17:
+                    F_is_send = AskSaveAn3Par();
+                    break;
+
+                case 18:
+                    F_is_send = AskSaveAn1Type();
+                    break;
+                case 19:
+                    F_is_send = AskSaveAn2Type();
+                    break;
+                case 20:
+                    F_is_send = AskSaveAn3Type();
+                    break;
+
+                case 21:
+                    F_is_send = AskSaveAn1Beg();
+                    break;
+                case 22:
+                    F_is_send = AskSaveAn2Beg();
+                    break;
+                case 23:
+                    F_is_send = AskSaveAn3Beg();
+                    break;
+
+                case 24:
+                    F_is_send = AskSaveAn1End();
+                    break;
+                case 25:
+                    F_is_send = AskSaveAn2End();
+                    break;
+                case 26:
+                    F_is_send = AskSaveAn3End();
+                    break;
+
+                case 33:
+                    F_is_send = AskSaveK1nom();
+                    break;
+                case 34:
+                    F_is_send = AskSaveK2nom();
+                    break;
+                case 35:
+                    F_is_send = AskSaveK3nom();
+                    break;
+
+                case 36:
+                    F_is_send = AskSaveK1denom();
+                    break;
+                case 37:
+                    F_is_send = AskSaveK2denom();
+                    break;
+                case 38:
+                    F_is_send = AskSaveK3denom();
+                    break;
+
+                case 27:
+                    F_is_send = AskSaveRs1Num();
+                    break;
+                case 28:
+                    F_is_send = AskSaveRs2Num();
+                    break;
+                case 29:
+                    F_is_send = AskSaveRs3Num();
+                    break;
+
+                case 30:
+                    F_is_send = AskSaveRs1Baud();
+                    break;
+                case 31:
+                    F_is_send = AskSaveRs2Baud();
+                    break;
+                case 32:
+                    F_is_send = AskSaveRs3Baud();
+                    break;
+
+                case 42:
+                    F_is_send = AskSaveRs1Prot();
+                    break;
+                case 43:
+                    F_is_send = AskSaveRs2Prot();
+                    break;
+                case 44:
+                    F_is_send = AskSaveRs3Prot();
+                    break;
+
+                case 45:
+                    F_is_send = AskSaveRs1Conf();
+                    break;
+                case 46:
+                    F_is_send = AskSaveRs2Conf();
+                    break;
+                case 47:
+                    F_is_send = AskSaveRs3Conf();
+                    break;
+
+                case DEV_RS1_PU25_PAR_SAVE:
+                    F_is_send = AskSaveRS1Pu25Par();
+                    break;
+                case 49:
+                    F_is_send = AskSaveRS2Pu25Par();
+                    break;
+                case 50:
+                    F_is_send = AskSaveRS3Pu25Par();
+                    break;
+
+                case 51:
+                    F_is_send = AskSaveRS1Pu25Time();
+                    break;
+                case 52:
+                    F_is_send = AskSaveRS2Pu25Time();
+                    break;
+                case 53:
+                    F_is_send = AskSaveRS3Pu25Time();
+                    break;
+
+                case 56:
+                    F_is_send = AskPasswEnter();
+                    break;
+                case DEV_PASSW_NEW_SAVE:
+                    F_is_send = AskPasswNewSave();
+                    break;
+
+                case 58:
+                    F_is_send = AskSavePasswEn();
+                    break;
+
+                case 59:
+                    F_is_send = AskSaveBright();
+                    break;
+
+                case 60:
+                    F_is_send = AskPasswReset();
+                    break;
+
+                case 61:
+                    F_is_send = AskK1multSave();
+                    break;
+                case 62:
+                    F_is_send = AskK2multSave();
+                    break;
+                case 63:
+                    F_is_send = AskK3multSave();
+                    break;
+
+                case DEV_SHEME_SAVE:
+                    F_is_send = AskSaveSheme();
+                    break;
+
+                //чтение
+                case 1:
+                    F_is_send = AskDev_SerNum();
+                    break;
+
+                case 65:
+                    F_is_send = AskDev_Config();
+                    break;
+
+                case 2:
+                    F_is_send = AskDev_F3noDIDO();
+                    break;
+
+                case 54:
+                    F_is_send = AskDev_F3onlyDIDO();
+                    break;
+
+                case 55:
+                    F_is_send = AskDev_F3fromIP1();
+                    break;
+
+                case 6:
+                    F_is_send = AskDev_F4();
+                    break;
+
+                case EMPTY:
+
+                    break;
+            }
+
+
+
+            // F_is_send only says a frame was prepared. A failed Bluetooth write is swallowed
+            // below, so the request is still logged as sent.
+            if (F_is_send)
+            {
+                if (F_useBluetooth)
+                {
+                    byte[] dataArray = null;
+                    ModBus.GetSendData(ref dataArray);
+                    try
+                    {
+                        await bleExchange.WriteE104bleHex(dataArray);
+                    }
+                    catch
+                    {
+
+                    }
+                }
+                else
+                {
+                    ModBus.SendTx();
+                    F_is_send = true;
+                }
+
+            }
+
+            // After a button-driven request the flag is cleared and next_cntr_send keeps what the
+            // button set. Otherwise the current request repeats on the next call.
+            if (F_wasButton)
+            {
+                F_wasButton = false;
+            }
+            else
+            {
+                next_cntr_send = cntr_send;
+            }
+
+            if (F_is_send == false)
+            {
+                SostToolStripStatusLabel.Text = "не отправил";
+            }
+            else
+            {
+                if (ModBus.isOpenPort() || F_useBluetooth)
+                {
+                    if (cntr_send != EMPTY)
+                    {
+                        // Eight bytes fit a read request: address, function, start register,
+                        // register count and a two-byte CRC.
+                        byte[] data = new byte[8];
+
+                        // These two requests take their bytes from GetSendArrData rather than
+                        // GetSendData. Both take the array by ref, so the logged length follows
+                        // whatever they put there.
+                        if (cntr_send == DEV_SAVE_NAME || cntr_send == DEV_AN_SAVE)
+                        {
+                            ModBus.GetSendArrData(ref data);
+                        }
+                        else
+                        {
+                            ModBus.GetSendData(ref data);
+                        }
+
+                        // In a Modbus RTU frame the first byte is the device address.
+                        NumSend = data[0];
+
+                        String readYesnSend;
+                        String t = "";
+
+                        foreach (byte byT in data)
+                        {
+                            t += (byT.ToString("X2")) + " ";
+                        }
+
+                        readYesnSend = "Запрос : " + t + "  --->  ";
+
+                        Debug_Window.richTextBox1.AppendText(readYesnSend);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Splits d into a four-digit mantissa N and an exponent p, with d ≈ N / 10^(3 - p). d is
+        /// first clamped to 0..9999, and the cast truncates.
+        /// </summary>
+        private void GetNomPoint(double d, ref ushort N, ref ushort p)
+        {
+            double a;
+            int i;
+
+            if (d > 9999)
+            {
+                d = 9999;
+            }
+
+            if (d < 0)
+            {
+                d = 0;
+            }
+
+            a = d / 10;
+
+            p = 0;
+
+            // p counts the integer digits beyond the first, because the loop starts from d / 10.
+            while (a >= 1)
+            {
+                a /= 10;
+                p++;
+            }
+
+            i = 3 - p;
+
+            while (i-- > 0)
+            {
+                d *= 10;
+            }
+
+            N = (ushort)d;
+        }
+
+
+        private bool AskDev_Name()
+        {
+            bool F_par_flag;
+
+            setTimerInterval(330);
+            F_par_flag = ModBus.PrepareSend(NumDev, 3, 0x5000, DEV_SHEME_SAVE);
+            return F_par_flag;
+        }
+
+        private bool AskDev_Config()
+        {
+            bool F_par_flag;
+
+            F_par_flag = ModBus.PrepareSend(NumDev, 3, 0x3005, 14);
+            return F_par_flag;
+        }
+
+        /// <summary>
+        /// The three holding-register blocks are contiguous: 0x400 + 0x45 = 0x445, and 0x445 + 0x88
+        /// = 0x4CD.
+        /// </summary>
+        private bool AskDev_F3noDIDO()
+        {
+            bool F_par_flag;
+
+            setTimerInterval(440);
+            F_par_flag = ModBus.PrepareSend(NumDev, 3, 0x400, (ushort)0x45);
+            return F_par_flag;
+        }
+
+        private bool AskDev_F3onlyDIDO()
+        {
+            bool F_par_flag;
+
+            setTimerInterval(440);
+            F_par_flag = ModBus.PrepareSend(NumDev, 3, 0x445, 0x88);
+            return F_par_flag;
+        }
+
+        private bool AskDev_F3fromIP1()
+        {
+            bool F_par_flag;
+
+            setTimerInterval(440);
+            F_par_flag = ModBus.PrepareSend(NumDev, 3, 0x4CD, 0x92);
+            return F_par_flag;
+        }
+
+        /// <summary>
+        /// Reads input registers with function 4. With Unit20000CheckBox checked, the read starts
+        /// at 0x10 with one register per channel. Otherwise it starts at 0x50 with two registers
+        /// per channel, so every count is doubled (3→6, 7→14, ChNum→ChNum*2).
+        /// </summary>
+        private bool AskDev_F4()
+        {
+            bool F_par_flag;
+
+            if (Unit20000CheckBox.Checked == true)
+            {
+                // Type "55" with scheme "n" uses a fixed count chosen by nowSheme instead of
+                // ChNum.
+                if (confForm.TypeDev == "55")
+                {
+                    if (confForm.Sheme == "n")
+                    {
+                        if (nowSheme == 3)
+                        {
+                            F_par_flag = ModBus.PrepareSend(NumDev, 0x4, 0x10, 3);  //для переключателя ИПТ
+                        }
+                        else
+                        {
+                            F_par_flag = ModBus.PrepareSend(NumDev, 0x4, 0x10, 7);  //для переключателя ИПМ
+                        }
+                    }
+                    else
+                    {
+                        F_par_flag = ModBus.PrepareSend(NumDev, 0x4, 0x10, confForm.ChNum);
+                    }
+                }
+                else
+                {
+                    F_par_flag = ModBus.PrepareSend(NumDev, 0x4, 0x10, confForm.ChNum);
+                }
+            }
+            else
+            {
+                if (confForm.TypeDev == "55")
+                {
+                    if (confForm.Sheme == "n")
+                    {
+                        if (nowSheme == 3)
+                        {
+                            F_par_flag = ModBus.PrepareSend(NumDev, 0x4, 0x50, 6); //для переключателя ИПТ
+                        }
+                        else
+                        {
+                            F_par_flag = ModBus.PrepareSend(NumDev, 0x4, 0x50, 14); //для переключателя ИПМ
+                        }
+                    }
+                    else
+                    {
+                        F_par_flag = ModBus.PrepareSend(NumDev, 0x4, 0x50, (short)(confForm.ChNum * 2));
+                    }
+                }
+                else
+                {
+                    F_par_flag = ModBus.PrepareSend(NumDev, 0x4, 0x50, (short)(confForm.ChNum * 2));
+                }
+
+            }
+
+            return F_par_flag;
+        }
+
+        /// <summary>
+        /// Two registers from 0x3003 end exactly where the 14-register block read by AskDev_Config
+        /// starts at 0x3005.
+        /// </summary>
+        private bool AskDev_SerNum()
+        {
+            bool F_par_flag;
+
+            F_par_flag = ModBus.PrepareSend(NumDev, 3, 0x3003, 2);
+            return F_par_flag;
+        }
+
+        private void DebugToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+            if (Debug_Window.Visible == false)
+            {
+                Debug_Window.Show();
+                Debug_Window.Activate();
+            }
+            else
+            {
+                // Hiding the debug window also discards its log.
+                Debug_Window.richTextBox1.Clear();
+                Debug_Window.Hide();
+                this.Activate();
+            }
+        }
+
+        /// <summary>
+        /// Keeps an optional leading '-', the digits, and the first '.' or ','. The separator is
+        /// always stored as ','. A separator in the first position is dropped.
+        /// </summary>
+        private void ChangeTextBox(object sender, EventArgs e)
+        {
+            String textVal;
+            bool first_minus = false;
+            bool second_point = false;
+            bool F_val_minusNot = false;
+            bool F_new_point = false;
+
+            System.Windows.Forms.TextBox tb = new System.Windows.Forms.TextBox();
+            tb = (TextBox)sender;
+
+            textVal = "";
+            String text = tb.Text;
+
+            // The filter is idempotent: writing the result back raises TextChanged once more, but
+            // it yields the same text, so the handler does not keep re-entering.
+            for (int count = 0; count < text.Length; ++count)
+            {
+                if (count == 0)
+                {
+                    if (text[0] == 0x2D)
+                    {
+                        textVal += text[0];
+                        first_minus = true;
+                    }
+                }
+                else
+                {
+                    if (second_point == false)
+                    {
+                        if (text[count] == '.' || text[count] == ',')
+                        {
+                            textVal += ',';
+                            second_point = true;
+                            F_val_minusNot = true;
+                            F_new_point = true;
+                        }
+                    }
+                }
+
+                if (text[count] >= 0x30 && text[count] <= 0x39)
+                {
+                    textVal += text[count];
+                }
+                else
+                {
+                    // A dropped character, other than the leading minus or the accepted separator,
+                    // also sends the caret to the end.
+                    if (first_minus == false && F_val_minusNot == false)
+                    {
+                        F_new_point = true;
+                    }
+
+                    first_minus = false;
+                    F_val_minusNot = false;
+                }
+            }
+
+            tb.Text = textVal;
+
+            // The caret is moved to the end only when a separator was accepted or a character was
+            // removed.
+            if (F_new_point == true)
+            {
+                tb.Select((tb.Text.Length), 0);
+            }
+        }
+
+        private void ComboBox_TextChanged(object sender, EventArgs e)
+        {
+            myWorkVsElements.ComboBoxAll_TextChanged(sender);
+        }
+
+        private void NameLabel_Click(object sender, EventArgs e)
+        {
+            Label ob = sender as Label;
+
+            if (ob.BackColor != ColorSelect)
+            {
+                ob.BackColor = ColorSelect;
+            }
+            else
+            {
+                ob.BackColor = SystemColors.Control;
+            }
+        }
+
+        /// <summary>
+        /// Keeps only digits and clamps the value to 1..255. Empty text is left as is, and
+        /// SendPendingRequest later turns it into 255.
+        /// </summary>
+        private void NumDevComboBox_TextChanged(object sender, EventArgs e)
+        {
+            ComboBox ob = (ComboBox)sender;
+            char i;
+
+            String readText = "";
+            String readText1 = ob.Text;
+
+            for (int count = 0; count < readText1.Length; ++count)
+            {
+                i = readText1[count];
+
+                if (i >= 0x30 && i <= 0x39)
+                {
+                    readText += readText1[count];
+                }
+            }
+
+            if (readText != "")
+            {
+                // Only a non-empty digit string reaches Convert.ToInt32.
+                if(Convert.ToInt32(readText) > 255)
+                {
+                    readText = "255";
+                }
+                else if (Convert.ToInt32(readText) < 1)
+                {
+                    readText = "1";
+                }
+            }
+
+
+            // Writing the filtered text re-enters this handler, but the second pass changes
+            // nothing.
+            ob.Text = readText;
+
+            ob.Select((ob.Text.Length), 0);
+
+            // A new address restarts polling with request 0, the device name query.
+            next_cntr_send = 0;
+        }
+
+        private void AboutToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show("Программа предназначена для конфигурирования " + Environment.NewLine + "преобразователей Е8 модификаций Е854 и Е855" + Environment.NewLine + "в корпусе М20.",
+                "О программе"
+                            );
+        }
+
+
+
+        private void StartToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            F_stop = false;
+
+            // A serial port is opened only when it is not open yet and a port name is set.
+            if (F_useBluetooth == false)
+            {
+                if (ModBus.isOpenPort() == false)
+                {
+                    System.IO.Ports.Parity parComPort = System.IO.Ports.Parity.None;
+
+                    if (NameComPort != "")
+                    {
+                        // Parity index 0 is None, 1 is Odd and 2 is Even.
+                        if (ParityComboBox.SelectedIndex == 1)
+                        {
+                            parComPort = System.IO.Ports.Parity.Odd;
+                        }
+
+                        if (ParityComboBox.SelectedIndex == 2)
+                        {
+                            parComPort = System.IO.Ports.Parity.Even;
+                        }
+
+                        if (ModBus.OpenComPort(NameComPort, BaudRate, parComPort))
+                        {
+                            RenewShowParComPort();
+                        }
+                    }
+                }
+            }
+            else
+            {
+                cntrNoAnswBleDev = 10;
+            }
+
+
+            // Both branches restart the sequence at request 0. When the timer is already running,
+            // the password boxes are also reset to white.
+            if (SendTimer.Enabled == true)
+            {
+                next_cntr_send = 0;
+                PassEnterTextBox.BackColor = Color.White;
+                PassNewTextBox.BackColor = Color.White;
+            }
+            else
+            {
+                next_cntr_send = 0;
+                SendTimer.Enabled = true;
+            }
+        }
+
+        private void StopToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // Only the serial port is closed here. The Bluetooth link is left as it is.
+            SendTimer.Enabled = false;
+            F_stop = true;
+
+            //Закрыть порт    
+            if (ModBus.isOpenPort() == true)
+            {
+                ModBus.CloseComPort(NameComPort);
+                ComLabel.Text = NameComPort + ": Disconnected";
+            }
+        }
+
+        private void TunButton_Click(object sender, EventArgs e)
+        {
+            tunCounter = 0;
+            next_cntr_send = 7;
+        }
+
+        private void ResetButton_Click(object sender, EventArgs e)
+        {
+            next_cntr_send = 9;
+        }
+
+        private void SaveButton_Click(object sender, EventArgs e)
+        {
+            cntr_sendNom = 0;
+            next_cntr_send = 8;
+        }
+
+        private void SumNumericUpDown_ValueChanged(object sender, EventArgs e)
+        {
+            NumSum = Convert.ToInt16(SumNumericUpDown.Value);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
