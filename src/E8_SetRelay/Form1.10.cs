@@ -9,8 +9,8 @@ namespace E8_SetRelay
     {
         #region Инициализация приложения
         /// <summary>
-        /// The window position is taken here and reapplied after LoadConfig, so the form ends up
-        /// where it was when loading began.
+        /// The window position is taken here and reapplied after LoadConfig, which replaces it with
+        /// the position saved in E8_SetRelay.xml when the file holds one.
         /// </summary>
         private void Form1_Load(object sender, EventArgs e)
         {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using DebugFormSpace;
 
 namespace E8_SetRelay
 {

@@ -240,7 +240,7 @@ namespace E8_SetRelay
 
 		/// <summary>
 		/// Returns the EXECUTE path, or "" when it is missing or empty. Any read error, a wrong
-		/// root element or a first attribute other than "1" leaves lx/ly at their previous values.
+		/// root element or a first attribute other than "1" leaves locationX/locationY at their previous values.
 		/// GetStart runs in every case so that the configuration is read again from the device.
 		/// </summary>
 		string LoadConfig()
@@ -275,8 +275,8 @@ namespace E8_SetRelay
 							{
 								if ((reader.Name=="POSITION") && (reader.GetAttribute("WINDOW")=="MAIN") )
 								{
-									lx = System.Convert.ToInt32(reader.GetAttribute("LX"));
-									ly = System.Convert.ToInt32(reader.GetAttribute("LY"));
+									locationX = System.Convert.ToInt32(reader.GetAttribute("LX"));
+									locationY = System.Convert.ToInt32(reader.GetAttribute("LY"));
 								}
 								if (reader.Name=="FILE")
 								{
@@ -325,8 +325,8 @@ namespace E8_SetRelay
 				writer.WriteAttributeString( "Version", "1");
 				writer.WriteStartElement("POSITION");
 				writer.WriteAttributeString("WINDOW", "MAIN");
-				writer.WriteAttributeString("LX", lx.ToString());
-				writer.WriteAttributeString("LY", ly.ToString());
+				writer.WriteAttributeString("LX", locationX.ToString());
+				writer.WriteAttributeString("LY", locationY.ToString());
 				writer.WriteEndElement();
 				writer.WriteStartElement("FILE");
 				writer.WriteAttributeString("EXECUTE", execution);

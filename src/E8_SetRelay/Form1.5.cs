@@ -1,7 +1,6 @@
 using System;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using Windows.Networking;
 using System.Runtime.InteropServices.WindowsRuntime;
 
 namespace E8_SetRelay

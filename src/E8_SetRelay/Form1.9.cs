@@ -5,9 +5,6 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Timers;
 using System.Windows.Forms;
-using E8_SetRelay.Properties;
-using Windows.Devices.Enumeration;
-using Windows.Storage.FileProperties;
 using System.CodeDom;
 using System.Runtime.InteropServices.WindowsRuntime;
 

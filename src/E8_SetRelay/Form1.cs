@@ -47,6 +47,30 @@ namespace E8_SetRelay
         private Form2 DebugForm = new Form2();
         private Form3 TestForm = new Form3();
         //
+        // Смещения условий 3 и 4 в блоке реле, пределы ввода
+        private const int PARAM3_INDEX = 10;
+        private const int ALG3_INDEX = 11;
+        private const int LEVEL3_INDEX = 12;
+        private const int PARAM4_INDEX = 13;
+        private const int ALG4_INDEX = 14;
+        private const int LEVEL4_INDEX = 15;
+        private const int MIN_INTERVAL = 110;        // Минимальный период опроса, мс
+        private const double MAX_TIME_CHECK = 10.0;
+        private const double MAX_PULSE_WIDTH = 3276.7;
+        private const double MAX_LEVEL = 327.67;
+        //
+        // Флаги обмена
+        private bool f_getConfig, f_getName, f_getNumber, f_getTrim1, f_getTrim2, f_getTrim3;
+        private bool f_putTrim, f_SetRelay, f_ResetRelay, f_cmdRelay, f_pair, f_skipTimerTrimm, f_blink;
+        private int cnt, cntExcept, connect, CntPutTrim;
+        private int numDevice;                        // Адрес устройства
+        private int PortIndex;
+        private string portNothing = "Нет";
+        private string[] inArgs;
+        private E8conf101.BasicFormE8conf101 basicFormE8conf101;
+        private int locationX, locationY;             // Положение окна
+        private System.ComponentModel.IContainer components = null;
+        //
         public Form1()
         {
             InitializeComponent();

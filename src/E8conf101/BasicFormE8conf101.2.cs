@@ -5,12 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.XPath;
 
-using AnPanel41;
 using System.Reflection;
-using AnalogPanel41;
 using System.Resources;
-using E10xWorkVsElements;
-using E104bt52_ble_com;
 
 namespace E8conf101
 {
@@ -962,11 +958,11 @@ namespace E8conf101
         /// </summary>
         private string GetNameParamXml()
         {
-            string nameApp = Process.GetCurrentProcess().MainModule.FileName;
+            string nameApp = Application.ExecutablePath;
             int i;
             for (i = (nameApp.Length - 1); i > 0; i--)
             {
-                if (nameApp[i] == '\\')
+                if (nameApp[i] == System.IO.Path.DirectorySeparatorChar)
                 {
                     break;
                 }

@@ -8,14 +8,7 @@ using System.Text;
 using System.Diagnostics;
 using System.Reflection;
 using System.IO.Ports;
-using Windows.Devices.Enumeration;
 using System.Security.Cryptography.X509Certificates;
-using Windows.Devices.Bluetooth;
-using Windows.Foundation;
-using Windows.Devices.Bluetooth.Advertisement;
-using Windows.Storage.Streams;
-using Windows.Devices.Bluetooth.GenericAttributeProfile;
-using ManageDisplayBLECommands;
 
 namespace E8conf101
 {
@@ -88,7 +81,7 @@ namespace E8conf101
         internal BleForm bleForm = new BleForm();
         string[] EnsDevices = new string[8] { "C9254T", "C9255T", "CA9254T", "CV9255T", "C9255TP", "C9254TP", "C9255TE", "C9255TE" };
 
-        internal ConfFormE8conf101 confForm = new ConfFormE8conf101();
+        internal ConfigForm confForm = new ConfigForm();
 
         MyWorkVsElements myWorkVsElements = new MyWorkVsElements();
 
@@ -143,6 +136,7 @@ namespace E8conf101
                 if (args.Length > 3)
                 {
                     inArgs = args;
+                    strNameXml = GetNameParamXml();
                 }
                 else
                 {
@@ -393,9 +387,9 @@ namespace E8conf101
             {
                ModBus.CloseComPort(NameComPort);                
             }
-            // With "-" as the first argument, closing starts the program named by the remaining
-            // argument list, passing on the current port, rate, parity letter and device number.
-            if ((inArgs != null) && (inArgs[0] == "-"))
+            // Unless the first argument is "-" (no program to go back to), closing starts the program
+            // it names, passing on the current port, rate, parity letter and device number.
+            if ((inArgs != null) && (inArgs[0] != "-"))
             {
                     // The parity letter is rebuilt from the combo box: n, o or e, the same letters
                     // that Load reads.
@@ -700,8 +694,6 @@ namespace E8conf101
             Pu25textBox.Text = str;
         }
 
-        int  indexRxInd = 0;
-
         private bool ProcessPu25(byte[] data,int index)
         {
             byte[] r = new byte[12];
@@ -836,6 +828,7 @@ namespace E8conf101
                 string strDeb;
                 string strSend = "";
                 ModBus.GetSendData(ref p);
+                SendData(p, 0, p.Length);
 
                 NumSend = p[0];
 
@@ -867,6 +860,7 @@ namespace E8conf101
                     string strDeb;
                     string strSend = "";
                     ModBus.GetSendData(ref p);
+                    SendData(p, 0, p.Length);
                     NumSend = p[0];
                     foreach (byte b in p)
                     {
@@ -881,9 +875,6 @@ namespace E8conf101
                 }
             }
         }
-
-        int cntrWdt = 0;
-        int stepWdt = 0;
 
         private void WatchDogTimer()
         {

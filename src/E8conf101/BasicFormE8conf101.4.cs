@@ -155,6 +155,116 @@ namespace E8conf101
                 }
             }
         }
+        /// <summary>
+        /// Shows as many RS-485 rows as the configuration names ports ("нет", "1", "2", "3").
+        /// </summary>
+        void MakeRs()
+        {
+            int numRs = confForm.NumRsComboBox.Items.IndexOf(confForm.NumRsComboBox.Text);
+            Control[][] rows = {
+                new Control[] { RS1label, RS1BaudComboBox, RS1NumComboBox, RS1ProtComboBox, RS1ConfComboBox, Pu25ParRs1comboBox, Pu25TimeRs1TextBox },
+                new Control[] { RS2label, RS2BaudComboBox, RS2NumComboBox, RS2ProtComboBox, RS2ConfComboBox, Pu25ParRs2comboBox, Pu25TimeRs2TextBox },
+                new Control[] { RS3label, RS3BaudComboBox, RS3NumComboBox, RS3ProtComboBox, RS3ConfComboBox, Pu25ParRs3comboBox, Pu25TimeRs3TextBox } };
+            for (int i = 0; i < rows.Length; i++)
+            {
+                foreach (Control c in rows[i])
+                {
+                    c.Visible = (i < numRs);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Shows the row of each analog output the configuration holds (its type is not "нет").
+        /// </summary>
+        void MakeAn()
+        {
+            string[] anType = { confForm.An1Type, confForm.An2Type, confForm.An3Type };
+            Control[][] rows = {
+                new Control[] { An1Label, An1ParComboBox, An1TypeComboBox, An1BegTextBox, An1EndTextBox },
+                new Control[] { An2Label, An2ParComboBox, An2TypeComboBox, An2BegTextBox, An2EndTextBox },
+                new Control[] { An3Label, An3ParComboBox, An3TypeComboBox, An3BegTextBox, An3EndTextBox } };
+            for (int i = 0; i < rows.Length; i++)
+            {
+                foreach (Control c in rows[i])
+                {
+                    c.Visible = !anType[i].Equals("нет");
+                }
+            }
+        }
+
+        void MakeIn49()
+        {
+            MakeIn(Sheme55n_49, AnParam55c, AnTypes49, AnTypeUniv49, IndPU25Param55c, 3);
+        }
+
+        void MakeIn59()
+        {
+            MakeIn(Sheme59_60, AnParam55c, AnTypes49, AnTypeUniv49, IndPU25Param55c, 3);
+        }
+
+        void MakeIn60()
+        {
+            MakeIn(Sheme59_60, AnParam55c, AnTypes49, AnTypeUniv49, IndPU25Param55c, 3);
+        }
+
+        void MakeIn54()
+        {
+            if (confForm.NumChComboBox.Text.Equals("3n"))
+            {
+                MakeIn(Sheme54n, AnParam54n, AnTypes54_55, AnTypeUniv54_55, IndPU25Param54n, confForm.ChNum);
+            }
+            else
+            {
+                MakeIn(Sheme54_55c, AnParam54c, AnTypes54_55, AnTypeUniv54_55, IndPU25Param54c, confForm.ChNum);
+            }
+        }
+
+        void MakeIn55_3n()
+        {
+            // All seven values are shown; Process_DEV_F3 keeps three of them for scheme 3.
+            MakeIn(Sheme55n_49, AnParam55n, AnTypes54_55, AnTypeUniv54_55, IndPU25Param55n, 7);
+        }
+
+        void MakeIn55c()
+        {
+            MakeIn(Sheme54_55c, AnParam55c, AnTypes54_55, AnTypeUniv54_55, IndPU25Param55c, confForm.ChNum);
+        }
+
+        /// <summary>
+        /// Fills the scheme, analog-output parameter and type and PU25 parameter lists for the input
+        /// read, and shows the first numU measured values under the names of indParam. A universal
+        /// analog output ("унив.") gets the universal list of types.
+        /// </summary>
+        void MakeIn(string[] sheme, string[] anParam, string[] anTypes, string[] anTypesUniv, string[] indParam, int numU)
+        {
+            ComboBox[] anParBox = { An1ParComboBox, An2ParComboBox, An3ParComboBox };
+            ComboBox[] anTypeBox = { An1TypeComboBox, An2TypeComboBox, An3TypeComboBox };
+            ComboBox[] pu25ParBox = { Pu25ParRs1comboBox, Pu25ParRs2comboBox, Pu25ParRs3comboBox };
+            string[] anType = { confForm.An1Type, confForm.An2Type, confForm.An3Type };
+
+            ShemeComboBox.Items.Clear();
+            ShemeComboBox.Items.AddRange(sheme);
+            for (int i = 0; i < 3; i++)
+            {
+                anParBox[i].Items.Clear();
+                anParBox[i].Items.AddRange(anParam);
+                anTypeBox[i].Items.Clear();
+                anTypeBox[i].Items.AddRange(anType[i].Equals("унив.") ? anTypesUniv : anTypes);
+                pu25ParBox[i].Items.Clear();
+                pu25ParBox[i].Items.AddRange(indParam);
+            }
+            for (int j = 0; j < NUM_CH; j++)
+            {
+                UlabelArr[j].Visible = (j < numU);
+                UtextBoxArr[j].Visible = (j < numU);
+                if (j < indParam.Length)
+                {
+                    UlabelArr[j].Text = indParam[j];
+                }
+            }
+        }
+
         // -------------------- парсинг ответа на запрос конфигурации прибора
         // ------------------- вывод данных прибора ------------------
         bool ProcessNameVers(byte[] rs)
@@ -218,7 +328,7 @@ namespace E8conf101
             {
                 // Modbus registers are big-endian words; each pair is swapped so BitConverter on a
                 // little-endian host sees the low byte first. The words stay in order, so the
-                // first register holds the high half of the float.
+                // first register holds the low half of the float.
                 f = BitConverter.ToSingle(new byte[4] { rc[pos + 1], rc[pos], rc[pos + 3], rc[pos + 2] }, 0);
             }
             return f;
@@ -311,6 +421,20 @@ namespace E8conf101
                 }
             }
             return s;
+        }
+
+        /// <summary>
+        /// The reverse of GetPamAn: the names in its tables are the PARAM names, so "Uab" gives
+        /// UAB = 1, and "выкл." or any other text gives OFF.
+        /// </summary>
+        ushort getAnParamFromStr(string str)
+        {
+            PARAM par;
+            if (!Enum.TryParse(str, true, out par))
+            {
+                par = PARAM.OFF;
+            }
+            return (ushort)par;
         }
 
         string GetStrAnalogOut(string txt)
@@ -759,6 +883,9 @@ namespace E8conf101
                         break;
                     case 6:
                         cntr_send = 6;
+                        break;
+                    case 13:
+                        cntr_send = 0;
                         break;
                     case 15:
                     case 16:

@@ -1,4 +1,3 @@
-using SpecializedTools;
 using System;
 using System.Drawing;
 using System.IO.Ports;
@@ -33,6 +32,9 @@ namespace E8conf101
             {
                 case 0:
                     F_is_send = AskDev_Name();
+                    break;
+                case DEV_SAVE_NAME:
+                    F_is_send = AskSaveName();
                     break;
 
                 case 15:
@@ -302,6 +304,14 @@ namespace E8conf101
         }
 
         /// <summary>
+        /// Sends the request of the current step.
+        /// </summary>
+        private void Ask()
+        {
+            SendPendingRequest();
+        }
+
+        /// <summary>
         /// Splits d into a four-digit mantissa N and an exponent p, with d ≈ N / 10^(3 - p). d is
         /// first clamped to 0..9999, and the cast truncates.
         /// </summary>
@@ -466,6 +476,266 @@ namespace E8conf101
 
             F_par_flag = ModBus.PrepareSend(NumDev, 3, 0x3003, 2);
             return F_par_flag;
+        }
+
+        private bool AskSaveAn1Par()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.An1Par), An1ParNew);
+        }
+
+        private bool AskSaveAn1Type()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.An1Typ), An1TypeNew);
+        }
+
+        private bool AskSaveAn1Beg()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.An1Beg), An1BegNew);
+        }
+
+        private bool AskSaveAn1End()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.An1End), An1EndNew);
+        }
+
+        private bool AskSaveAn2Par()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.An2Par), An2ParNew);
+        }
+
+        private bool AskSaveAn2Type()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.An2Typ), An2TypeNew);
+        }
+
+        private bool AskSaveAn2Beg()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.An2Beg), An2BegNew);
+        }
+
+        private bool AskSaveAn2End()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.An2End), An2EndNew);
+        }
+
+        private bool AskSaveAn3Par()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.An3Par), An3ParNew);
+        }
+
+        private bool AskSaveAn3Type()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.An3Typ), An3TypeNew);
+        }
+
+        private bool AskSaveAn3Beg()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.An3Beg), An3BegNew);
+        }
+
+        private bool AskSaveAn3End()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.An3End), An3EndNew);
+        }
+
+        private bool AskSaveRs1Baud()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.RS1Baud), Rs1BaudNew);
+        }
+
+        private bool AskSaveRs1Num()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.RS1Num), Rs1NumNew);
+        }
+
+        private bool AskSaveRs1Prot()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.RS1Prot), Rs1ProtNew);
+        }
+
+        private bool AskSaveRs1Conf()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.RS1Conf), Rs1ConfNew);
+        }
+
+        private bool AskSaveRs2Baud()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.RS2Baud), Rs2BaudNew);
+        }
+
+        private bool AskSaveRs2Num()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.RS2Num), Rs2NumNew);
+        }
+
+        private bool AskSaveRs2Prot()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.RS2Prot), Rs2ProtNew);
+        }
+
+        private bool AskSaveRs2Conf()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.RS2Conf), Rs2ConfNew);
+        }
+
+        private bool AskSaveRs3Baud()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.RS3Baud), Rs3BaudNew);
+        }
+
+        private bool AskSaveRs3Num()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.RS3Num), Rs3NumNew);
+        }
+
+        private bool AskSaveRs3Prot()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.RS3Prot), Rs3ProtNew);
+        }
+
+        private bool AskSaveRs3Conf()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.RS3Conf), Rs3ConfNew);
+        }
+
+        private bool AskSaveRS1Pu25Par()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.RS1Pu25Par), RS1Pu25ParNew);
+        }
+
+        private bool AskSaveRS1Pu25Time()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.RS1Pu25Time), RS1Pu25TimeNew);
+        }
+
+        private bool AskSaveRS2Pu25Par()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.RS2Pu25Par), RS2Pu25ParNew);
+        }
+
+        private bool AskSaveRS2Pu25Time()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.RS2Pu25Time), RS2Pu25TimeNew);
+        }
+
+        private bool AskSaveRS3Pu25Par()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.RS3Pu25Par), RS3Pu25ParNew);
+        }
+
+        private bool AskSaveRS3Pu25Time()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.RS3Pu25Time), RS3Pu25TimeNew);
+        }
+
+        private bool AskK1multSave()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.Ch1Mult), Ch1MultNew);
+        }
+
+        private bool AskK2multSave()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.Ch2Mult), Ch2MultNew);
+        }
+
+        private bool AskK3multSave()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.Ch3Mult), Ch3MultNew);
+        }
+
+        /// <summary>
+        /// A float goes as two single-register writes: the low word at the base register while
+        /// cntrSaveOnePar is 0, the high word at base + 1 when it is 1, the order getFloatFromRx
+        /// reads them in.
+        /// </summary>
+        private bool AskSaveFloat(ADDR_TX addr, float value)
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + addr + cntrSaveOnePar),
+                BitConverter.ToUInt16(BitConverter.GetBytes(value), cntrSaveOnePar * 2));
+        }
+
+        private bool AskSaveK1nom()
+        {
+            return AskSaveFloat(ADDR_TX.Ch1Nom, K1nomNew);
+        }
+
+        private bool AskSaveK1denom()
+        {
+            return AskSaveFloat(ADDR_TX.Ch1Denom, K1denomNew);
+        }
+
+        private bool AskSaveK2nom()
+        {
+            return AskSaveFloat(ADDR_TX.Ch2Nom, K2nomNew);
+        }
+
+        private bool AskSaveK2denom()
+        {
+            return AskSaveFloat(ADDR_TX.Ch2Denom, K2denomNew);
+        }
+
+        private bool AskSaveK3nom()
+        {
+            return AskSaveFloat(ADDR_TX.Ch3Nom, K3nomNew);
+        }
+
+        private bool AskSaveK3denom()
+        {
+            return AskSaveFloat(ADDR_TX.Ch3Denom, K3denomNew);
+        }
+
+        private bool AskSavePasswEn()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.PasswEn), PasswEnComboBox.SelectedIndex);
+        }
+
+        private bool AskSaveBright()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.Bright), BrightNew);
+        }
+
+        private bool AskSaveSheme()
+        {
+            return ModBus.PrepareSend(NumDev, 6, (ushort)(ADR_START_F3 + ADDR_TX.Sheme), ShemeNew);
+        }
+
+        /// <summary>
+        /// PASSW_ENTER and PASSW_NEW_SAVE lie below the settings block: 0x400 + 65534 wraps to 0x3FE
+        /// and 0x400 + 65533 to 0x3FD in the 16-bit register address.
+        /// </summary>
+        private bool AskPasswEnter()
+        {
+            return ModBus.PrepareSend(NumDev, 6, unchecked((ushort)(ADR_START_F3 + ADDR_TX.PASSW_ENTER)), enterPass);
+        }
+
+        private bool AskPasswNewSave()
+        {
+            return ModBus.PrepareSend(NumDev, 6, unchecked((ushort)(ADR_START_F3 + ADDR_TX.PASSW_NEW_SAVE)), newPass);
+        }
+
+        /// <summary>
+        /// Password reset: the default password 12345 (the start value of enterPass and newPass) is
+        /// written as the new password.
+        /// </summary>
+        private bool AskPasswReset()
+        {
+            return ModBus.PrepareSend(NumDev, 6, unchecked((ushort)(ADR_START_F3 + ADDR_TX.PASSW_NEW_SAVE)), 12345);
+        }
+
+        /// <summary>
+        /// Writes the configuration window's name, KOI8-R and filled with spaces to 128 characters,
+        /// into the 64 registers at 0x5000 that AskDev_Name reads, with one function 16 request.
+        /// </summary>
+        private bool AskSaveName()
+        {
+            byte[] b = System.Text.Encoding.GetEncoding(20866).GetBytes(confForm.NameDev.PadRight(128).Substring(0, 128));
+            ushort[] regs = new ushort[64];
+            for (int i = 0; i < regs.Length; i++)
+            {
+                regs[i] = (ushort)(b[2 * i] * 256 + b[2 * i + 1]);
+            }
+            setTimerInterval(330);
+            return ModBus.PrepareSendArr(NumDev, 0x5000, regs);
         }
 
         private void DebugToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -698,7 +968,7 @@ namespace E8conf101
 
         private void TunButton_Click(object sender, EventArgs e)
         {
-            tunCounter = 0;
+            cntr_Tun = 0;
             next_cntr_send = 7;
         }
 

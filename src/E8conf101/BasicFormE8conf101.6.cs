@@ -587,5 +587,17 @@ namespace E8conf101
             }
 
         }
+
+        /// <summary>
+        /// Starts the write of one parameter, as SaveButton_Click_1 does for the first of a queue.
+        /// The callers set numCnrtSaveOnePar after it.
+        /// </summary>
+        private void writeParam(short code)
+        {
+            next_cntr_send = code;
+            F_wasButton = true;
+            cntrSaveOnePar = 0;
+            F_saveAll = false;
+        }
     }
 }

@@ -396,6 +396,7 @@ namespace E8conf101
     private Button RelayDIConfButton;
     private Button IndConfButton;
     private Button RtcButton;
+    private Button ConfButton;
     private Label MultK3label;
     private Label MultK2label;
     private Label MultK1label;
@@ -877,9 +878,9 @@ namespace E8conf101
       Parity itemPar = System.IO.Ports.Parity.None;
       myWorkVsElements.ComboBoxAll_TextChanged(sender);
       (sender as ComboBox).BackColor = NoNeedSaveDevParam;
-      // The port is reopened only when it is closed, a serial port name is known, and Bluetooth is
+      // The port is reopened only while it is open, a serial port name is known, and Bluetooth is
       // not in use. Otherwise only the combo color changes.
-      if ((!F_useBluetooth)&&(!ModBus.isOpenPort())&&(NameComPort != ""))
+      if ((!F_useBluetooth)&&(ModBus.isOpenPort())&&(NameComPort != ""))
       {
         // Parity index: 0 is None, 1 is Odd, 2 is Even. Any other index falls back to None.
         if (ParityComboBox.SelectedIndex == 1)

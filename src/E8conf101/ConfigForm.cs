@@ -7,8 +7,8 @@ namespace E8conf101
     public partial class ConfigForm : Form
     {
         private String[] AnTypes54_55 = {"выкл.", "0-5мА", "4-20мА", "0-20мА", "0-5В", "0-10В", "унив."};
-        internal String[] AnTypesAll = { "выкл.", "0-5мА", "4-20мА", "4-12-20мА", "0-2.5-5мА", "±5мА" ,
-            "0-20мА", "0-10-20мА", "0-5В", "0-10В", "±5В", "±10В", "унив."};
+        internal String[] AnTypesAll = { "нет", "0-5mA", "4-20mA", "4-12-20mA", "0-2.5-5mA", "±5mA" ,
+            "0-20mA", "0-10-20mA", "0-5V", "0-10V", "±5V", "±10V", "унив."};
 
         /// <summary>
         /// Used by GetNominal to parse the numeric part of the input range.

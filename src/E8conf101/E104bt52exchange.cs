@@ -144,6 +144,26 @@ namespace E8conf101
             Event_StartScan();
         }
 
+        /// <summary>
+        /// The handlers are dropped before Stop, so the stopped watcher raises nothing here and no
+        /// rescan follows.
+        /// </summary>
+        internal void StopBleDeviceWatcher()
+        {
+            if (deviceWatcher != null)
+            {
+                deviceWatcher.Added -= DeviceWatcher_Added;
+                deviceWatcher.Updated -= DeviceWatcher_Updated;
+                deviceWatcher.Removed -= DeviceWatcher_Removed;
+                deviceWatcher.EnumerationCompleted -= DeviceWatcher_EnumerationCompleted;
+                deviceWatcher.Stopped -= DeviceWatcher_Stopped;
+
+                deviceWatcher.Stop();
+                deviceWatcher = null;
+            }
+            F_workDeviceWatcher = false;
+        }
+
         private BluetoothLEDeviceDisplay FindBluetoothLEDeviceDisplay(string id)
         {
             foreach (BluetoothLEDeviceDisplay bleDeviceDisplay in KnownDevices)

@@ -547,6 +547,7 @@ namespace TrimmInd_3c {
             // DEFAULT restores colours high 2, mid 3, low 1 and levels 80/20. Any other colour
             // sets all three zones to it and both levels to 255. Every assignment goes through the
             // ValueChanged handlers, which update arr and the change flags.
+            if (idx == ALL && Index == 6) idx = 1; // экран 3: только блок 6, верхняя панель
             switch (idx) {
                 case 1:
                 if (color == DEFAULT) {
@@ -755,6 +756,7 @@ namespace TrimmInd_3c {
         /// </summary>
         string GetNameChannel(int idx) {
             string NewName = "";
+            FirstChannelName = "";
             if (TypeDevice == 54) {
                 NewName = "I";
                 FirstChannelName = "I";
