@@ -5,7 +5,9 @@ namespace E8conf101
         #region Windows Form Designer generated code
 
         /// <summary>
-        /// Создание и размещение элементов управления формы
+        /// Создание и размещение элементов управления формы.
+        /// The text boxes that carry SaveParContext set ContextMenu to null: Mono's TextBox
+        /// otherwise shows its own edit menu instead of the strip.
         /// </summary>
         private void InitializeComponent()
         {
@@ -197,9 +199,6 @@ namespace E8conf101
             this.SaveParContext.Name = "SaveParContext";
             this.SaveParContext.Size = new System.Drawing.Size(133, 26);
             this.SaveParContext.Click += new System.EventHandler(this.SaveParContext_Click);
-            // 
-            // toolTip1
-            // 
             // 
             // BasicMenuStrip
             // 
@@ -409,10 +408,8 @@ namespace E8conf101
             // 
             // SostToolStripStatusLabel
             // 
-            this.SostToolStripStatusLabel.AutoSize = false;
             this.SostToolStripStatusLabel.Name = "SostToolStripStatusLabel";
             this.SostToolStripStatusLabel.Size = new System.Drawing.Size(150, 17);
-            this.SostToolStripStatusLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // StateToolStripStatusLabel
             // 
@@ -601,6 +598,7 @@ namespace E8conf101
             // 
             // Ch1NomTextBox
             // 
+            this.Ch1NomTextBox.ContextMenu = null;
             this.Ch1NomTextBox.ContextMenuStrip = this.SaveParContext;
             this.Ch1NomTextBox.Location = new System.Drawing.Point(40, 106);
             this.Ch1NomTextBox.Name = "Ch1NomTextBox";
@@ -619,6 +617,7 @@ namespace E8conf101
             // 
             // Ch1DenomTextBox
             // 
+            this.Ch1DenomTextBox.ContextMenu = null;
             this.Ch1DenomTextBox.ContextMenuStrip = this.SaveParContext;
             this.Ch1DenomTextBox.Location = new System.Drawing.Point(136, 106);
             this.Ch1DenomTextBox.Name = "Ch1DenomTextBox";
@@ -656,6 +655,7 @@ namespace E8conf101
             // 
             // Ch2NomTextBox
             // 
+            this.Ch2NomTextBox.ContextMenu = null;
             this.Ch2NomTextBox.ContextMenuStrip = this.SaveParContext;
             this.Ch2NomTextBox.Location = new System.Drawing.Point(40, 132);
             this.Ch2NomTextBox.Name = "Ch2NomTextBox";
@@ -674,6 +674,7 @@ namespace E8conf101
             // 
             // Ch2DenomTextBox
             // 
+            this.Ch2DenomTextBox.ContextMenu = null;
             this.Ch2DenomTextBox.ContextMenuStrip = this.SaveParContext;
             this.Ch2DenomTextBox.Location = new System.Drawing.Point(136, 132);
             this.Ch2DenomTextBox.Name = "Ch2DenomTextBox";
@@ -711,6 +712,7 @@ namespace E8conf101
             // 
             // Ch3NomTextBox
             // 
+            this.Ch3NomTextBox.ContextMenu = null;
             this.Ch3NomTextBox.ContextMenuStrip = this.SaveParContext;
             this.Ch3NomTextBox.Location = new System.Drawing.Point(40, 158);
             this.Ch3NomTextBox.Name = "Ch3NomTextBox";
@@ -729,6 +731,7 @@ namespace E8conf101
             // 
             // Ch3DenomTextBox
             // 
+            this.Ch3DenomTextBox.ContextMenu = null;
             this.Ch3DenomTextBox.ContextMenuStrip = this.SaveParContext;
             this.Ch3DenomTextBox.Location = new System.Drawing.Point(136, 158);
             this.Ch3DenomTextBox.Name = "Ch3DenomTextBox";
@@ -785,6 +788,7 @@ namespace E8conf101
             // 
             // BrightTextBox
             // 
+            this.BrightTextBox.ContextMenu = null;
             this.BrightTextBox.ContextMenuStrip = this.SaveParContext;
             this.BrightTextBox.Location = new System.Drawing.Point(400, 106);
             this.BrightTextBox.Name = "BrightTextBox";
@@ -927,6 +931,7 @@ namespace E8conf101
             // 
             // An1BegTextBox
             // 
+            this.An1BegTextBox.ContextMenu = null;
             this.An1BegTextBox.ContextMenuStrip = this.SaveParContext;
             this.An1BegTextBox.Location = new System.Drawing.Point(280, 208);
             this.An1BegTextBox.Name = "An1BegTextBox";
@@ -936,6 +941,7 @@ namespace E8conf101
             // 
             // An1EndTextBox
             // 
+            this.An1EndTextBox.ContextMenu = null;
             this.An1EndTextBox.ContextMenuStrip = this.SaveParContext;
             this.An1EndTextBox.Location = new System.Drawing.Point(345, 208);
             this.An1EndTextBox.Name = "An1EndTextBox";
@@ -974,6 +980,7 @@ namespace E8conf101
             // 
             // An2BegTextBox
             // 
+            this.An2BegTextBox.ContextMenu = null;
             this.An2BegTextBox.ContextMenuStrip = this.SaveParContext;
             this.An2BegTextBox.Location = new System.Drawing.Point(280, 234);
             this.An2BegTextBox.Name = "An2BegTextBox";
@@ -983,6 +990,7 @@ namespace E8conf101
             // 
             // An2EndTextBox
             // 
+            this.An2EndTextBox.ContextMenu = null;
             this.An2EndTextBox.ContextMenuStrip = this.SaveParContext;
             this.An2EndTextBox.Location = new System.Drawing.Point(345, 234);
             this.An2EndTextBox.Name = "An2EndTextBox";
@@ -1021,6 +1029,7 @@ namespace E8conf101
             // 
             // An3BegTextBox
             // 
+            this.An3BegTextBox.ContextMenu = null;
             this.An3BegTextBox.ContextMenuStrip = this.SaveParContext;
             this.An3BegTextBox.Location = new System.Drawing.Point(280, 260);
             this.An3BegTextBox.Name = "An3BegTextBox";
@@ -1030,6 +1039,7 @@ namespace E8conf101
             // 
             // An3EndTextBox
             // 
+            this.An3EndTextBox.ContextMenu = null;
             this.An3EndTextBox.ContextMenuStrip = this.SaveParContext;
             this.An3EndTextBox.Location = new System.Drawing.Point(345, 260);
             this.An3EndTextBox.Name = "An3EndTextBox";
@@ -1160,6 +1170,7 @@ namespace E8conf101
             // 
             // Pu25TimeRs1TextBox
             // 
+            this.Pu25TimeRs1TextBox.ContextMenu = null;
             this.Pu25TimeRs1TextBox.ContextMenuStrip = this.SaveParContext;
             this.Pu25TimeRs1TextBox.Location = new System.Drawing.Point(530, 314);
             this.Pu25TimeRs1TextBox.Name = "Pu25TimeRs1TextBox";
@@ -1236,6 +1247,7 @@ namespace E8conf101
             // 
             // Pu25TimeRs2TextBox
             // 
+            this.Pu25TimeRs2TextBox.ContextMenu = null;
             this.Pu25TimeRs2TextBox.ContextMenuStrip = this.SaveParContext;
             this.Pu25TimeRs2TextBox.Location = new System.Drawing.Point(530, 340);
             this.Pu25TimeRs2TextBox.Name = "Pu25TimeRs2TextBox";
@@ -1312,6 +1324,7 @@ namespace E8conf101
             // 
             // Pu25TimeRs3TextBox
             // 
+            this.Pu25TimeRs3TextBox.ContextMenu = null;
             this.Pu25TimeRs3TextBox.ContextMenuStrip = this.SaveParContext;
             this.Pu25TimeRs3TextBox.Location = new System.Drawing.Point(530, 366);
             this.Pu25TimeRs3TextBox.Name = "Pu25TimeRs3TextBox";
