@@ -26,8 +26,8 @@ for i in $(seq 50); do
     sleep 0.1
 done
 
-mono "$exe" "$dir/ttyDEV" $regs &
+mono "$exe" "$dir/ttyDEV" ${regs:+"$regs"} &
 dev_pid=$!
 echo "Port for the program: $dir/ttyE8"
-echo "e.g. LANG=ru_RU.UTF-8 LD_PRELOAD=$here/ptyshim/libptyshim.so mono src/bin/Debug/net48/E8conf101.exe - $dir/ttyE8 9600 n 1"
+echo "e.g. LANG=ru_RU.UTF-8 LD_PRELOAD=$here/ptyshim/libptyshim.so mono $(dirname "$here")/src/bin/Debug/net48/E8conf101.exe - $dir/ttyE8 9600 n 1"
 wait $dev_pid
