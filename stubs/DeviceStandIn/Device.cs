@@ -23,7 +23,6 @@ namespace DeviceStandIn
         const int RS_STRIDE = 22;               // RS1, RS2, RS3 blocks in ADDR_TX
         const int REG_PASSW_ENTER = 0x03FE;     // 0x400 + ADDR_TX.PASSW_ENTER (65534), 16 bits
         const int REG_PASSW_NEW_SAVE = 0x03FD;  // 0x400 + ADDR_TX.PASSW_NEW_SAVE (65533)
-        const int REG_PASSW_RESET = 0x03FC;     // 0x400 + 65532, the next one down: any value
         const int REG_CLOCK = 0x0900;           // year, month, day, hour, minute, second
         const int REG_MEAS_INT = 0x10;          // 1 register a channel, 20000 = rated input
         const int REG_MEAS_FLOAT = 0x50;        // float a channel, low word first
@@ -320,14 +319,6 @@ namespace DeviceStandIn
         // A write of one holding register; returns 0 or the exception code.
         byte WriteReg(int reg, ushort value)
         {
-            if (reg == REG_PASSW_RESET)
-            {
-                password = PASSW_DEFAULT;
-                Holding[REG_PASSW_EN] = 0;
-                passOk = false;
-                wrongPass = 0;
-                return 0;
-            }
             if (reg == REG_PASSW_ENTER)
             {
                 if (wrongPass > 3) return EXC_PASSW_LOCK;
