@@ -17,10 +17,13 @@ static class Gui
     static Gui()
     {
         var ready = new ManualResetEvent(false);
+        // The UI thread must not touch Gui's static fields: under Mono it would wait for this
+        // static constructor, which waits for it.
+        Control c = null;
         var t = new Thread(() =>
         {
-            marshal = new Control();
-            marshal.CreateControl();
+            c = new Control();
+            c.CreateControl();
             ready.Set();
             Application.Run();
         });
@@ -28,6 +31,7 @@ static class Gui
         t.SetApartmentState(ApartmentState.STA);
         t.Start();
         ready.WaitOne();
+        marshal = c;
     }
 
     public static T Get<T>(Func<T> f)
