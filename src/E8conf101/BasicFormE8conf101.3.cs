@@ -544,9 +544,9 @@ namespace E8conf101
                     stParity = System.IO.Ports.Parity.Even;
                 }
 
-                // A new baud rate is applied only if a port is already open; otherwise it is just
-                // stored for the next open.
-                if (ModBus.isOpenPort())
+                // A new baud rate is applied if a port is open or BLE is in use (going back to the
+                // serial port); otherwise it is just stored for the next open.
+                if (ModBus.isOpenPort() || F_useBluetooth)
                 {
 
                     if (ModBus.OpenComPort(NameComPort, BaudRate, stParity))

@@ -5,6 +5,9 @@
  * device"). This wraps ioctl so that TIOCMGET/TIOCMSET/TIOCMBIS/TIOCMBIC succeed on such a
  * terminal, keeping the DTR/RTS bits the program sets and reporting CTS, DSR and CD as on;
  * every other request goes to the real ioctl unchanged.
+ * A pseudo-terminal also drops PARENB, and glibc's tcsetattr then fails with EINVAL although the
+ * other settings took effect, so even parity would not open; a serial driver keeps parity, so
+ * tcsetattr counts that case as done.
  * Build: gcc -shared -fPIC -o stubs/ptyshim/libptyshim.so stubs/ptyshim/ptyshim.c -ldl
  */
 #define _GNU_SOURCE
@@ -12,6 +15,7 @@
 #include <errno.h>
 #include <stdarg.h>
 #include <sys/ioctl.h>
+#include <termios.h>
 #include <unistd.h>
 
 static int (*real_ioctl)(int, unsigned long, ...);
@@ -49,5 +53,18 @@ int ioctl(int fd, unsigned long request, ...)
         }
     }
     errno = err;
+    return rc;
+}
+
+int tcsetattr(int fd, int act, const struct termios *t)
+{
+    static int (*real_tcsetattr)(int, int, const struct termios *);
+    int rc;
+
+    if (!real_tcsetattr)
+        real_tcsetattr = (int (*)(int, int, const struct termios *))dlsym(RTLD_NEXT, "tcsetattr");
+    rc = real_tcsetattr(fd, act, t);
+    if (rc == -1 && errno == EINVAL && (t->c_cflag & PARENB) && isatty(fd))
+        return 0;
     return rc;
 }
