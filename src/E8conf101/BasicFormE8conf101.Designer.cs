@@ -486,7 +486,7 @@ namespace E8conf101
             // BaudLabel
             // 
             this.BaudLabel.AutoSize = true;
-            this.BaudLabel.Location = new System.Drawing.Point(400, 35);
+            this.BaudLabel.Location = new System.Drawing.Point(470, 35);
             this.BaudLabel.Name = "BaudLabel";
             this.BaudLabel.Size = new System.Drawing.Size(74, 13);
             this.BaudLabel.TabIndex = 7;
