@@ -1188,7 +1188,7 @@ namespace E8_Trimm_101
                 // Sign dropped and capped at 110, so stored values run 0 to 11000. Any parse
                 // failure puts the last valid value back into the box.
                 if (t > 110.0) t = 110.0;
-                short s = (short)(t * 100.0);
+                short s = (short)Math.Round(t * 100.0);
                 if (tB.Name[0] == 'I') SensInd[i].data = s;
                 else if (tB.Name[0] == 'A') Apert[i].data = s;
                 else Sens[i].data = s;

@@ -966,7 +966,7 @@ namespace TrimmInd_3c {
                 f = true;
             } catch {
             }
-            value = (ushort)(x * 100);
+            value = (ushort)Math.Round(x * 100);
             if (value > 999) {
                 f = false;
             }

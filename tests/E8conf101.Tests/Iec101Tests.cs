@@ -161,13 +161,13 @@ public class Iec101Tests
         Assert.Equal(11000, mf.Apert[2].data);
         Assert.Equal("110,00", mf.Apert[2].ValueT.Text);
 
-        mf.SensInd[33].ValueT.Text = "12,345";
+        mf.SensInd[33].ValueT.Text = "0,29";
         mf.TestValueArray(mf.SensInd[33].ValueT);
-        Assert.Equal(1234, mf.SensInd[33].data);
+        Assert.Equal(29, mf.SensInd[33].data);
         mf.SensInd[33].ValueT.Text = "abc";
         mf.TestValueArray(mf.SensInd[33].ValueT);
-        Assert.Equal(1234, mf.SensInd[33].data);
-        Assert.Equal("12,34", mf.SensInd[33].ValueT.Text);
+        Assert.Equal(29, mf.SensInd[33].data);
+        Assert.Equal("0,29", mf.SensInd[33].ValueT.Text);
 
         mf.Gr2[4].ValueC.SelectedIndex = -1;
         typeof(MyFunc).GetMethod("TestGr", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mf, new object[] { mf.Gr2[4].ValueC });

@@ -140,14 +140,14 @@ public class IndicatorWindowTests
                 {
                     TextBox t = C<TextBox>(ind, "textBoxSens2");
                     ind.ActiveControl = t;
-                    t.Text = "2,5";
+                    t.Text = "2,29";
                     ind.ActiveControl = C<Button>(ind, "buttonPut");
                 });
                 Assert.True(Gui.Get(() => C<Button>(ind, "buttonPut").Enabled));
                 Save(ind);
 
                 Assert.Equal(75, link.Device.Holding[BLOCK0 + 12 + 7]);
-                Assert.Equal(250, link.Device.Holding[BLOCK0 + 12 + 11]);
+                Assert.Equal(229, link.Device.Holding[BLOCK0 + 12 + 11]);
                 ushort[] b0 = new ushort[11];
                 Array.Copy(link.Device.Holding, BLOCK0, b0, 0, 11);
                 Assert.Equal(new ushort[] { 255, 2, 0, 0, 2, 0, 0, 255, 2, 0, 0 }, b0);
