@@ -26,13 +26,18 @@ public class ClockTests
         return rtc;
     }
 
-    /// <summary>Closes the open windows, the last opened first (the main window last).</summary>
+    /// <summary>
+    /// Closes the open windows, the last opened first (the main window last). Each is enabled
+    /// first, as the main window's Activated handler does under a window manager (none runs
+    /// here): a window closed while disabled makes a later test's window never show under Mono.
+    /// </summary>
     static void CloseAll()
     {
         Gui.Do(() =>
         {
             for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
             {
+                Application.OpenForms[i].Enabled = true;
                 Application.OpenForms[i].Close();
             }
         });
