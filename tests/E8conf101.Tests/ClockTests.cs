@@ -31,18 +31,6 @@ public class ClockTests
     /// first, as the main window's Activated handler does under a window manager (none runs
     /// here): a window closed while disabled makes a later test's window never show under Mono.
     /// </summary>
-    static void CloseAll()
-    {
-        Gui.Do(() =>
-        {
-            for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
-            {
-                Application.OpenForms[i].Enabled = true;
-                Application.OpenForms[i].Close();
-            }
-        });
-    }
-
     [Fact]
     public void SetPutsComputerTimeIntoDeviceAndWindowShowsIt()
     {
@@ -62,7 +50,7 @@ public class ClockTests
             }
             finally
             {
-                CloseAll();
+                Gui.CloseAll();
             }
         }
     }
@@ -92,7 +80,7 @@ public class ClockTests
             }
             finally
             {
-                CloseAll();
+                Gui.CloseAll();
             }
         }
     }

@@ -72,6 +72,23 @@ static class Gui
         return (T)fi.GetValue(form);
     }
 
+    /// <summary>
+    /// Closes every open form, newest first. Each is enabled first: under Mono a disabled form
+    /// ignores Close, and without a window manager the main window is not activated (and so not
+    /// enabled again) when a tool window closes.
+    /// </summary>
+    public static void CloseAll()
+    {
+        Do(() =>
+        {
+            for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+            {
+                Application.OpenForms[i].Enabled = true;
+                Application.OpenForms[i].Close();
+            }
+        });
+    }
+
     /// <summary>Finds the open form of a type (one a button of another form opened).</summary>
     public static T Open<T>() where T : Form
     {

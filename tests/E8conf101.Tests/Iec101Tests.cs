@@ -24,20 +24,13 @@ public class Iec101Tests
             Gui.WaitUntil(() => Gui.Field<Label>(main, "VersionLabel").Text.Contains("E855"), 15000, "main window read");
             Gui.Do(() => Gui.Field<Button>(main, "Prot101tunButton").PerformClick());
             var f = Gui.Open<FormIEC101>();
-            try
-            {
-                WaitRead(f);
-                Assert.Contains("E855.02 стенд", Gui.Get(() => Gui.Field<Label>(f, "labelDevName").Text));
-                body(f, Gui.Field<MyFunc>(f, "mf"));
-            }
-            finally
-            {
-                Gui.Do(() => f.Close());
-            }
+            WaitRead(f);
+            Assert.Contains("E855.02 стенд", Gui.Get(() => Gui.Field<Label>(f, "labelDevName").Text));
+            body(f, Gui.Field<MyFunc>(f, "mf"));
         }
         finally
         {
-            Gui.Do(() => main.Close());
+            Gui.CloseAll();
         }
     }
 

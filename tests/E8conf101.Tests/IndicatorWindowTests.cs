@@ -77,12 +77,6 @@ public class IndicatorWindowTests
         });
     }
 
-    static void CloseAll(FormIND1 ind, BasicFormE8conf101 main)
-    {
-        if (ind != null) Gui.Do(() => ind.Close());
-        Gui.Do(() => main.Close());
-    }
-
     [Fact]
     public void Opens_reads_three_panels_named_by_type_and_reads_again()
     {
@@ -118,7 +112,7 @@ public class IndicatorWindowTests
             }
             finally
             {
-                CloseAll(ind, main);
+                Gui.CloseAll();
             }
         }
     }
@@ -158,7 +152,7 @@ public class IndicatorWindowTests
             }
             finally
             {
-                CloseAll(ind, main);
+                Gui.CloseAll();
             }
         }
     }
@@ -198,7 +192,7 @@ public class IndicatorWindowTests
             }
             finally
             {
-                CloseAll(ind, main);
+                Gui.CloseAll();
             }
         }
     }
@@ -239,7 +233,7 @@ public class IndicatorWindowTests
             finally
             {
                 link.Device.Holding[0x3011] = 0x3700;
-                CloseAll(ind, main);
+                Gui.CloseAll();
             }
         }
     }
@@ -281,7 +275,7 @@ public class IndicatorWindowTests
             }
             finally
             {
-                CloseAll(ind, main);
+                Gui.CloseAll();
             }
         }
     }
@@ -311,7 +305,7 @@ public class IndicatorWindowTests
             }
             finally
             {
-                CloseAll(ind, main);
+                Gui.CloseAll();
                 File.Delete(xml);
             }
         }

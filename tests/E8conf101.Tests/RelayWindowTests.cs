@@ -33,11 +33,7 @@ public class RelayWindowTests
         }
         catch
         {
-            Gui.Do(() =>
-            {
-                if (f != null) f.Close();
-                m.Close();
-            });
+            Gui.CloseAll();
             throw;
         }
     }
@@ -50,14 +46,6 @@ public class RelayWindowTests
     }
 
     /// <summary>Closes the relay window (if a failed check left it open) and then the main window.</summary>
-    static void Close(Form1 f, BasicFormE8conf101 main)
-    {
-        Gui.Do(() =>
-        {
-            if (!f.IsDisposed) f.Close();
-            main.Close();
-        });
-    }
 
     static T C<T>(Form1 f, string name) => Gui.Field<T>(f, name);
 
@@ -123,7 +111,7 @@ public class RelayWindowTests
             }
             finally
             {
-                Close(f, main);
+                Gui.CloseAll();
             }
         }
     }
@@ -176,7 +164,7 @@ public class RelayWindowTests
             }
             finally
             {
-                Close(f, main);
+                Gui.CloseAll();
             }
         }
     }
@@ -206,7 +194,7 @@ public class RelayWindowTests
             }
             finally
             {
-                Close(f, main);
+                Gui.CloseAll();
             }
         }
     }
@@ -236,7 +224,7 @@ public class RelayWindowTests
             }
             finally
             {
-                Close(f, main);
+                Gui.CloseAll();
             }
         }
     }
@@ -264,7 +252,7 @@ public class RelayWindowTests
                 }
                 finally
                 {
-                    Close(f, main);
+                    Gui.CloseAll();
                 }
             }
         }
