@@ -13,7 +13,7 @@ public class ClassModBusRTUger
     public event ComPortWrite Event_ComPortWrite;
     public event ComPortRead Event_ComPortRead;
 
-    SerialPort port = new SerialPort();
+    E8conf101.ClassModBusRTU port = new E8conf101.ClassModBusRTU();  // кадры и свой порт
 
     byte[] bufTx = new byte[8];         // последняя посланная посылка
     byte[] bufRx = new byte[256];       // принятые байты
@@ -25,13 +25,8 @@ public class ClassModBusRTUger
     /// </summary>
     public bool Send(byte dev, byte func, short addr, short value)
     {
-        bufTx[0] = dev;
-        bufTx[1] = func;
-        bufTx[2] = (byte)(addr >> 8);
-        bufTx[3] = (byte)addr;
-        bufTx[4] = (byte)(value >> 8);
-        bufTx[5] = (byte)value;
-        E8conf101.ClassModBusRTU.CRC16(bufTx, 0, 6, true, bufTx.Length);
+        port.PrepareSend(dev, func, (ushort)addr, (ushort)value);
+        port.GetSendData(ref bufTx);
         cntRx = 0;
         Event_ComPortWrite(bufTx, 0, bufTx.Length);
         return true;
@@ -101,36 +96,16 @@ public class ClassModBusRTUger
     /// </summary>
     public bool OpenComPort(string name, int baud, bool parity)
     {
-        if (port.IsOpen)
-        {
-            port.Close();
-        }
-        port.PortName = name;
-        port.BaudRate = baud;
-        port.Parity = parity ? Parity.Even : Parity.None;
-        port.DataBits = 8;
-        port.StopBits = StopBits.One;
-        try
-        {
-            port.Open();
-        }
-        catch
-        {
-            return false;
-        }
-        return true;
+        return port.OpenComPort(name, baud, parity ? Parity.Even : Parity.None);
     }
 
     public void CloseComPort()
     {
-        if (port.IsOpen)
-        {
-            port.Close();
-        }
+        port.CloseComPort("");
     }
 
     public bool isOpenPort()
     {
-        return port.IsOpen;
+        return port.isOpenPort();
     }
 }
