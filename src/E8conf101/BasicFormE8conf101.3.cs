@@ -742,7 +742,7 @@ namespace E8conf101
                           }
                           GetDataInd(r);
                           // Only the first valid frame in the new range is shown; indexRxInd is
-                          // not moved here, so the same range is scanned again on the next call.
+                          // not moved here, since the next call hands out new bytes from 0 again.
                           return true;
                     }
                 }

@@ -1062,6 +1062,7 @@ namespace E8conf101
                             cntr_send = 6;
                         }
                         break;
+                    case 13:
                     case 60:
                         cntr_send = 6;
                         break;

@@ -282,9 +282,7 @@ namespace E8conf101
             // 
             // Baud3ToolStripMenuItem
             // 
-            this.Baud3ToolStripMenuItem.Checked = true;
             this.Baud3ToolStripMenuItem.CheckOnClick = true;
-            this.Baud3ToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
             this.Baud3ToolStripMenuItem.Name = "Baud3ToolStripMenuItem";
             this.Baud3ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.Baud3ToolStripMenuItem.Tag = "3";

@@ -17,7 +17,6 @@ namespace E8conf101
         byte[] bufTx = new byte[8];             // последняя подготовленная посылка
         byte[] bufRx = new byte[RX_LENGTH];     // кольцевой буфер приема
         int cntr_rx = 0;                        // принято байт с последнего Cntr_rx = 0
-        int cntr_ind = 0;                       // принято байт с последнего GetReceivedDataInd
 
         /// <summary>
         /// Счетчик принятых байтов; запись 0 начинает прием новой посылки с начала буфера
@@ -171,7 +170,6 @@ namespace E8conf101
             {
                 bufRx[cntr_rx % RX_LENGTH] = b[i];
                 cntr_rx++;
-                cntr_ind++;
             }
         }
 
@@ -211,16 +209,17 @@ namespace E8conf101
         }
 
         /// <summary>
-        /// Кольцевой буфер приема целиком (для посылок индикатора ПУ25); index - позиция последнего принятого байта.
-        /// Возвращает число байтов, принятых с прошлого вызова
+        /// Кольцевой буфер приема (для посылок индикатора ПУ25): байты, принятые с прошлого вызова, лежат
+        /// с нулевой позиции, index - позиция последнего из них. Возвращает их число;
+        /// следующие байты снова пишутся с нулевой позиции
         /// </summary>
         public int GetReceivedDataInd(ref byte[] buf, out int index)
         {
             ReadPort();
             buf = (byte[])bufRx.Clone();
             index = (cntr_rx + RX_LENGTH - 1) % RX_LENGTH;
-            int n = cntr_ind;
-            cntr_ind = 0;
+            int n = cntr_rx;
+            cntr_rx = 0;
             return n;
         }
 
@@ -233,13 +232,13 @@ namespace E8conf101
             {
                 port.Close();
             }
-            port.PortName = name;
-            port.BaudRate = baud;
-            port.Parity = parity;
-            port.DataBits = 8;
-            port.StopBits = StopBits.One;
             try
             {
+                port.PortName = name;
+                port.BaudRate = baud;
+                port.Parity = parity;
+                port.DataBits = 8;
+                port.StopBits = StopBits.One;
                 port.Open();
             }
             catch

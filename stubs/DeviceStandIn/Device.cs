@@ -1,7 +1,7 @@
 // Stand-in for the E8 transducer (an E855 three-phase voltage transducer with neutral), not its
 // firmware. It answers Modbus RTU functions 1, 2, 3, 4, 5, 6, 16 and 0xE8 on one end of a socat
 // pseudo-terminal pair, from the register image in registers.txt (beside the exe), as
-// ../shared/PROTOCOL.md describes the device: writes are stored and read back, the password rule,
+// the README describes the device: writes are stored and read back, the password rule,
 // the clock at 0x0900.., and the one-way PU25 indicator mode.
 // Run: mono DeviceStandIn.exe <tty> [registers file]; stubs/start-device.sh makes the pty pair.
 using System;

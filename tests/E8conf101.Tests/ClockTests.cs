@@ -26,11 +26,6 @@ public class ClockTests
         return rtc;
     }
 
-    /// <summary>
-    /// Closes the open windows, the last opened first (the main window last). Each is enabled
-    /// first, as the main window's Activated handler does under a window manager (none runs
-    /// here): a window closed while disabled makes a later test's window never show under Mono.
-    /// </summary>
     [Fact]
     public void SetPutsComputerTimeIntoDeviceAndWindowShowsIt()
     {

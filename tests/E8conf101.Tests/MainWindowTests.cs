@@ -10,7 +10,7 @@ using E8conf101;
 using Xunit;
 
 /// <summary>
-/// The main window's jobs (issue 6), each driven on the real BasicFormE8conf101 against the device
+/// The main window's jobs, each driven on the real BasicFormE8conf101 against the device
 /// stand-in, and the rules they rest on: the order of a float's two words and the save queue's order.
 /// </summary>
 public class MainWindowTests
@@ -23,9 +23,9 @@ public class MainWindowTests
     const int REG_RS1_NUM = 0x410;      // the device's own address
     const int REG_AN1_END = 0x418;
 
-    static BasicFormE8conf101 Start(DeviceLink link, string port = null)
+    static BasicFormE8conf101 Start(DeviceLink link, string port = null, string baud = "9600")
     {
-        var form = Gui.Show(() => new BasicFormE8conf101(new[] { "-", port ?? link.PortName, "9600", "n", "1" }));
+        var form = Gui.Show(() => new BasicFormE8conf101(new[] { "-", port ?? link.PortName, baud, "n", "1" }));
         if (port == null)
         {
             Gui.WaitUntil(() => F<TextBox>(form, "U1textBox").Text != "", 15000, "measured values");
@@ -92,12 +92,17 @@ public class MainWindowTests
     {
         using (var link = new DeviceLink())
         {
-            var form = Start(link);
+            var form = Start(link, baud: "19200");
             try
             {
                 Assert.StartsWith("E855 v.02 стенд", Text(form, "VersionLabel"));
                 Assert.Equal("№ 240517", Text(form, "SerNumLabel"));
                 Assert.Equal(link.PortName + ": Connected", Text(form, "ComLabel"));
+                // The rate given at the start is kept: label, ticked item and port.
+                Assert.Equal("Скорость: 19200", Text(form, "BaudLabel"));
+                Assert.True(Gui.Get(() => F<ToolStripMenuItem>(form, "Baud4ToolStripMenuItem").Checked));
+                Assert.False(Gui.Get(() => F<ToolStripMenuItem>(form, "Baud3ToolStripMenuItem").Checked));
+                Assert.Equal(19200, Gui.Get(() => Port(form).BaudRate));
                 Assert.Equal("55", Gui.Get(() => form.confForm.TypeComboBox.Text));
                 Assert.Equal("3n", Gui.Get(() => form.confForm.NumChComboBox.Text));
                 Assert.Equal("6000", Text(form, "Ch1NomTextBox"));

@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using E8conf101;
@@ -127,6 +129,22 @@ public class MainWindowToolsTests
             Gui.WaitUntil(() => DeviceName(link) == "E855 Проверка имени".PadRight(128), 5000, "the name saved");
             Gui.WaitUntil(() => F<Label>(form, "VersionLabel").Text.TrimEnd() == "E855 Проверка имени", 5000, "the name read back");
 
+            // Password on and not entered: the write goes out once, is refused, and polling goes on.
+            link.Device.Holding[0x400] = 1;
+            const string write = "Запрос : 01 10 50 00 ";
+            var debug = F<DebugE8conf101>(form, "Debug_Window");
+            Gui.Do(() => debug.richTextBox1.Clear());
+            Gui.Do(() => conf.NameDev = "E855 Отказ");
+            Gui.Do(() => F<Button>(conf, "SaveConfButton").PerformClick());
+            Gui.WaitUntil(() =>
+            {
+                string t = debug.richTextBox1.Text;
+                return t.Contains(write) && t.IndexOf("Запрос : 01 04 00 50 ", t.IndexOf(write)) > 0;
+            }, 5000, "polling after the refused write");
+            Thread.Sleep(1000);
+            Assert.Single(Regex.Matches(Gui.Get(() => debug.richTextBox1.Text), write));
+            Assert.Equal("E855 Проверка имени".PadRight(128), DeviceName(link));
+
             Gui.Do(() => conf.Close());
             Assert.False(Gui.Get(() => conf.Visible));
             Gui.Do(() => form.Close());
@@ -149,6 +167,14 @@ public class MainWindowToolsTests
             Gui.WaitUntil(() => F<TextBox>(form, "Pu25textBox").Text != "", 5000, "the indicator value");
             double shown = double.Parse(Gui.Get(() => F<TextBox>(form, "Pu25textBox").Text), CultureInfo.InvariantCulture);
             Assert.InRange(shown, 99.5, 100.5);
+            // Each new frame is shown: the value follows the device's jitter.
+            var values = new HashSet<string>();
+            for (int i = 0; i < 30 && values.Count < 3; i++)
+            {
+                values.Add(Gui.Get(() => F<TextBox>(form, "Pu25textBox").Text));
+                Thread.Sleep(100);
+            }
+            Assert.True(values.Count >= 3, "indicator values in 3 s: " + string.Join(" ", values));
 
             // "Вернуть MODBUS" sends [FE, E8, 00 01, 00 00, crc]: the device answers Modbus again.
             Gui.Do(() => F<Button>(form, "ModbusSetButton").PerformClick());

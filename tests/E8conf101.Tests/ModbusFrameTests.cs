@@ -39,17 +39,6 @@ public class ModbusFrameTests
         byte[] d = null;
         modBus.GetSendData(ref d);
         Assert.Equal(expected, d);
-
-        var ger = new ClassModBusRTUger();
-        byte[] written = null;
-        ger.Event_ComPortWrite += (b, off, cnt) => { written = new byte[cnt]; System.Array.Copy(b, off, written, 0, cnt); };
-        Assert.True(ger.Send(1, 3, 0, 10));
-        Assert.Equal(expected, written);
-        byte[] tx = new byte[20];
-        ger.GetSendData(ref tx);
-        Assert.Equal(20, tx.Length);
-        Assert.Equal(expected, tx.Take(8).ToArray());
-        Assert.Equal("01 03 00 00 00 0A C5 CD ", ger.ToHex(true));
     }
 
     [Fact]

@@ -45,8 +45,6 @@ public class RelayWindowTests
             15000, "configuration read");
     }
 
-    /// <summary>Closes the relay window (if a failed check left it open) and then the main window.</summary>
-
     static T C<T>(Form1 f, string name) => Gui.Field<T>(f, name);
 
     /// <summary>Focus leaving a box: raises its Leave event as the focus change does.</summary>
