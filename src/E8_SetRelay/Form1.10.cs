@@ -59,8 +59,8 @@ namespace E8_SetRelay
         }
 
         /// <summary>
-        /// The calling form stays disabled while this one is open and is shown and activated again
-        /// in Form1_FormClosed.
+        /// The calling form stays disabled while this one is open and is enabled, shown and
+        /// activated again in Form1_FormClosed.
         /// </summary>
         public Form1(E8conf101.BasicFormE8conf101 bFormE8conf101, string[] args)
         {
@@ -95,6 +95,7 @@ namespace E8_SetRelay
         private void Form1_FormClosed(object sender, FormClosedEventArgs e)
         {
             SaveConfig();
+            basicFormE8conf101.Enabled = true;
             basicFormE8conf101.Show();
             basicFormE8conf101.Activate();
         }

@@ -677,7 +677,7 @@ namespace E8_SetRelay
             switch (parity)
             {
                 case 0 : s = ", N, "; break;
-                case 1 : s = ", E, "; break;
+                case 1 : s = ", O, "; break;
                 case 2 : s = ", E, "; break;
                 default: s = ", "; break;
             }

@@ -246,9 +246,10 @@ namespace E8_SetRelay
 		string LoadConfig()
 		{
 			string f="";
+			FileStream fs = null;
 			try
 			{
-				FileStream fs = new FileStream(Path.GetDirectoryName(Application.ExecutablePath)+"\\E8_SetRelay.xml", FileMode.Open);
+				fs = new FileStream(Path.GetDirectoryName(Application.ExecutablePath)+"\\E8_SetRelay.xml", FileMode.Open);
 				XmlTextReader reader = new XmlTextReader(fs);
 				reader.WhitespaceHandling = WhitespaceHandling.None;
 				reader.XmlResolver = null;
@@ -302,6 +303,8 @@ namespace E8_SetRelay
 			{
 				//Только фиксируем ошибку чтения файла конфигурации.
 				// После ошибки будут использованы конфигурации по умолчанию.
+				// The file is closed here too, so SaveConfig can write it again.
+				if (fs != null) fs.Close();
 			}
 			GetStart();
 			return f;

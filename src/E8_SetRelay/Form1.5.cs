@@ -761,27 +761,31 @@ namespace E8_SetRelay
         }
         /// <summary>
         /// The port name is read from the item list at the selected position. The list entries must
-        /// be strings, because the value is cast directly to string.
+        /// be strings, because the value is cast directly to string. A click on the box raises this
+        /// too; with no item selected the port stays as it is.
         /// </summary>
         private void toolStripComboBoxPort_Click(object sender, EventArgs e)
         {
+            if (toolStripComboBoxPort.SelectedIndex < 0) return;
             portName = (string)toolStripComboBoxPort.Items[toolStripComboBoxPort.SelectedIndex];
         }
 
         /// <summary>
         /// The baud rate comes from BaudTable at the combo's position, so the order of BaudTable
-        /// must match the order of the combo items exactly.
+        /// must match the order of the combo items exactly. With no item selected the rate stays.
         /// </summary>
         private void toolStripComboBoxBaud_Click(object sender, EventArgs e)
         {
+            if (toolStripComboBoxBaud.SelectedIndex < 0) return;
             baud = BaudTable[toolStripComboBoxBaud.SelectedIndex];
         }
         /// <summary>
         /// Parity is stored as the raw selected position. The order of the combo items therefore
-        /// defines the parity code that is used.
+        /// defines the parity code that is used. With no item selected the parity stays.
         /// </summary>
         private void toolStripComboBoxParity_Click(object sender, EventArgs e)
         {
+            if (toolStripComboBoxParity.SelectedIndex < 0) return;
             parity = toolStripComboBoxParity.SelectedIndex;
         }
         #endregion ==================== Обработчики событий смены параметров связи ====================

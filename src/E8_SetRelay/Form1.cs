@@ -13,7 +13,7 @@ namespace E8_SetRelay
         /// <summary>
         /// The baud setting is stored as a position in this table, not as a rate.
         /// </summary>
-        private int[] BaudTable = { 1200, 2400, 4800, 9600, 19200, 28800, 38400, 58600, 115200 };
+        private int[] BaudTable = { 1200, 2400, 4800, 9600, 19200, 28800, 38400, 57600, 115200 };
         /// <summary>
         /// A value of -1 lies outside the table and marks that no rate has been chosen yet.
         /// </summary>

@@ -56,8 +56,8 @@ namespace E8_Trimm_101
         int WaitRespond = 0;
 
         /// <summary>
-        /// The calling form stays disabled while this one is open and is shown and activated again
-        /// in FormIEC101_FormClosed.
+        /// The calling form stays disabled while this one is open and is enabled, shown and
+        /// activated again in FormIEC101_FormClosed.
         /// </summary>
         public FormIEC101(E8conf101.BasicFormE8conf101 bFormE8conf101, string[] args)
         {
@@ -202,6 +202,7 @@ namespace E8_Trimm_101
 
         private void FormIEC101_FormClosed(object sender, FormClosedEventArgs e)
         {
+            basicFormE8conf101.Enabled = true;
             basicFormE8conf101.Show();
             basicFormE8conf101.Activate();
         }

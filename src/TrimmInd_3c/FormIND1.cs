@@ -9,7 +9,7 @@ namespace TrimmInd_3c {
         internal E8conf101.BasicFormE8conf101 basicFormE8conf101 = null;
 
         /// <summary>
-        /// The parent window is disabled while this one is open; FormIND1_FormClosed shows and
+        /// The parent window is disabled while this one is open; FormIND1_FormClosed enables, shows and
         /// activates it again. The port events are forwarded to this form's events, which the
         /// forwarders invoke directly, so the owner must subscribe to both before the timer starts.
         /// </summary>
@@ -225,7 +225,7 @@ namespace TrimmInd_3c {
             Event_ComPortWriteFormIND1(buffer, offset, count);
         }
 
-        int[] BaudTable = { 1200, 2400, 4800, 9600, 19200, 28800, 38400, 58600, 115200 };
+        int[] BaudTable = { 1200, 2400, 4800, 9600, 19200, 28800, 38400, 57600, 115200 };
 
         /// <summary>
         /// change[k] flags register 0x0700 + k for the next write; dataRs[k] holds the value to
@@ -327,10 +327,11 @@ namespace TrimmInd_3c {
             // f_loadConfig keeps SaveConfig from writing during the load. Any error, including a
             // missing file, is swallowed, and lx/ly keep the values FormIND1_Load put there.
             f_loadConfig = true;
+            FileStream fsx = null;
             try {
                 string s = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\TrimmInd_3c.xml";
                 #region ЧИТАЕМ XML-ФАИЛ КОНФИГУРАЦИИ
-                FileStream fsx = new FileStream(s, FileMode.Open);
+                fsx = new FileStream(s, FileMode.Open);
                 XmlTextReader xtr = new XmlTextReader(fsx);
                 // No external resources are resolved while parsing.
                 xtr.XmlResolver = null;
@@ -371,6 +372,8 @@ namespace TrimmInd_3c {
                 #endregion
             }
             catch (Exception) {
+                // The file is closed here too, so SaveConfig can write it again.
+                if (fsx != null) fsx.Close();
             }
             // ShowIndParam fills the panels from arr before the flag is cleared. GetStart then
             // queues a fresh read from the device, sent once the timer runs.
@@ -1012,6 +1015,7 @@ namespace TrimmInd_3c {
             // The position is saved before the parent is shown again.
             SaveConfig();
             // Открыть главную форму
+            basicFormE8conf101.Enabled = true;
             basicFormE8conf101.Show();
             basicFormE8conf101.Activate();
         }

@@ -6,7 +6,7 @@ namespace TrimmRTC {
         internal E8conf101.BasicFormE8conf101 basicFormE8conf101 = null;
 
         /// <summary>
-        /// The parent window is disabled while this one is open; FormRTC1_FormClosed shows and
+        /// The parent window is disabled while this one is open; FormRTC1_FormClosed enables, shows and
         /// activates it again. The port events are forwarded to this form's events, so the owner
         /// must subscribe to both before the timer starts.
         /// </summary>
@@ -140,6 +140,7 @@ namespace TrimmRTC {
 
         private void FormRTC1_FormClosed(object sender, FormClosedEventArgs e) {
             // Открыть главную форму
+            basicFormE8conf101.Enabled = true;
             basicFormE8conf101.Show();
             basicFormE8conf101.Activate();
         }

@@ -74,8 +74,7 @@ static class Gui
 
     /// <summary>
     /// Closes every open form, newest first. Each is enabled first: under Mono a disabled form
-    /// ignores Close, and without a window manager the main window is not activated (and so not
-    /// enabled again) when a tool window closes.
+    /// ignores Close.
     /// </summary>
     public static void CloseAll()
     {

@@ -297,8 +297,7 @@ public class IndicatorWindowTests
                 ind = null;
                 Assert.True(Gui.Get(() => main.Visible));
                 Assert.Contains("LX=\"123\" LY=\"77\"", File.ReadAllText(xml));
-                // Xvfb has no window manager to activate the shown main window, which enables it.
-                Gui.Do(() => typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { EventArgs.Empty }));
+                Assert.True(Gui.Get(() => main.Enabled));
 
                 ind = OpenIndicator(main);
                 Assert.Equal(new System.Drawing.Point(123, 77), Gui.Get(() => ind.Location));

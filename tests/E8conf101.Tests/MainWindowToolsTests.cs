@@ -191,7 +191,7 @@ public class MainWindowToolsTests
     [Fact]
     public void Each_tool_window_opens_from_its_button_and_returns_to_the_main_window()
     {
-        // The main window is enabled again in its Activated handler, and under X only a window
+        // The main window polls again from its Activated handler, and under X only a window
         // manager activates a window (xvfb-run starts none): one runs for this test.
         var wm = Process.Start(new ProcessStartInfo("matchbox-window-manager", "-use_titlebar no") { UseShellExecute = false });
         Thread.Sleep(500);

@@ -244,6 +244,7 @@ public class RelayWindowTests
                     Gui.Do(() => f.Location = new Point(210, 150));
                     Gui.Do(() => f.Close());
                     Assert.True(Gui.Get(() => main.Visible));
+                    Assert.True(Gui.Get(() => main.Enabled));
                     string saved = File.ReadAllText(xml);
                     Assert.Contains("LX=\"210\"", saved);
                     Assert.Contains("LY=\"150\"", saved);
