@@ -473,9 +473,8 @@ namespace E8_Trimm_101
             {
                 data[i] = 0;
                 mon[i] = 0;
-                // Zeroes only the first AVERAGE / 3 = 10 ring slots; slots 10 to 29 keep old
-                // values, which matter once maxCP or maxMon exceeds 10.
-                for (int j = 0; j < AVERAGE / 3; j++)
+                // Zeroes every ring slot, so smoothing over up to AVERAGE readings starts clean.
+                for (int j = 0; j < AVERAGE; j++)
                 {
                     avr_data[i, j] = 0;
                     avr_mon[i, j] = 0;
@@ -538,8 +537,8 @@ namespace E8_Trimm_101
 
             if ((rc1[pos + 1] & 0x80) != 0)
             {
-                znak = ((0xFF - (rc1[pos + 1] & 0x70)) >> 4);
-                pwr = ((0xFF - (rc1[pos + 1] & 0x0F)) << 8) + (0xFF - rc1[pos]);
+                znak = (((0xFF - (rc1[pos + 1] & 0x70)) & 0x70) >> 4);
+                pwr = (((0xFF - (rc1[pos + 1] & 0x0F)) & 0x0F) << 8) + (0xFF - rc1[pos]);
                 znak = -znak; pwr = -pwr;
             }
             else
