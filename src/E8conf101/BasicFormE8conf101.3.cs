@@ -246,6 +246,7 @@ namespace E8conf101
                             Size sz = new Size();
                             sz.Width = Convert.ToInt32(textReader.GetAttribute("DebugSizeWidth"));
                             sz.Height = Convert.ToInt32(textReader.GetAttribute("DebugSizeHeight"));
+                            Debug_Window.Size = sz;
                         }
                         catch
                         { }
@@ -388,7 +389,8 @@ namespace E8conf101
                ModBus.CloseComPort(NameComPort);                
             }
             // Unless the first argument is "-" (no program to go back to), closing starts the program
-            // it names, passing on the current port, rate, parity letter and device number.
+            // it names, passing on the current port, rate, parity letter and device number (the
+            // one in the address box, which the user may have changed).
             if ((inArgs != null) && (inArgs[0] != "-"))
             {
                     // The parity letter is rebuilt from the combo box: n, o or e, the same letters
@@ -403,12 +405,9 @@ namespace E8conf101
                         inArgs[3] = "e";
                     }
 
-                    NumDev1ComboBox.Text = inArgs[4];
-                                        
-
                     System.Diagnostics.Process P = new System.Diagnostics.Process();
                     P.StartInfo.FileName = inArgs[0] + ".exe";
-                    P.StartInfo.Arguments = inArgs[0] + " " + NameComPort + " " + BaudRate + " " + inArgs[3] + " " + inArgs[4]+"";
+                    P.StartInfo.Arguments = inArgs[0] + " " + NameComPort + " " + BaudRate + " " + inArgs[3] + " " + NumDev1ComboBox.Text;
 
                     P.Start();
 

@@ -869,8 +869,9 @@ namespace E8conf101
 
             if (readText != "")
             {
-                // Only a non-empty digit string reaches Convert.ToInt32.
-                if(Convert.ToInt32(readText) > 255)
+                // Only a non-empty digit string reaches Convert.ToInt32, and only up to three digits,
+                // so a long pasted run is clamped too.
+                if((readText.Length > 3) || (Convert.ToInt32(readText) > 255))
                 {
                     readText = "255";
                 }

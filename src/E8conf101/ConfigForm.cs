@@ -13,7 +13,7 @@ namespace E8conf101
         /// <summary>
         /// Used by GetNominal to parse the numeric part of the input range.
         /// </summary>
-        private IFormatProvider formatter = new NumberFormatInfo { NumberDecimalSeparator = "," };
+        private IFormatProvider formatter = new NumberFormatInfo { NumberDecimalSeparator = "." };
         private MyWorkVsElements myWorkVsElements = new MyWorkVsElements();
         private string typeDev = "";
         private string sheme = "";
@@ -267,6 +267,7 @@ namespace E8conf101
 
         private void MakeNumCh55(ComboBox comboBox)
         {
+            NumChLabel.Text = "Каналы";
             comboBox.Items.Clear();
             comboBox.Items.Add("1c");
             comboBox.Items.Add("2c");
@@ -277,7 +278,7 @@ namespace E8conf101
 
         private void MakeInput55(ComboBox comboBox)
         {
-            InputLabel.Text = "Ток";
+            InputLabel.Text = "Напр";
             comboBox.Items.Clear();
             comboBox.Items.Add("125V");
             comboBox.Items.Add("250V");
@@ -642,10 +643,11 @@ namespace E8conf101
 
         private String GetNumChFromStr(String strName)
         {
-            // Takes the two characters after the first '/', such as "1c". Fewer than two make
-            // Substring throw. With no '/' it takes the first two characters of the code.
+            // Takes the characters from the first '/' to the next '-', such as "1c", or "0.5A" for
+            // types 49, 59 and 60. With no '-' after it Substring throws. With no '/' it starts at
+            // the first character of the code.
             int pos1 = strName.IndexOf('/') + 1;
-            return strName.Substring(pos1, 2);
+            return strName.Substring(pos1, strName.IndexOf('-', pos1) - pos1);
         }
 
         private int GetPosRENUT(String strName)
@@ -981,8 +983,9 @@ namespace E8conf101
 
             if (sTmp.Length > 0)
             {
-                // Drops the last character, the unit letter, and parses the rest with ',' as the
-                // decimal separator, so "5A" gives 5. Empty or one-character text gives 0.
+                // Drops the last character, the unit letter, and parses the rest with '.' as the
+                // decimal separator, as the lists write it, so "5A" gives 5 and "0.5A" gives 0.5.
+                // Empty or one-character text gives 0.
                 sTmp = sTmp.Substring(0, sTmp.Length - 1);
                 if (sTmp.Length > 0)
                 {

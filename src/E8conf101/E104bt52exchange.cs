@@ -380,7 +380,8 @@ namespace E8conf101
 
         /// <summary>
         /// Reads the field rather than sender, so events from a device already replaced by a newer
-        /// connect report the newer device's state.
+        /// connect report the newer device's state. After Disconnect the field is null and the
+        /// event reports the disconnect.
         /// </summary>
         private void BluetoothLeDevice_ConnectionStatusChanged(BluetoothLEDevice sender, object args)
         {
@@ -394,6 +395,10 @@ namespace E8conf101
                 {
                     Event_IsDisconnected();
                 }
+            }
+            else
+            {
+                Event_IsDisconnected();
             }
         }
 
@@ -409,8 +414,9 @@ namespace E8conf101
 
         /// <summary>
         /// Acts only while the link reports Connected. The service is disposed before the device,
-        /// and its exceptions are swallowed so the device is still disposed. ServiceWork is nulled,
-        /// so the next connect must find the service again.
+        /// and its exceptions are swallowed so the device is still disposed. ServiceWork and the
+        /// device are nulled, so the next connect must find them again and no status is read from
+        /// the disposed device.
         /// </summary>
         internal void Disconnect()
         {
@@ -428,6 +434,7 @@ namespace E8conf101
                         catch { }
                     }                    
                     bluetoothLeDevice.Dispose();
+                    bluetoothLeDevice = null;
                     F_isConnect = false;
                 }
             }
@@ -501,26 +508,30 @@ namespace E8conf101
         /// <summary>
         /// Hands out a copy of everything collected since the last successful call. For example,
         /// notifications of 5 and 3 bytes give an 8-byte array. Returns false with null when
-        /// nothing new arrived.
+        /// nothing new arrived. The lock keeps a notification from changing the buffer meanwhile.
         /// </summary>
         internal bool GetReadDataE104(out byte[] data)
         {
-            if (F_isDataRx)
+            lock (this)
             {
-                F_isDataRx = false;
-                data = new byte[ctrBufRx];
-                for (int i = 0; i < ctrBufRx; i++)
-                    data[i] = bufRx[i];
-                return true;
-            }
+                if (F_isDataRx)
+                {
+                    F_isDataRx = false;
+                    data = new byte[ctrBufRx];
+                    for (int i = 0; i < ctrBufRx; i++)
+                        data[i] = bufRx[i];
+                    return true;
+                }
 
-            data = null;
-            return false;
+                data = null;
+                return false;
+            }
         }
 
         /// <summary>
         /// Needs access granted by RequestAccessAsync first. Success requires the read
-        /// characteristic, a successful descriptor query on it, and the write characteristic.
+        /// characteristic, a successful descriptor query on it, its notifications turned on, and
+        /// the write characteristic.
         /// </summary>
         private async Task<bool> getCharacteristics(GattDeviceService service)
         {
@@ -536,8 +547,11 @@ namespace E8conf101
                 {
                     // BT_Code: Once you've got access to the GattDeviceService object, you can call GetCharacteristicsAsync method to get a list of all the characteristics that are supported by the service.
                     var result = await service.GetCharacteristicsAsync(BluetoothCacheMode.Uncached);
-                    while (result.Status != GattCommunicationStatus.Success)
+                    // An unreachable device is asked a few more times, then the else branch below
+                    // gives up, so connect always completes.
+                    for (int i = 0; (i < 5) && (result.Status != GattCommunicationStatus.Success); i++)
                     {
+                        await Task.Delay(200);
                         result = await service.GetCharacteristicsAsync(BluetoothCacheMode.Uncached);
                     }
 
@@ -555,6 +569,13 @@ namespace E8conf101
 
                                 var descriptorResult = await this.RxCharacteristic.GetDescriptorsAsync(BluetoothCacheMode.Uncached);
                                 if (descriptorResult.Status != GattCommunicationStatus.Success)
+                                {
+                                    return false;
+                                }
+                                // The module notifies only once its client configuration
+                                // descriptor asks for it.
+                                if (await this.RxCharacteristic.WriteClientCharacteristicConfigurationDescriptorAsync(
+                                    GattClientCharacteristicConfigurationDescriptorValue.Notify) != GattCommunicationStatus.Success)
                                 {
                                     return false;
                                 }
@@ -595,21 +616,17 @@ namespace E8conf101
         }
 
         /// <summary>
-        /// This is an async void handler, so it swallows every exception itself. It re-reads the
-        /// value with ReadValueAsync rather than using args.CharacteristicValue.
+        /// Takes the value the notification carries, so each piece is stored once and in the order
+        /// it came. It swallows every exception itself.
         /// </summary>
-        private async void RxData_ValueChanged(GattCharacteristic sender, GattValueChangedEventArgs args)
+        private void RxData_ValueChanged(GattCharacteristic sender, GattValueChangedEventArgs args)
         {
             // BT_Code: An Indicate or Notify reported that the value has changed.
             try
             {
-                var result = await sender.ReadValueAsync();
-                if (result.Status == GattCommunicationStatus.Success)
-                {                    
-                    byte[] dataRx = null;
-                    CryptographicBuffer.CopyToByteArray(result.Value, out dataRx);
-                    if (dataRx != null) putInBufRx(dataRx);
-                }
+                byte[] dataRx = null;
+                CryptographicBuffer.CopyToByteArray(args.CharacteristicValue, out dataRx);
+                if (dataRx != null) putInBufRx(dataRx);
             }
             catch { }
         }
@@ -619,18 +636,21 @@ namespace E8conf101
         /// </summary>
         private void putInBufRx(byte[] rx)
         {
-            if (!F_isDataRx)
+            lock (this)
             {
-                ctrBufRx = 0;
-                F_isDataRx = true;
-            }
-            for (int i = 0; i < rx.Length; i++)
-            {
-                bufRx[ctrBufRx++] = rx[i];
-                // After a byte is stored, ctrBufRx never exceeds NUM_BUF_RX - 1. For example, 1030
-                // bytes in one reply leave ctrBufRx at 1023, and bytes past the 1024th keep
-                // overwriting bufRx[1023].
-                if (ctrBufRx == NUM_BUF_RX) ctrBufRx = NUM_BUF_RX - 1; // overflow!!!
+                if (!F_isDataRx)
+                {
+                    ctrBufRx = 0;
+                    F_isDataRx = true;
+                }
+                for (int i = 0; i < rx.Length; i++)
+                {
+                    bufRx[ctrBufRx++] = rx[i];
+                    // After a byte is stored, ctrBufRx never exceeds NUM_BUF_RX - 1. For example, 1030
+                    // bytes in one reply leave ctrBufRx at 1023, and bytes past the 1024th keep
+                    // overwriting bufRx[1023].
+                    if (ctrBufRx == NUM_BUF_RX) ctrBufRx = NUM_BUF_RX - 1; // overflow!!!
+                }
             }
         }
 

@@ -1045,6 +1045,8 @@ namespace TrimmInd_3c {
                 default: // если не соответсвует
                 break;
             }
+            // The new brightness is written on the next tick.
+            f_brightPut = true;
         }
         /// <summary>
         /// ЗАПУСК ЗАПИСИ ИЗМЕНЕННЫХ ПАРАМЕТРОВ

@@ -17,6 +17,13 @@ namespace Windows.Devices.Bluetooth.GenericAttributeProfile
         ProtocolError = 2,
     }
 
+    public enum GattClientCharacteristicConfigurationDescriptorValue
+    {
+        None = 0,
+        Notify = 1,
+        Indicate = 2,
+    }
+
     public class GattDeviceServicesResult
     {
         GattCommunicationStatus status;
@@ -71,26 +78,6 @@ namespace Windows.Devices.Bluetooth.GenericAttributeProfile
         }
     }
 
-    public class GattReadResult
-    {
-        GattCommunicationStatus status;
-        IBuffer value;
-        public GattCommunicationStatus Status
-        {
-            get { return status; }
-        }
-        public IBuffer Value
-        {
-            get { return value; }
-        }
-
-        internal GattReadResult(GattCommunicationStatus status, IBuffer value)
-        {
-            this.status = status;
-            this.value = value;
-        }
-    }
-
     public class GattWriteResult
     {
         GattCommunicationStatus status;
@@ -107,8 +94,15 @@ namespace Windows.Devices.Bluetooth.GenericAttributeProfile
 
     public class GattValueChangedEventArgs
     {
-        internal GattValueChangedEventArgs()
+        IBuffer characteristicValue;
+        public IBuffer CharacteristicValue
         {
+            get { return characteristicValue; }
+        }
+
+        internal GattValueChangedEventArgs(IBuffer characteristicValue)
+        {
+            this.characteristicValue = characteristicValue;
         }
     }
 
@@ -165,7 +159,8 @@ namespace Windows.Devices.Bluetooth.GenericAttributeProfile
     }
 
     /// <summary>
-    /// Value holds the last notified piece. Writes go to the module only through the write
+    /// As on a real module, pieces are notified only after the client configuration descriptor
+    /// asked for notifications or indications. Writes go to the module only through the write
     /// characteristic; the notify characteristic refuses them.
     /// </summary>
     public class GattCharacteristic
@@ -173,7 +168,7 @@ namespace Windows.Devices.Bluetooth.GenericAttributeProfile
         BluetoothLEDevice device;
         Guid uuid;
         bool writable;
-        byte[] value = new byte[0];
+        GattClientCharacteristicConfigurationDescriptorValue configuration;
 
         public Guid Uuid
         {
@@ -197,13 +192,14 @@ namespace Windows.Devices.Bluetooth.GenericAttributeProfile
             return Task.FromResult(new GattDescriptorsResult(GattCommunicationStatus.Success));
         }
 
-        public Task<GattReadResult> ReadValueAsync()
+        public Task<GattCommunicationStatus> WriteClientCharacteristicConfigurationDescriptorAsync(GattClientCharacteristicConfigurationDescriptorValue value)
         {
             if (device.ConnectionStatus != BluetoothConnectionStatus.Connected)
             {
-                return Task.FromResult(new GattReadResult(GattCommunicationStatus.Unreachable, null));
+                return Task.FromResult(GattCommunicationStatus.Unreachable);
             }
-            return Task.FromResult(new GattReadResult(GattCommunicationStatus.Success, new ByteBuffer(value)));
+            configuration = value;
+            return Task.FromResult(GattCommunicationStatus.Success);
         }
 
         public Task<GattWriteResult> WriteValueWithResultAsync(IBuffer value)
@@ -221,9 +217,9 @@ namespace Windows.Devices.Bluetooth.GenericAttributeProfile
 
         internal void Notify(byte[] piece)
         {
-            value = piece;
+            if (configuration == GattClientCharacteristicConfigurationDescriptorValue.None) return;
             TypedEventHandler<GattCharacteristic, GattValueChangedEventArgs> handler = ValueChanged;
-            if (handler != null) handler(this, new GattValueChangedEventArgs());
+            if (handler != null) handler(this, new GattValueChangedEventArgs(new ByteBuffer(piece)));
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
@@ -145,6 +144,11 @@ public class MainWindowToolsTests
             Assert.Single(Regex.Matches(Gui.Get(() => debug.richTextBox1.Text), write));
             Assert.Equal("E855 Проверка имени".PadRight(128), DeviceName(link));
 
+            // A typed code's channel group is read up to the next '-', so a current range of
+            // types 49, 59 and 60 such as "0.5A" stays whole.
+            Assert.Equal("0.5A", Gui.Get(() => (string)typeof(ConfigForm).GetMethod("GetNumChFromStr", BindingFlags.Instance |
+                BindingFlags.NonPublic).Invoke(conf, new object[] { "E849 100V/0.5A-x-R1-x-x-220AC/DC" })));
+
             Gui.Do(() => conf.Close());
             Assert.False(Gui.Get(() => conf.Visible));
             Gui.Do(() => form.Close());
@@ -242,6 +246,17 @@ public class MainWindowToolsTests
         File.Delete(exe + ".xml");
         var form = Gui.Get(() => new BasicFormE8conf101(new[] { "-", "/nonexistent/ttyE8", "9600", "n", "1" }));
         var closing = typeof(BasicFormE8conf101).GetMethod("BasicForm_FormClosing", BindingFlags.Instance | BindingFlags.NonPublic);
+        // A program to go back to: it writes the arguments it was started with.
+        string prog = Path.Combine(Path.GetTempPath(), "e8prog-" + Guid.NewGuid().ToString("N"));
+        File.WriteAllText(prog + ".exe", "#!/bin/sh\necho \"$@\" > " + prog + ".args\n");
+        Process.Start("chmod", "+x " + prog + ".exe").WaitForExit();
+        Func<string> started = () =>
+        {
+            Gui.WaitUntil(() => File.Exists(prog + ".args") && File.ReadAllText(prog + ".args").EndsWith("\n"), 5000, "the program started");
+            string args = File.ReadAllText(prog + ".args").Trim();
+            File.Delete(prog + ".args");
+            return args;
+        };
         Func<Exception> close = () => Gui.Get(() =>
         {
             try
@@ -260,13 +275,22 @@ public class MainWindowToolsTests
             // "-": no program to go back to; the settings file is written and nothing is started.
             Assert.Null(close());
             Assert.True(File.Exists(exe + ".xml"));
-            // Any other first argument names the program started on close (here one that is missing).
-            Gui.Field<string[]>(form, "inArgs")[0] = "/nonexistent/E8prog";
-            Assert.IsType<Win32Exception>(close());
+            // Any other first argument names the program started on close; it gets the address set
+            // in the box, also after a start with four arguments.
+            Gui.Field<string[]>(form, "inArgs")[0] = prog;
+            Gui.Do(() => Gui.Field<ComboBox>(form, "NumDev1ComboBox").Text = "7");
+            Assert.Null(close());
+            Assert.EndsWith(" 9600 n 7", started());
+            Gui.Do(() => form.Dispose());
+            form = Gui.Get(() => new BasicFormE8conf101(new[] { prog, "/nonexistent/ttyE8", "9600", "o" }));
+            Gui.Do(() => Gui.Field<ComboBox>(form, "NumDev1ComboBox").Text = "12");
+            Assert.Null(close());
+            Assert.EndsWith(" n 12", started());
         }
         finally
         {
             Gui.Do(() => form.Dispose());
+            File.Delete(prog + ".exe");
         }
     }
 }
