@@ -385,16 +385,9 @@ namespace E8conf101
         /// </summary>
         private void BluetoothLeDevice_ConnectionStatusChanged(BluetoothLEDevice sender, object args)
         {
-            if (bluetoothLeDevice != null)
+            if ((bluetoothLeDevice != null) && (bluetoothLeDevice.ConnectionStatus == BluetoothConnectionStatus.Connected))
             {
-                if (bluetoothLeDevice.ConnectionStatus == BluetoothConnectionStatus.Connected)
-                {
-                    Event_IsConnected();
-                }
-                else
-                {
-                    Event_IsDisconnected();
-                }
+                Event_IsConnected();
             }
             else
             {
