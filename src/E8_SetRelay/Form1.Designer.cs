@@ -11,7 +11,8 @@ namespace E8_SetRelay
     public partial class Form1 : Form
     {
         /// <summary>
-        /// Builds every control; InitializeComponentPart2 through Part6 must run last to finish it.
+        /// Builds every control; InitializeInputsAndRelays1To2 through InitializeRelay8AndWindow
+        /// must run last to finish it.
         /// </summary>
         private void InitializeComponent()
         {
@@ -980,11 +981,11 @@ namespace E8_SetRelay
             panelDI.Controls.Add(numericUpDownDI7);
             panelDI.Controls.Add(numericUpDownDI2);
             panelDI.Controls.Add(textBoxDI7);
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
-            InitializeComponentPart6();
+            InitializeInputsAndRelays1To2();
+            InitializeRelays2To4();
+            InitializeRelays4To6();
+            InitializeRelays6To8();
+            InitializeRelay8AndWindow();
         }
     }
 }

@@ -2,7 +2,7 @@ namespace E8_SetRelay
 {
     public partial class Form1 : System.Windows.Forms.Form
     {
-        private void InitializeComponentPart2()
+        private void InitializeInputsAndRelays1To2()
         {
                 panelDI.Controls.Add(this.labelDI3);
                 panelDI.Controls.Add(this.labelDI7);

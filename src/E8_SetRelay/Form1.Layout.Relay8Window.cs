@@ -16,7 +16,7 @@ namespace E8_SetRelay
 		/// Relay 8's combo boxes share one handler and are told apart by Tag; layout resumes after
 		/// every property is set.
 		/// </summary>
-		private void InitializeComponentPart6()
+		private void InitializeRelay8AndWindow()
 		{
 			this.domainUpDownParam3_8.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.domainUpDownParam3_8.Items.AddRange(new object[] {

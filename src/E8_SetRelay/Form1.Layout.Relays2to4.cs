@@ -6,7 +6,7 @@ namespace E8_SetRelay
         /// Finishes relay 2 controls, builds DO 3, starts DO 4; controls sharing a handler carry
         /// distinct Tags.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeRelays2To4()
         {
             domainUpDownParam2_2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             domainUpDownParam2_2.Items.AddRange(new object[] { "Измерение 1", "Измерение 2", "Измерение 3", "Измерение 4", "Измерение 5", "Измерение 6", "Измерение 7" });

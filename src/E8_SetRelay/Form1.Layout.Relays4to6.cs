@@ -2,7 +2,7 @@ namespace E8_SetRelay
 {  
     public partial class Form1
     {
-        private void InitializeComponentPart4()
+        private void InitializeRelays4To6()
         {
             this.groupBoxParam2_4.TabIndex = PARAM4_INDEX;
             this.groupBoxParam2_4.TabStop = false;

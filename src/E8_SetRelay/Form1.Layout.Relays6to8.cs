@@ -11,7 +11,7 @@ namespace E8_SetRelay
 		/// <summary>
 		/// Lays out relays 6–8; controls sharing one handler carry distinct Tags.
 		/// </summary>
-		private void InitializeComponentPart5()
+		private void InitializeRelays6To8()
         {
 			comboBoxAlg3_6.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
             comboBoxAlg3_6.Name = "comboBoxAlg3_6";
