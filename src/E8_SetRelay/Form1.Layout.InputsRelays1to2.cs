@@ -29,7 +29,7 @@ namespace E8_SetRelay
                 this.labelDI1.AutoSize = true;
                 labelDI1.Location = new System.Drawing.Point(47, 36);
                 labelDI1.Name = "labelDI1";
-                labelDI1.Size = new System.Drawing.Size(135, PARAM4_INDEX);
+                labelDI1.Size = new System.Drawing.Size(135, 13);
                 labelDI1.TabIndex = 33;
                 labelDI1.Text = "Время перепроверки DI1";
                 // 
@@ -106,7 +106,7 @@ namespace E8_SetRelay
                 this.labelDI2.AutoSize = true;
                 labelDI2.Location = new System.Drawing.Point(47, 66);
                 labelDI2.Name = "labelDI2";
-                labelDI2.Size = new System.Drawing.Size(135, PARAM4_INDEX);
+                labelDI2.Size = new System.Drawing.Size(135, 13);
                 labelDI2.TabIndex = 36;
                 labelDI2.Text = "Время перепроверки DI2";
                 // 
@@ -115,7 +115,7 @@ namespace E8_SetRelay
                 this.labelDI8.AutoSize = true;
                 labelDI8.Location = new System.Drawing.Point(47, 246);
                 labelDI8.Name = "labelDI8";
-                labelDI8.Size = new System.Drawing.Size(135, PARAM4_INDEX);
+                labelDI8.Size = new System.Drawing.Size(135, 13);
                 labelDI8.TabIndex = 54;
                 labelDI8.Text = "Время перепроверки DI8";
                 // 
@@ -192,7 +192,7 @@ namespace E8_SetRelay
                 this.labelDI3.AutoSize = true;
                 labelDI3.Location = new System.Drawing.Point(47, 96);
                 labelDI3.Name = "labelDI3";
-                labelDI3.Size = new System.Drawing.Size(135, PARAM4_INDEX);
+                labelDI3.Size = new System.Drawing.Size(135, 13);
                 labelDI3.TabIndex = 39;
                 labelDI3.Text = "Время перепроверки DI3";
                 // 
@@ -201,7 +201,7 @@ namespace E8_SetRelay
                 this.labelDI7.AutoSize = true;
                 labelDI7.Location = new System.Drawing.Point(47, 216);
                 labelDI7.Name = "labelDI7";
-                labelDI7.Size = new System.Drawing.Size(135, PARAM4_INDEX);
+                labelDI7.Size = new System.Drawing.Size(135, 13);
                 labelDI7.TabIndex = 51;
                 labelDI7.Text = "Время перепроверки DI7";
                 // 
@@ -278,7 +278,7 @@ namespace E8_SetRelay
                 this.labelDI4.AutoSize = true;
                 labelDI4.Location = new System.Drawing.Point(47, 126);
                 labelDI4.Name = "labelDI4";
-                labelDI4.Size = new System.Drawing.Size(135, PARAM4_INDEX);
+                labelDI4.Size = new System.Drawing.Size(135, 13);
                 labelDI4.TabIndex = 42;
                 labelDI4.Text = "Время перепроверки DI4";
                 // 
@@ -287,7 +287,7 @@ namespace E8_SetRelay
                 this.labelDI6.AutoSize = true;
                 labelDI6.Location = new System.Drawing.Point(47, 186);
                 labelDI6.Name = "labelDI6";
-                labelDI6.Size = new System.Drawing.Size(135, PARAM4_INDEX);
+                labelDI6.Size = new System.Drawing.Size(135, 13);
                 labelDI6.TabIndex = 48;
                 labelDI6.Text = "Время перепроверки DI6";
                 // 
@@ -364,7 +364,7 @@ namespace E8_SetRelay
                 this.labelDI5.AutoSize = true;
                 labelDI5.Location = new System.Drawing.Point(47, 156);
                 labelDI5.Name = "labelDI5";
-                labelDI5.Size = new System.Drawing.Size(135, PARAM4_INDEX);
+                labelDI5.Size = new System.Drawing.Size(135, 13);
                 labelDI5.TabIndex = 45;
                 labelDI5.Text = "Время перепроверки DI5";
                 // 
@@ -373,7 +373,7 @@ namespace E8_SetRelay
                 labelDI_Present.AutoSize = true;
                 labelDI_Present.Location = new System.Drawing.Point(341, 26);
                 labelDI_Present.Name = "labelDI_Present";
-                labelDI_Present.Size = new System.Drawing.Size(189, PARAM4_INDEX);
+                labelDI_Present.Size = new System.Drawing.Size(189, 13);
                 labelDI_Present.TabIndex = 57;
                 labelDI_Present.Text = "Дискретные входы не установлены";
 
@@ -469,7 +469,7 @@ namespace E8_SetRelay
                 labelPulseWudth1.Enabled = false;
                 labelPulseWudth1.Location = new System.Drawing.Point(604, 235);
                 labelPulseWudth1.Name = "labelPulseWudth1";
-                labelPulseWudth1.Size = new System.Drawing.Size(182, PARAM4_INDEX);
+                labelPulseWudth1.Size = new System.Drawing.Size(182, 13);
                 labelPulseWudth1.TabIndex = 22;
                 labelPulseWudth1.Text = "Длительность импульса MODBUS";
                 // 
@@ -505,7 +505,7 @@ namespace E8_SetRelay
                 labelTimeCheck1.Enabled = false;
                 labelTimeCheck1.Location = new System.Drawing.Point(611, 26);
                 labelTimeCheck1.Name = "labelTimeCheck1";
-                labelTimeCheck1.Size = new System.Drawing.Size(115, PARAM4_INDEX);
+                labelTimeCheck1.Size = new System.Drawing.Size(115, 13);
                 labelTimeCheck1.TabIndex = 19;
                 labelTimeCheck1.Text = "Время перепроверки";
                 // 
@@ -519,7 +519,7 @@ namespace E8_SetRelay
                 this.groupBoxParam4_1.Location = new System.Drawing.Point(282, 246);
                 this.groupBoxParam4_1.Name = "groupBoxParam4_1";
                 this.groupBoxParam4_1.Size = new System.Drawing.Size(320, 70);
-                this.groupBoxParam4_1.TabIndex = LEVEL4_INDEX;
+                this.groupBoxParam4_1.TabIndex = 15;
                 this.groupBoxParam4_1.TabStop = false;
                 this.groupBoxParam4_1.Text = "Параметр 4";
                 // 
@@ -528,8 +528,8 @@ namespace E8_SetRelay
                 this.label4.AutoSize = true;
                 this.label4.Location = new System.Drawing.Point(190, 23);
                 this.label4.Name = "label4";
-                this.label4.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-                this.label4.TabIndex = PARAM3_INDEX;
+                this.label4.Size = new System.Drawing.Size(128, 13);
+                this.label4.TabIndex = 10;
                 this.label4.Text = "Порог срабатывания, %";
                 // 
                 // textBoxLevel4_1
@@ -554,7 +554,7 @@ namespace E8_SetRelay
             "Измерение 5",
             "Измерение 6",
             "Измерение 7"});
-                this.domainUpDownParam4_1.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+                this.domainUpDownParam4_1.Location = new System.Drawing.Point(10, 42);
                 this.domainUpDownParam4_1.Name = "domainUpDownParam4_1";
                 this.domainUpDownParam4_1.Size = new System.Drawing.Size(178, 21);
                 this.domainUpDownParam4_1.TabIndex = 30;
@@ -571,7 +571,7 @@ namespace E8_SetRelay
             "Принижение с гистерезисом",
             "Превышение без гистерезиса",
             "Принижение без гистерезиса"});
-                this.comboBoxAlg4_1.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+                this.comboBoxAlg4_1.Location = new System.Drawing.Point(10, 16);
                 this.comboBoxAlg4_1.Name = "comboBoxAlg4_1";
                 this.comboBoxAlg4_1.Size = new System.Drawing.Size(178, 21);
                 this.comboBoxAlg4_1.TabIndex = 29;
@@ -588,7 +588,7 @@ namespace E8_SetRelay
                 this.groupBoxParam3_1.Location = new System.Drawing.Point(282, 172);
                 this.groupBoxParam3_1.Name = "groupBoxParam3_1";
                 this.groupBoxParam3_1.Size = new System.Drawing.Size(320, 70);
-                this.groupBoxParam3_1.TabIndex = ALG4_INDEX;
+                this.groupBoxParam3_1.TabIndex = 14;
                 this.groupBoxParam3_1.TabStop = false;
                 this.groupBoxParam3_1.Text = "Параметр 3";
                 // 
@@ -597,8 +597,8 @@ namespace E8_SetRelay
                 this.label5.AutoSize = true;
                 this.label5.Location = new System.Drawing.Point(190, 23);
                 this.label5.Name = "label5";
-                this.label5.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-                this.label5.TabIndex = PARAM3_INDEX;
+                this.label5.Size = new System.Drawing.Size(128, 13);
+                this.label5.TabIndex = 10;
                 this.label5.Text = "Порог срабатывания, %";
                 // 
                 // textBoxLevel3_1
@@ -623,7 +623,7 @@ namespace E8_SetRelay
             "Измерение 5",
             "Измерение 6",
             "Измерение 7"});
-                this.domainUpDownParam3_1.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+                this.domainUpDownParam3_1.Location = new System.Drawing.Point(10, 42);
                 this.domainUpDownParam3_1.Name = "domainUpDownParam3_1";
                 this.domainUpDownParam3_1.Size = new System.Drawing.Size(178, 21);
                 this.domainUpDownParam3_1.TabIndex = 27;
@@ -640,7 +640,7 @@ namespace E8_SetRelay
             "Принижение с гистерезисом",
             "Превышение без гистерезиса",
             "Принижение без гистерезиса"});
-                this.comboBoxAlg3_1.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+                this.comboBoxAlg3_1.Location = new System.Drawing.Point(10, 16);
                 this.comboBoxAlg3_1.Name = "comboBoxAlg3_1";
                 this.comboBoxAlg3_1.Size = new System.Drawing.Size(178, 21);
                 this.comboBoxAlg3_1.TabIndex = 26;
@@ -657,7 +657,7 @@ namespace E8_SetRelay
                 this.groupBoxParam2_1.Location = new System.Drawing.Point(282, 98);
                 this.groupBoxParam2_1.Name = "groupBoxParam2_1";
                 this.groupBoxParam2_1.Size = new System.Drawing.Size(320, 70);
-                this.groupBoxParam2_1.TabIndex = PARAM4_INDEX;
+                this.groupBoxParam2_1.TabIndex = 13;
                 this.groupBoxParam2_1.TabStop = false;
                 this.groupBoxParam2_1.Text = "Параметр 2";
                 // 
@@ -666,8 +666,8 @@ namespace E8_SetRelay
                 this.label48.AutoSize = true;
                 this.label48.Location = new System.Drawing.Point(190, 23);
                 this.label48.Name = "label48";
-                this.label48.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-                this.label48.TabIndex = PARAM3_INDEX;
+                this.label48.Size = new System.Drawing.Size(128, 13);
+                this.label48.TabIndex = 10;
                 this.label48.Text = "Порог срабатывания, %";
                 // 
                 // textBoxLevel2_1
@@ -692,7 +692,7 @@ namespace E8_SetRelay
             "Измерение 5",
             "Измерение 6",
             "Измерение 7"});
-                this.domainUpDownParam2_1.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+                this.domainUpDownParam2_1.Location = new System.Drawing.Point(10, 42);
                 this.domainUpDownParam2_1.Name = "domainUpDownParam2_1";
                 this.domainUpDownParam2_1.Size = new System.Drawing.Size(178, 21);
                 this.domainUpDownParam2_1.TabIndex = 24;
@@ -709,7 +709,7 @@ namespace E8_SetRelay
             "Принижение с гистерезисом",
             "Превышение без гистерезиса",
             "Принижение без гистерезиса"});
-                this.comboBoxAlg2_1.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+                this.comboBoxAlg2_1.Location = new System.Drawing.Point(10, 16);
                 this.comboBoxAlg2_1.Name = "comboBoxAlg2_1";
                 this.comboBoxAlg2_1.Size = new System.Drawing.Size(178, 21);
                 this.comboBoxAlg2_1.TabIndex = 23;
@@ -726,7 +726,7 @@ namespace E8_SetRelay
                 this.groupBoxParam1_1.Location = new System.Drawing.Point(282, 24);
                 this.groupBoxParam1_1.Name = "groupBoxParam1_1";
                 this.groupBoxParam1_1.Size = new System.Drawing.Size(320, 70);
-                this.groupBoxParam1_1.TabIndex = LEVEL3_INDEX;
+                this.groupBoxParam1_1.TabIndex = 12;
                 this.groupBoxParam1_1.TabStop = false;
                 this.groupBoxParam1_1.Text = "Параметр 1";
                 // 
@@ -735,7 +735,7 @@ namespace E8_SetRelay
                 this.label49.AutoSize = true;
                 this.label49.Location = new System.Drawing.Point(190, 23);
                 this.label49.Name = "label49";
-                this.label49.Size = new System.Drawing.Size(128, PARAM4_INDEX);
+                this.label49.Size = new System.Drawing.Size(128, 13);
                 this.label49.TabIndex = 9;
                 this.label49.Text = "Порог срабатывания, %";
                 // 
@@ -761,7 +761,7 @@ namespace E8_SetRelay
             "Измерение 5",
             "Измерение 6",
             "Измерение 7"});
-                this.domainUpDownParam1_1.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+                this.domainUpDownParam1_1.Location = new System.Drawing.Point(10, 42);
                 this.domainUpDownParam1_1.Name = "domainUpDownParam1_1";
                 this.domainUpDownParam1_1.Size = new System.Drawing.Size(178, 21);
                 this.domainUpDownParam1_1.TabIndex = 21;
@@ -778,7 +778,7 @@ namespace E8_SetRelay
             "Принижение с гистерезисом",
             "Превышение без гистерезиса",
             "Принижение без гистерезиса"});
-                this.comboBoxAlg1_1.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+                this.comboBoxAlg1_1.Location = new System.Drawing.Point(10, 16);
                 this.comboBoxAlg1_1.Name = "comboBoxAlg1_1";
                 this.comboBoxAlg1_1.Size = new System.Drawing.Size(178, 21);
                 this.comboBoxAlg1_1.TabIndex = 20;
@@ -857,7 +857,7 @@ namespace E8_SetRelay
                 this.checkBoxDI8_1.Location = new System.Drawing.Point(22, 181);
                 this.checkBoxDI8_1.Name = "checkBoxDI8_1";
                 this.checkBoxDI8_1.Size = new System.Drawing.Size(46, 17);
-                this.checkBoxDI8_1.TabIndex = LEVEL4_INDEX;
+                this.checkBoxDI8_1.TabIndex = 15;
                 this.checkBoxDI8_1.Text = "DI 8";
                 this.checkBoxDI8_1.UseVisualStyleBackColor = true;
                 this.checkBoxDI8_1.CheckedChanged += new System.EventHandler(this.checkBoxDI1_1_CheckedChanged);
@@ -868,7 +868,7 @@ namespace E8_SetRelay
                 this.checkBoxDI7_1.Location = new System.Drawing.Point(22, 158);
                 this.checkBoxDI7_1.Name = "checkBoxDI7_1";
                 this.checkBoxDI7_1.Size = new System.Drawing.Size(46, 17);
-                this.checkBoxDI7_1.TabIndex = ALG4_INDEX;
+                this.checkBoxDI7_1.TabIndex = 14;
                 this.checkBoxDI7_1.Text = "DI 7";
                 this.checkBoxDI7_1.UseVisualStyleBackColor = true;
                 this.checkBoxDI7_1.CheckedChanged += new System.EventHandler(this.checkBoxDI1_1_CheckedChanged);
@@ -879,7 +879,7 @@ namespace E8_SetRelay
                 this.checkBoxDI6_1.Location = new System.Drawing.Point(22, 135);
                 this.checkBoxDI6_1.Name = "checkBoxDI6_1";
                 this.checkBoxDI6_1.Size = new System.Drawing.Size(46, 17);
-                this.checkBoxDI6_1.TabIndex = PARAM4_INDEX;
+                this.checkBoxDI6_1.TabIndex = 13;
                 this.checkBoxDI6_1.Text = "DI 6";
                 this.checkBoxDI6_1.UseVisualStyleBackColor = true;
                 this.checkBoxDI6_1.CheckedChanged += new System.EventHandler(this.checkBoxDI1_1_CheckedChanged);
@@ -890,7 +890,7 @@ namespace E8_SetRelay
                 this.checkBoxDI5_1.Location = new System.Drawing.Point(22, 112);
                 this.checkBoxDI5_1.Name = "checkBoxDI5_1";
                 this.checkBoxDI5_1.Size = new System.Drawing.Size(46, 17);
-                this.checkBoxDI5_1.TabIndex = LEVEL3_INDEX;
+                this.checkBoxDI5_1.TabIndex = 12;
                 this.checkBoxDI5_1.Text = "DI 5";
                 this.checkBoxDI5_1.UseVisualStyleBackColor = true;
                 this.checkBoxDI5_1.CheckedChanged += new System.EventHandler(this.checkBoxDI1_1_CheckedChanged);
@@ -901,7 +901,7 @@ namespace E8_SetRelay
                 this.checkBoxDI4_1.Location = new System.Drawing.Point(22, 89);
                 this.checkBoxDI4_1.Name = "checkBoxDI4_1";
                 this.checkBoxDI4_1.Size = new System.Drawing.Size(46, 17);
-                this.checkBoxDI4_1.TabIndex = ALG3_INDEX;
+                this.checkBoxDI4_1.TabIndex = 11;
                 this.checkBoxDI4_1.Text = "DI 4";
                 this.checkBoxDI4_1.UseVisualStyleBackColor = true;
                 this.checkBoxDI4_1.CheckedChanged += new System.EventHandler(this.checkBoxDI1_1_CheckedChanged);
@@ -912,7 +912,7 @@ namespace E8_SetRelay
                 this.checkBoxDI3_1.Location = new System.Drawing.Point(22, 66);
                 this.checkBoxDI3_1.Name = "checkBoxDI3_1";
                 this.checkBoxDI3_1.Size = new System.Drawing.Size(46, 17);
-                this.checkBoxDI3_1.TabIndex = PARAM3_INDEX;
+                this.checkBoxDI3_1.TabIndex = 10;
                 this.checkBoxDI3_1.Text = "DI 3";
                 this.checkBoxDI3_1.UseVisualStyleBackColor = true;
                 this.checkBoxDI3_1.CheckedChanged += new System.EventHandler(this.checkBoxDI1_1_CheckedChanged);
@@ -958,7 +958,7 @@ namespace E8_SetRelay
                 // radioButtonTU1
                 // 
                 this.radioButtonTU1.AutoSize = true;
-                this.radioButtonTU1.Location = new System.Drawing.Point(PARAM4_INDEX, 200);
+                this.radioButtonTU1.Location = new System.Drawing.Point(13, 200);
                 this.radioButtonTU1.Name = "radioButtonTU1";
                 this.radioButtonTU1.Size = new System.Drawing.Size(56, 17);
                 this.radioButtonTU1.TabIndex = 7;
@@ -970,7 +970,7 @@ namespace E8_SetRelay
                 // radioButtonOrNot1
                 // 
                 this.radioButtonOrNot1.AutoSize = true;
-                this.radioButtonOrNot1.Location = new System.Drawing.Point(PARAM4_INDEX, 170);
+                this.radioButtonOrNot1.Location = new System.Drawing.Point(13, 170);
                 this.radioButtonOrNot1.Name = "radioButtonOrNot1";
                 this.radioButtonOrNot1.Size = new System.Drawing.Size(67, 17);
                 this.radioButtonOrNot1.TabIndex = 6;
@@ -982,7 +982,7 @@ namespace E8_SetRelay
                 // radioButtonAndNot1
                 // 
                 this.radioButtonAndNot1.AutoSize = true;
-                this.radioButtonAndNot1.Location = new System.Drawing.Point(PARAM4_INDEX, 140);
+                this.radioButtonAndNot1.Location = new System.Drawing.Point(13, 140);
                 this.radioButtonAndNot1.Name = "radioButtonAndNot1";
                 this.radioButtonAndNot1.Size = new System.Drawing.Size(49, 17);
                 this.radioButtonAndNot1.TabIndex = 5;
@@ -994,7 +994,7 @@ namespace E8_SetRelay
                 // radioButtonOr1
                 // 
                 this.radioButtonOr1.AutoSize = true;
-                this.radioButtonOr1.Location = new System.Drawing.Point(PARAM4_INDEX, MIN_INTERVAL);
+                this.radioButtonOr1.Location = new System.Drawing.Point(13, 110);
                 this.radioButtonOr1.Name = "radioButtonOr1";
                 this.radioButtonOr1.Size = new System.Drawing.Size(51, 17);
                 this.radioButtonOr1.TabIndex = 4;
@@ -1006,7 +1006,7 @@ namespace E8_SetRelay
                 // radioButtonAnd1
                 // 
                 this.radioButtonAnd1.AutoSize = true;
-                this.radioButtonAnd1.Location = new System.Drawing.Point(PARAM4_INDEX, 80);
+                this.radioButtonAnd1.Location = new System.Drawing.Point(13, 80);
                 this.radioButtonAnd1.Name = "radioButtonAnd1";
                 this.radioButtonAnd1.Size = new System.Drawing.Size(33, 17);
                 this.radioButtonAnd1.TabIndex = 3;
@@ -1018,7 +1018,7 @@ namespace E8_SetRelay
                 // radioButtonOn1
                 // 
                 this.radioButtonOn1.AutoSize = true;
-                this.radioButtonOn1.Location = new System.Drawing.Point(PARAM4_INDEX, 50);
+                this.radioButtonOn1.Location = new System.Drawing.Point(13, 50);
                 this.radioButtonOn1.Name = "radioButtonOn1";
                 this.radioButtonOn1.Size = new System.Drawing.Size(113, 17);
                 this.radioButtonOn1.TabIndex = 2;
@@ -1031,7 +1031,7 @@ namespace E8_SetRelay
                 // 
                 this.radioButtonOff1.AutoSize = true;
                 this.radioButtonOff1.Checked = true;
-                this.radioButtonOff1.Location = new System.Drawing.Point(PARAM4_INDEX, 20);
+                this.radioButtonOff1.Location = new System.Drawing.Point(13, 20);
                 this.radioButtonOff1.Name = "radioButtonOff1";
                 this.radioButtonOff1.Size = new System.Drawing.Size(81, 17);
                 this.radioButtonOff1.TabIndex = 1;
@@ -1046,7 +1046,7 @@ namespace E8_SetRelay
                 this.label2.AutoSize = true;
                 this.label2.Location = new System.Drawing.Point(360, 30);
                 this.label2.Name = "label2";
-                this.label2.Size = new System.Drawing.Size(114, PARAM4_INDEX);
+                this.label2.Size = new System.Drawing.Size(114, 13);
                 this.label2.TabIndex = 2;
                 this.label2.Text = "Реле не установлено";
                 // 
@@ -1141,7 +1141,7 @@ namespace E8_SetRelay
                 labelPulseWudth2.Enabled = false;
                 labelPulseWudth2.Location = new System.Drawing.Point(604, 235);
                 labelPulseWudth2.Name = "labelPulseWudth2";
-                labelPulseWudth2.Size = new System.Drawing.Size(182, PARAM4_INDEX);
+                labelPulseWudth2.Size = new System.Drawing.Size(182, 13);
                 labelPulseWudth2.TabIndex = 22;
                 labelPulseWudth2.Text = "Длительность импульса MODBUS";
                 // 
@@ -1177,7 +1177,7 @@ namespace E8_SetRelay
                 labelTimeCheck2.Enabled = false;
                 labelTimeCheck2.Location = new System.Drawing.Point(611, 26);
                 labelTimeCheck2.Name = "labelTimeCheck2";
-                labelTimeCheck2.Size = new System.Drawing.Size(115, PARAM4_INDEX);
+                labelTimeCheck2.Size = new System.Drawing.Size(115, 13);
                 labelTimeCheck2.TabIndex = 19;
                 labelTimeCheck2.Text = "Время перепроверки";
                 // 
@@ -1191,7 +1191,7 @@ namespace E8_SetRelay
                 this.groupBoxParam4_2.Location = new System.Drawing.Point(282, 246);
                 this.groupBoxParam4_2.Name = "groupBoxParam4_2";
                 this.groupBoxParam4_2.Size = new System.Drawing.Size(320, 70);
-                this.groupBoxParam4_2.TabIndex = LEVEL4_INDEX;
+                this.groupBoxParam4_2.TabIndex = 15;
                 this.groupBoxParam4_2.TabStop = false;
                 this.groupBoxParam4_2.Text = "Параметр 4";
                 // 
@@ -1200,8 +1200,8 @@ namespace E8_SetRelay
                 this.label9.AutoSize = true;
                 this.label9.Location = new System.Drawing.Point(190, 23);
                 this.label9.Name = "label9";
-                this.label9.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-                this.label9.TabIndex = PARAM3_INDEX;
+                this.label9.Size = new System.Drawing.Size(128, 13);
+                this.label9.TabIndex = 10;
                 this.label9.Text = "Порог срабатывания, %";
                 // 
                 // textBoxLevel4_2
@@ -1226,7 +1226,7 @@ namespace E8_SetRelay
             "Измерение 5",
             "Измерение 6",
             "Измерение 7"});
-                this.domainUpDownParam4_2.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+                this.domainUpDownParam4_2.Location = new System.Drawing.Point(10, 42);
                 this.domainUpDownParam4_2.Name = "domainUpDownParam4_2";
                 this.domainUpDownParam4_2.Size = new System.Drawing.Size(178, 21);
                 this.domainUpDownParam4_2.TabIndex = 7;
@@ -1243,7 +1243,7 @@ namespace E8_SetRelay
             "Принижение с гистерезисом",
             "Превышение без гистерезиса",
             "Принижение без гистерезиса"});
-                this.comboBoxAlg4_2.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+                this.comboBoxAlg4_2.Location = new System.Drawing.Point(10, 16);
                 this.comboBoxAlg4_2.Name = "comboBoxAlg4_2";
                 this.comboBoxAlg4_2.Size = new System.Drawing.Size(178, 21);
                 this.comboBoxAlg4_2.TabIndex = 6;
@@ -1260,7 +1260,7 @@ namespace E8_SetRelay
                 this.groupBoxParam3_2.Location = new System.Drawing.Point(282, 172);
                 this.groupBoxParam3_2.Name = "groupBoxParam3_2";
                 this.groupBoxParam3_2.Size = new System.Drawing.Size(320, 70);
-                this.groupBoxParam3_2.TabIndex = ALG4_INDEX;
+                this.groupBoxParam3_2.TabIndex = 14;
                 this.groupBoxParam3_2.TabStop = false;
                 this.groupBoxParam3_2.Text = "Параметр 3";
                 // 
@@ -1269,8 +1269,8 @@ namespace E8_SetRelay
                 this.label8.AutoSize = true;
                 this.label8.Location = new System.Drawing.Point(190, 23);
                 this.label8.Name = "label8";
-                this.label8.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-                this.label8.TabIndex = PARAM3_INDEX;
+                this.label8.Size = new System.Drawing.Size(128, 13);
+                this.label8.TabIndex = 10;
                 this.label8.Text = "Порог срабатывания, %";
                 // 
                 // textBoxLevel3_2
@@ -1295,7 +1295,7 @@ namespace E8_SetRelay
             "Измерение 5",
             "Измерение 6",
             "Измерение 7"});
-                this.domainUpDownParam3_2.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+                this.domainUpDownParam3_2.Location = new System.Drawing.Point(10, 42);
                 this.domainUpDownParam3_2.Name = "domainUpDownParam3_2";
                 this.domainUpDownParam3_2.Size = new System.Drawing.Size(178, 21);
                 this.domainUpDownParam3_2.TabIndex = 7;
@@ -1312,7 +1312,7 @@ namespace E8_SetRelay
             "Принижение с гистерезисом",
             "Превышение без гистерезиса",
             "Принижение без гистерезиса"});
-                this.comboBoxAlg3_2.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+                this.comboBoxAlg3_2.Location = new System.Drawing.Point(10, 16);
                 this.comboBoxAlg3_2.Name = "comboBoxAlg3_2";
                 this.comboBoxAlg3_2.Size = new System.Drawing.Size(178, 21);
                 this.comboBoxAlg3_2.TabIndex = 6;
@@ -1329,7 +1329,7 @@ namespace E8_SetRelay
                 this.groupBoxParam2_2.Location = new System.Drawing.Point(282, 98);
                 this.groupBoxParam2_2.Name = "groupBoxParam2_2";
                 this.groupBoxParam2_2.Size = new System.Drawing.Size(320, 70);
-                this.groupBoxParam2_2.TabIndex = PARAM4_INDEX;
+                this.groupBoxParam2_2.TabIndex = 13;
                 this.groupBoxParam2_2.TabStop = false;
                 this.groupBoxParam2_2.Text = "Параметр 2";
                 // 
@@ -1338,8 +1338,8 @@ namespace E8_SetRelay
                 this.label7.AutoSize = true;
                 this.label7.Location = new System.Drawing.Point(190, 23);
                 this.label7.Name = "label7";
-                this.label7.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-                this.label7.TabIndex = PARAM3_INDEX;
+                this.label7.Size = new System.Drawing.Size(128, 13);
+                this.label7.TabIndex = 10;
                 this.label7.Text = "Порог срабатывания, %";
                 // 
                 // textBoxLevel2_2

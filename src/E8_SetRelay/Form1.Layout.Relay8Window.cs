@@ -27,7 +27,7 @@ namespace E8_SetRelay
 			"Измерение 5",
 			"Измерение 6",
 			"Измерение 7"});
-			this.domainUpDownParam3_8.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+			this.domainUpDownParam3_8.Location = new System.Drawing.Point(10, 42);
 			this.domainUpDownParam3_8.Name = "domainUpDownParam3_8";
 			this.domainUpDownParam3_8.Size = new System.Drawing.Size(178, 21);
 			this.domainUpDownParam3_8.TabIndex = 7;
@@ -44,7 +44,7 @@ namespace E8_SetRelay
 			"Принижение с гистерезисом",
 			"Превышение без гистерезиса",
 			"Принижение без гистерезиса"});
-			this.comboBoxAlg3_8.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+			this.comboBoxAlg3_8.Location = new System.Drawing.Point(10, 16);
 			this.comboBoxAlg3_8.Name = "comboBoxAlg3_8";
 			this.comboBoxAlg3_8.Size = new System.Drawing.Size(178, 21);
 			this.comboBoxAlg3_8.TabIndex = 6;
@@ -61,7 +61,7 @@ namespace E8_SetRelay
 			this.groupBoxParam2_8.Location = new System.Drawing.Point(282, 98);
 			this.groupBoxParam2_8.Name = "groupBoxParam2_8";
 			this.groupBoxParam2_8.Size = new System.Drawing.Size(320, 70);
-			this.groupBoxParam2_8.TabIndex = PARAM4_INDEX;
+			this.groupBoxParam2_8.TabIndex = 13;
 			this.groupBoxParam2_8.TabStop = false;
 			this.groupBoxParam2_8.Text = "Параметр 2";
 			// 
@@ -70,8 +70,8 @@ namespace E8_SetRelay
 			this.label40.AutoSize = true;
 			this.label40.Location = new System.Drawing.Point(190, 23);
 			this.label40.Name = "label40";
-			this.label40.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-			this.label40.TabIndex = PARAM3_INDEX;
+			this.label40.Size = new System.Drawing.Size(128, 13);
+			this.label40.TabIndex = 10;
 			this.label40.Text = "Порог срабатывания, %";
 			// 
 			// textBoxLevel2_8
@@ -96,7 +96,7 @@ namespace E8_SetRelay
 			"Измерение 5",
 			"Измерение 6",
 			"Измерение 7"});
-			this.domainUpDownParam2_8.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+			this.domainUpDownParam2_8.Location = new System.Drawing.Point(10, 42);
 			this.domainUpDownParam2_8.Name = "domainUpDownParam2_8";
 			this.domainUpDownParam2_8.Size = new System.Drawing.Size(178, 21);
 			this.domainUpDownParam2_8.TabIndex = 7;
@@ -113,7 +113,7 @@ namespace E8_SetRelay
 			"Принижение с гистерезисом",
 			"Превышение без гистерезиса",
 			"Принижение без гистерезиса"});
-			this.comboBoxAlg2_8.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+			this.comboBoxAlg2_8.Location = new System.Drawing.Point(10, 16);
 			this.comboBoxAlg2_8.Name = "comboBoxAlg2_8";
 			this.comboBoxAlg2_8.Size = new System.Drawing.Size(178, 21);
 			this.comboBoxAlg2_8.TabIndex = 6;
@@ -130,7 +130,7 @@ namespace E8_SetRelay
 			this.groupBoxParam1_8.Location = new System.Drawing.Point(282, 24);
 			this.groupBoxParam1_8.Name = "groupBoxParam1_8";
 			this.groupBoxParam1_8.Size = new System.Drawing.Size(320, 70);
-			this.groupBoxParam1_8.TabIndex = LEVEL3_INDEX;
+			this.groupBoxParam1_8.TabIndex = 12;
 			this.groupBoxParam1_8.TabStop = false;
 			this.groupBoxParam1_8.Text = "Параметр 1";
 			// 
@@ -139,7 +139,7 @@ namespace E8_SetRelay
 			this.label41.AutoSize = true;
 			this.label41.Location = new System.Drawing.Point(190, 23);
 			this.label41.Name = "label41";
-			this.label41.Size = new System.Drawing.Size(128, PARAM4_INDEX);
+			this.label41.Size = new System.Drawing.Size(128, 13);
 			this.label41.TabIndex = 9;
 			this.label41.Text = "Порог срабатывания, %";
 			// 
@@ -165,7 +165,7 @@ namespace E8_SetRelay
 			"Измерение 5",
 			"Измерение 6",
 			"Измерение 7"});
-			this.domainUpDownParam1_8.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+			this.domainUpDownParam1_8.Location = new System.Drawing.Point(10, 42);
 			this.domainUpDownParam1_8.Name = "domainUpDownParam1_8";
 			this.domainUpDownParam1_8.Size = new System.Drawing.Size(178, 21);
 			this.domainUpDownParam1_8.TabIndex = 7;
@@ -182,7 +182,7 @@ namespace E8_SetRelay
 			"Принижение с гистерезисом",
 			"Превышение без гистерезиса",
 			"Принижение без гистерезиса"});
-			this.comboBoxAlg1_8.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+			this.comboBoxAlg1_8.Location = new System.Drawing.Point(10, 16);
 			this.comboBoxAlg1_8.Name = "comboBoxAlg1_8";
 			this.comboBoxAlg1_8.Size = new System.Drawing.Size(178, 21);
 			this.comboBoxAlg1_8.TabIndex = 6;
@@ -316,7 +316,7 @@ namespace E8_SetRelay
 			this.checkBoxDI3_8.Location = new System.Drawing.Point(22, 66);
 			this.checkBoxDI3_8.Name = "checkBoxDI3_8";
 			this.checkBoxDI3_8.Size = new System.Drawing.Size(46, 17);
-			this.checkBoxDI3_8.TabIndex = LEVEL4_INDEX;
+			this.checkBoxDI3_8.TabIndex = 15;
 			this.checkBoxDI3_8.Text = "DI 3";
 			this.checkBoxDI3_8.UseVisualStyleBackColor = true;
 			this.checkBoxDI3_8.CheckedChanged += new System.EventHandler(this.checkBoxDI1_8_CheckedChanged);
@@ -327,7 +327,7 @@ namespace E8_SetRelay
 			this.checkBoxDI2_8.Location = new System.Drawing.Point(22, 43);
 			this.checkBoxDI2_8.Name = "checkBoxDI2_8";
 			this.checkBoxDI2_8.Size = new System.Drawing.Size(46, 17);
-			this.checkBoxDI2_8.TabIndex = ALG4_INDEX;
+			this.checkBoxDI2_8.TabIndex = 14;
 			this.checkBoxDI2_8.Text = "DI 2";
 			this.checkBoxDI2_8.UseVisualStyleBackColor = true;
 			this.checkBoxDI2_8.CheckedChanged += new System.EventHandler(this.checkBoxDI1_8_CheckedChanged);
@@ -338,7 +338,7 @@ namespace E8_SetRelay
 			this.checkBoxDI1_8.Location = new System.Drawing.Point(22, 20);
 			this.checkBoxDI1_8.Name = "checkBoxDI1_8";
 			this.checkBoxDI1_8.Size = new System.Drawing.Size(46, 17);
-			this.checkBoxDI1_8.TabIndex = PARAM4_INDEX;
+			this.checkBoxDI1_8.TabIndex = 13;
 			this.checkBoxDI1_8.Text = "DI 1";
 			this.checkBoxDI1_8.UseVisualStyleBackColor = true;
 			this.checkBoxDI1_8.CheckedChanged += new System.EventHandler(this.checkBoxDI1_8_CheckedChanged);
@@ -362,7 +362,7 @@ namespace E8_SetRelay
 			// radioButtonTU8
 			// 
 			this.radioButtonTU8.AutoSize = true;
-			this.radioButtonTU8.Location = new System.Drawing.Point(PARAM4_INDEX, 200);
+			this.radioButtonTU8.Location = new System.Drawing.Point(13, 200);
 			this.radioButtonTU8.Name = "radioButtonTU8";
 			this.radioButtonTU8.Size = new System.Drawing.Size(56, 17);
 			this.radioButtonTU8.TabIndex = 7;
@@ -374,7 +374,7 @@ namespace E8_SetRelay
 			// radioButtonOrNot8
 			// 
 			this.radioButtonOrNot8.AutoSize = true;
-			this.radioButtonOrNot8.Location = new System.Drawing.Point(PARAM4_INDEX, 170);
+			this.radioButtonOrNot8.Location = new System.Drawing.Point(13, 170);
 			this.radioButtonOrNot8.Name = "radioButtonOrNot8";
 			this.radioButtonOrNot8.Size = new System.Drawing.Size(67, 17);
 			this.radioButtonOrNot8.TabIndex = 6;
@@ -386,7 +386,7 @@ namespace E8_SetRelay
 			// radioButtonAndNot8
 			// 
 			this.radioButtonAndNot8.AutoSize = true;
-			this.radioButtonAndNot8.Location = new System.Drawing.Point(PARAM4_INDEX, 140);
+			this.radioButtonAndNot8.Location = new System.Drawing.Point(13, 140);
 			this.radioButtonAndNot8.Name = "radioButtonAndNot8";
 			this.radioButtonAndNot8.Size = new System.Drawing.Size(49, 17);
 			this.radioButtonAndNot8.TabIndex = 5;
@@ -398,7 +398,7 @@ namespace E8_SetRelay
 			// radioButtonOr8
 			// 
 			this.radioButtonOr8.AutoSize = true;
-			this.radioButtonOr8.Location = new System.Drawing.Point(PARAM4_INDEX, MIN_INTERVAL);
+			this.radioButtonOr8.Location = new System.Drawing.Point(13, 110);
 			this.radioButtonOr8.Name = "radioButtonOr8";
 			this.radioButtonOr8.Size = new System.Drawing.Size(51, 17);
 			this.radioButtonOr8.TabIndex = 4;
@@ -410,7 +410,7 @@ namespace E8_SetRelay
 			// radioButtonAnd8
 			// 
 			this.radioButtonAnd8.AutoSize = true;
-			this.radioButtonAnd8.Location = new System.Drawing.Point(PARAM4_INDEX, 80);
+			this.radioButtonAnd8.Location = new System.Drawing.Point(13, 80);
 			this.radioButtonAnd8.Name = "radioButtonAnd8";
 			this.radioButtonAnd8.Size = new System.Drawing.Size(33, 17);
 			this.radioButtonAnd8.TabIndex = 3;
@@ -422,7 +422,7 @@ namespace E8_SetRelay
 			// radioButtonOn8
 			// 
 			this.radioButtonOn8.AutoSize = true;
-			this.radioButtonOn8.Location = new System.Drawing.Point(PARAM4_INDEX, 50);
+			this.radioButtonOn8.Location = new System.Drawing.Point(13, 50);
 			this.radioButtonOn8.Name = "radioButtonOn8";
 			this.radioButtonOn8.Size = new System.Drawing.Size(113, 17);
 			this.radioButtonOn8.TabIndex = 2;
@@ -435,7 +435,7 @@ namespace E8_SetRelay
 			// 
 			this.radioButtonOff8.AutoSize = true;
 			this.radioButtonOff8.Checked = true;
-			this.radioButtonOff8.Location = new System.Drawing.Point(PARAM4_INDEX, 20);
+			this.radioButtonOff8.Location = new System.Drawing.Point(13, 20);
 			this.radioButtonOff8.Name = "radioButtonOff8";
 			this.radioButtonOff8.Size = new System.Drawing.Size(81, 17);
 			this.radioButtonOff8.TabIndex = 1;
@@ -450,25 +450,25 @@ namespace E8_SetRelay
 			this.label19.AutoSize = true;
 			this.label19.Location = new System.Drawing.Point(360, 30);
 			this.label19.Name = "label19";
-			this.label19.Size = new System.Drawing.Size(114, PARAM4_INDEX);
+			this.label19.Size = new System.Drawing.Size(114, 13);
 			this.label19.TabIndex = 2;
 			this.label19.Text = "Реле не установлено";
 			// 
 			// labelDevNum
 			// 
 			this.labelDevNum.AutoSize = true;
-			this.labelDevNum.Location = new System.Drawing.Point(PARAM3_INDEX, 20);
+			this.labelDevNum.Location = new System.Drawing.Point(10, 20);
 			this.labelDevNum.Name = "labelDevNum";
-			this.labelDevNum.Size = new System.Drawing.Size(104, PARAM4_INDEX);
+			this.labelDevNum.Size = new System.Drawing.Size(104, 13);
 			this.labelDevNum.TabIndex = 3;
 			this.labelDevNum.Text = "Номер устройства:";
 			// 
 			// labelDevName
 			// 
 			this.labelDevName.AutoSize = true;
-			this.labelDevName.Location = new System.Drawing.Point(PARAM3_INDEX, 6);
+			this.labelDevName.Location = new System.Drawing.Point(10, 6);
 			this.labelDevName.Name = "labelDevName";
-			this.labelDevName.Size = new System.Drawing.Size(123, PARAM4_INDEX);
+			this.labelDevName.Size = new System.Drawing.Size(123, 13);
 			this.labelDevName.TabIndex = 0;
 			this.labelDevName.Text = "Название устройства: ";
 			// 

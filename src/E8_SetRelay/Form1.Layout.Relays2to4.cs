@@ -10,7 +10,7 @@ namespace E8_SetRelay
         {
             domainUpDownParam2_2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             domainUpDownParam2_2.Items.AddRange(new object[] { "Измерение 1", "Измерение 2", "Измерение 3", "Измерение 4", "Измерение 5", "Измерение 6", "Измерение 7" });
-            domainUpDownParam2_2.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+            domainUpDownParam2_2.Location = new System.Drawing.Point(10, 42);
             domainUpDownParam2_2.Name = "domainUpDownParam2_2";
             domainUpDownParam2_2.Size = new System.Drawing.Size(178, 21);
             domainUpDownParam2_2.TabIndex = 7;
@@ -22,7 +22,7 @@ namespace E8_SetRelay
             comboBoxAlg2_2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             comboBoxAlg2_2.FormattingEnabled = true;
             comboBoxAlg2_2.Items.AddRange(new object[] { "Отключено", "Превышение с гистерезисом", "Принижение с гистерезисом", "Превышение без гистерезиса", "Принижение без гистерезиса" });
-            comboBoxAlg2_2.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+            comboBoxAlg2_2.Location = new System.Drawing.Point(10, 16);
             comboBoxAlg2_2.Name = "comboBoxAlg2_2";
             comboBoxAlg2_2.Size = new System.Drawing.Size(178, 21);
             comboBoxAlg2_2.TabIndex = 6;
@@ -39,7 +39,7 @@ namespace E8_SetRelay
             groupBoxParam1_2.Location = new System.Drawing.Point(282, 24);
             groupBoxParam1_2.Name = "groupBoxParam1_2";
             groupBoxParam1_2.Size = new System.Drawing.Size(320, 70);
-            groupBoxParam1_2.TabIndex = LEVEL3_INDEX;
+            groupBoxParam1_2.TabIndex = 12;
             groupBoxParam1_2.TabStop = false;
             groupBoxParam1_2.Text = "Параметр 1";
             // 
@@ -48,7 +48,7 @@ namespace E8_SetRelay
             label6.AutoSize = true;
             label6.Location = new System.Drawing.Point(190, 23);
             label6.Name = "label6";
-            label6.Size = new System.Drawing.Size(128, PARAM4_INDEX);
+            label6.Size = new System.Drawing.Size(128, 13);
             label6.TabIndex = 9;
             label6.Text = "Порог срабатывания, %";
             // 
@@ -67,7 +67,7 @@ namespace E8_SetRelay
             // 
             domainUpDownParam1_2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             domainUpDownParam1_2.Items.AddRange(new object[] { "Измерение 1", "Измерение 2", "Измерение 3", "Измерение 4", "Измерение 5", "Измерение 6", "Измерение 7" });
-            domainUpDownParam1_2.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+            domainUpDownParam1_2.Location = new System.Drawing.Point(10, 42);
             domainUpDownParam1_2.Name = "domainUpDownParam1_2";
             domainUpDownParam1_2.Size = new System.Drawing.Size(178, 21);
             domainUpDownParam1_2.TabIndex = 7;
@@ -79,7 +79,7 @@ namespace E8_SetRelay
             comboBoxAlg1_2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             comboBoxAlg1_2.FormattingEnabled = true;
             comboBoxAlg1_2.Items.AddRange(new object[] { "Отключено", "Превышение с гистерезисом", "Принижение с гистерезисом", "Превышение без гистерезиса", "Принижение без гистерезиса" });
-            comboBoxAlg1_2.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+            comboBoxAlg1_2.Location = new System.Drawing.Point(10, 16);
             comboBoxAlg1_2.Name = "comboBoxAlg1_2";
             comboBoxAlg1_2.Size = new System.Drawing.Size(178, 21);
             comboBoxAlg1_2.TabIndex = 6;
@@ -213,7 +213,7 @@ namespace E8_SetRelay
             checkBoxDI3_2.Location = new System.Drawing.Point(22, 66);
             checkBoxDI3_2.Name = "checkBoxDI3_2";
             checkBoxDI3_2.Size = new System.Drawing.Size(46, 17);
-            checkBoxDI3_2.TabIndex = LEVEL4_INDEX;
+            checkBoxDI3_2.TabIndex = 15;
             checkBoxDI3_2.Text = "DI 3";
             checkBoxDI3_2.UseVisualStyleBackColor = true;
             checkBoxDI3_2.CheckedChanged += new System.EventHandler(this.checkBoxDI1_2_CheckedChanged);
@@ -224,7 +224,7 @@ namespace E8_SetRelay
             checkBoxDI2_2.Location = new System.Drawing.Point(22, 43);
             checkBoxDI2_2.Name = "checkBoxDI2_2";
             checkBoxDI2_2.Size = new System.Drawing.Size(46, 17);
-            checkBoxDI2_2.TabIndex = ALG4_INDEX;
+            checkBoxDI2_2.TabIndex = 14;
             checkBoxDI2_2.Text = "DI 2";
             checkBoxDI2_2.UseVisualStyleBackColor = true;
             checkBoxDI2_2.CheckedChanged += new System.EventHandler(this.checkBoxDI1_2_CheckedChanged);
@@ -235,7 +235,7 @@ namespace E8_SetRelay
             checkBoxDI1_2.Location = new System.Drawing.Point(22, 20);
             checkBoxDI1_2.Name = "checkBoxDI1_2";
             checkBoxDI1_2.Size = new System.Drawing.Size(46, 17);
-            checkBoxDI1_2.TabIndex = PARAM4_INDEX;
+            checkBoxDI1_2.TabIndex = 13;
             checkBoxDI1_2.Text = "DI 1";
             checkBoxDI1_2.UseVisualStyleBackColor = true;
             checkBoxDI1_2.CheckedChanged += new System.EventHandler(this.checkBoxDI1_2_CheckedChanged);
@@ -259,7 +259,7 @@ namespace E8_SetRelay
             // radioButtonTU2
             // 
             radioButtonTU2.AutoSize = true;
-            radioButtonTU2.Location = new System.Drawing.Point(PARAM4_INDEX, 200);
+            radioButtonTU2.Location = new System.Drawing.Point(13, 200);
             radioButtonTU2.Name = "radioButtonTU2";
             radioButtonTU2.Size = new System.Drawing.Size(56, 17);
             radioButtonTU2.TabIndex = 7;
@@ -271,7 +271,7 @@ namespace E8_SetRelay
             // radioButtonOrNot2
             // 
             radioButtonOrNot2.AutoSize = true;
-            radioButtonOrNot2.Location = new System.Drawing.Point(PARAM4_INDEX, 170);
+            radioButtonOrNot2.Location = new System.Drawing.Point(13, 170);
             radioButtonOrNot2.Name = "radioButtonOrNot2";
             radioButtonOrNot2.Size = new System.Drawing.Size(67, 17);
             radioButtonOrNot2.TabIndex = 6;
@@ -283,7 +283,7 @@ namespace E8_SetRelay
             // radioButtonAndNot2
             // 
             radioButtonAndNot2.AutoSize = true;
-            radioButtonAndNot2.Location = new System.Drawing.Point(PARAM4_INDEX, 140);
+            radioButtonAndNot2.Location = new System.Drawing.Point(13, 140);
             radioButtonAndNot2.Name = "radioButtonAndNot2";
             radioButtonAndNot2.Size = new System.Drawing.Size(49, 17);
             radioButtonAndNot2.TabIndex = 5;
@@ -295,7 +295,7 @@ namespace E8_SetRelay
             // radioButtonOr2
             // 
             radioButtonOr2.AutoSize = true;
-            radioButtonOr2.Location = new System.Drawing.Point(PARAM4_INDEX, MIN_INTERVAL);
+            radioButtonOr2.Location = new System.Drawing.Point(13, 110);
             radioButtonOr2.Name = "radioButtonOr2";
             radioButtonOr2.Size = new System.Drawing.Size(51, 17);
             radioButtonOr2.TabIndex = 4;
@@ -307,7 +307,7 @@ namespace E8_SetRelay
             // radioButtonAnd2
             // 
             radioButtonAnd2.AutoSize = true;
-            radioButtonAnd2.Location = new System.Drawing.Point(PARAM4_INDEX, 80);
+            radioButtonAnd2.Location = new System.Drawing.Point(13, 80);
             radioButtonAnd2.Name = "radioButtonAnd2";
             radioButtonAnd2.Size = new System.Drawing.Size(33, 17);
             radioButtonAnd2.TabIndex = 3;
@@ -319,7 +319,7 @@ namespace E8_SetRelay
             // radioButtonOn2
             // 
             radioButtonOn2.AutoSize = true;
-            radioButtonOn2.Location = new System.Drawing.Point(PARAM4_INDEX, 50);
+            radioButtonOn2.Location = new System.Drawing.Point(13, 50);
             radioButtonOn2.Name = "radioButtonOn2";
             radioButtonOn2.Size = new System.Drawing.Size(113, 17);
             radioButtonOn2.TabIndex = 2;
@@ -332,7 +332,7 @@ namespace E8_SetRelay
             // 
             radioButtonOff2.AutoSize = true;
             radioButtonOff2.Checked = true;
-            radioButtonOff2.Location = new System.Drawing.Point(PARAM4_INDEX, 20);
+            radioButtonOff2.Location = new System.Drawing.Point(13, 20);
             radioButtonOff2.Name = "radioButtonOff2";
             radioButtonOff2.Size = new System.Drawing.Size(81, 17);
             radioButtonOff2.TabIndex = 1;
@@ -347,7 +347,7 @@ namespace E8_SetRelay
             label3.AutoSize = true;
             label3.Location = new System.Drawing.Point(360, 30);
             label3.Name = "label3";
-            label3.Size = new System.Drawing.Size(114, PARAM4_INDEX);
+            label3.Size = new System.Drawing.Size(114, 13);
             label3.TabIndex = 1;
             label3.Text = "Реле не установлено";
             // 
@@ -437,7 +437,7 @@ namespace E8_SetRelay
             labelPulseWudth3.Enabled = false;
             labelPulseWudth3.Location = new System.Drawing.Point(604, 235);
             labelPulseWudth3.Name = "labelPulseWudth3";
-            labelPulseWudth3.Size = new System.Drawing.Size(182, PARAM4_INDEX);
+            labelPulseWudth3.Size = new System.Drawing.Size(182, 13);
             labelPulseWudth3.TabIndex = 22;
             labelPulseWudth3.Text = "Длительность импульса MODBUS";
             // 
@@ -469,7 +469,7 @@ namespace E8_SetRelay
             labelTimeCheck3.Enabled = false;
             labelTimeCheck3.Location = new System.Drawing.Point(611, 26);
             labelTimeCheck3.Name = "labelTimeCheck3";
-            labelTimeCheck3.Size = new System.Drawing.Size(115, PARAM4_INDEX);
+            labelTimeCheck3.Size = new System.Drawing.Size(115, 13);
             labelTimeCheck3.TabIndex = 19;
             labelTimeCheck3.Text = "Время перепроверки";
             // 
@@ -483,7 +483,7 @@ namespace E8_SetRelay
             groupBoxParam4_3.Location = new System.Drawing.Point(282, 246);
             groupBoxParam4_3.Name = "groupBoxParam4_3";
             groupBoxParam4_3.Size = new System.Drawing.Size(320, 70);
-            groupBoxParam4_3.TabIndex = LEVEL4_INDEX;
+            groupBoxParam4_3.TabIndex = 15;
             groupBoxParam4_3.TabStop = false;
             groupBoxParam4_3.Text = "Параметр 4";
             // 
@@ -492,8 +492,8 @@ namespace E8_SetRelay
             label14.AutoSize = true;
             label14.Location = new System.Drawing.Point(190, 23);
             label14.Name = "label14";
-            label14.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-            label14.TabIndex = PARAM3_INDEX;
+            label14.Size = new System.Drawing.Size(128, 13);
+            label14.TabIndex = 10;
             label14.Text = "Порог срабатывания, %";
             // 
             // textBoxLevel4_3
@@ -511,7 +511,7 @@ namespace E8_SetRelay
             // 
             domainUpDownParam4_3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             domainUpDownParam4_3.Items.AddRange(new object[] { "Измерение 1", "Измерение 2", "Измерение 3", "Измерение 4", "Измерение 5", "Измерение 6", "Измерение 7" });
-            domainUpDownParam4_3.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+            domainUpDownParam4_3.Location = new System.Drawing.Point(10, 42);
             domainUpDownParam4_3.Name = "domainUpDownParam4_3";
             domainUpDownParam4_3.Size = new System.Drawing.Size(178, 21);
             domainUpDownParam4_3.TabIndex = 7;
@@ -523,7 +523,7 @@ namespace E8_SetRelay
             comboBoxAlg4_3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             comboBoxAlg4_3.FormattingEnabled = true;
             comboBoxAlg4_3.Items.AddRange(new object[] { "Отключено", "Превышение с гистерезисом", "Принижение с гистерезисом", "Превышение без гистерезиса", "Принижение без гистерезиса" });
-            comboBoxAlg4_3.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+            comboBoxAlg4_3.Location = new System.Drawing.Point(10, 16);
             comboBoxAlg4_3.Name = "comboBoxAlg4_3";
             comboBoxAlg4_3.Size = new System.Drawing.Size(178, 21);
             comboBoxAlg4_3.TabIndex = 6;
@@ -540,7 +540,7 @@ namespace E8_SetRelay
             groupBoxParam3_3.Location = new System.Drawing.Point(282, 172);
             groupBoxParam3_3.Name = "groupBoxParam3_3";
             groupBoxParam3_3.Size = new System.Drawing.Size(320, 70);
-            groupBoxParam3_3.TabIndex = ALG4_INDEX;
+            groupBoxParam3_3.TabIndex = 14;
             groupBoxParam3_3.TabStop = false;
             groupBoxParam3_3.Text = "Параметр 3";
             // 
@@ -549,8 +549,8 @@ namespace E8_SetRelay
             label15.AutoSize = true;
             label15.Location = new System.Drawing.Point(190, 23);
             label15.Name = "label15";
-            label15.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-            label15.TabIndex = PARAM3_INDEX;
+            label15.Size = new System.Drawing.Size(128, 13);
+            label15.TabIndex = 10;
             label15.Text = "Порог срабатывания, %";
             // 
             // textBoxLevel3_3
@@ -568,7 +568,7 @@ namespace E8_SetRelay
             // 
             domainUpDownParam3_3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             domainUpDownParam3_3.Items.AddRange(new object[] { "Измерение 1", "Измерение 2", "Измерение 3", "Измерение 4", "Измерение 5", "Измерение 6", "Измерение 7" });
-            domainUpDownParam3_3.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+            domainUpDownParam3_3.Location = new System.Drawing.Point(10, 42);
             domainUpDownParam3_3.Name = "domainUpDownParam3_3";
             domainUpDownParam3_3.Size = new System.Drawing.Size(178, 21);
             domainUpDownParam3_3.TabIndex = 7;
@@ -580,7 +580,7 @@ namespace E8_SetRelay
             comboBoxAlg3_3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             comboBoxAlg3_3.FormattingEnabled = true;
             comboBoxAlg3_3.Items.AddRange(new object[] { "Отключено", "Превышение с гистерезисом", "Принижение с гистерезисом", "Превышение без гистерезиса", "Принижение без гистерезиса" });
-            comboBoxAlg3_3.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+            comboBoxAlg3_3.Location = new System.Drawing.Point(10, 16);
             comboBoxAlg3_3.Name = "comboBoxAlg3_3";
             comboBoxAlg3_3.Size = new System.Drawing.Size(178, 21);
             comboBoxAlg3_3.TabIndex = 6;
@@ -597,7 +597,7 @@ namespace E8_SetRelay
             groupBoxParam2_3.Location = new System.Drawing.Point(282, 98);
             groupBoxParam2_3.Name = "groupBoxParam2_3";
             groupBoxParam2_3.Size = new System.Drawing.Size(320, 70);
-            groupBoxParam2_3.TabIndex = PARAM4_INDEX;
+            groupBoxParam2_3.TabIndex = 13;
             groupBoxParam2_3.TabStop = false;
             groupBoxParam2_3.Text = "Параметр 2";
             // 
@@ -606,8 +606,8 @@ namespace E8_SetRelay
             label16.AutoSize = true;
             label16.Location = new System.Drawing.Point(190, 23);
             label16.Name = "label16";
-            label16.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-            label16.TabIndex = PARAM3_INDEX;
+            label16.Size = new System.Drawing.Size(128, 13);
+            label16.TabIndex = 10;
             label16.Text = "Порог срабатывания, %";
             // 
             // textBoxLevel2_3
@@ -625,7 +625,7 @@ namespace E8_SetRelay
             // 
             domainUpDownParam2_3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             domainUpDownParam2_3.Items.AddRange(new object[] { "Измерение 1", "Измерение 2", "Измерение 3", "Измерение 4", "Измерение 5", "Измерение 6", "Измерение 7" });
-            domainUpDownParam2_3.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+            domainUpDownParam2_3.Location = new System.Drawing.Point(10, 42);
             domainUpDownParam2_3.Name = "domainUpDownParam2_3";
             domainUpDownParam2_3.Size = new System.Drawing.Size(178, 21);
             domainUpDownParam2_3.TabIndex = 7;
@@ -637,7 +637,7 @@ namespace E8_SetRelay
             comboBoxAlg2_3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             comboBoxAlg2_3.FormattingEnabled = true;
             comboBoxAlg2_3.Items.AddRange(new object[] { "Отключено", "Превышение с гистерезисом", "Принижение с гистерезисом", "Превышение без гистерезиса", "Принижение без гистерезиса" });
-            comboBoxAlg2_3.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+            comboBoxAlg2_3.Location = new System.Drawing.Point(10, 16);
             comboBoxAlg2_3.Name = "comboBoxAlg2_3";
             comboBoxAlg2_3.Size = new System.Drawing.Size(178, 21);
             comboBoxAlg2_3.TabIndex = 6;
@@ -654,7 +654,7 @@ namespace E8_SetRelay
             groupBoxParam1_3.Location = new System.Drawing.Point(282, 24);
             groupBoxParam1_3.Name = "groupBoxParam1_3";
             groupBoxParam1_3.Size = new System.Drawing.Size(320, 70);
-            groupBoxParam1_3.TabIndex = LEVEL3_INDEX;
+            groupBoxParam1_3.TabIndex = 12;
             groupBoxParam1_3.TabStop = false;
             groupBoxParam1_3.Text = "Параметр 1";
             // 
@@ -663,7 +663,7 @@ namespace E8_SetRelay
             label17.AutoSize = true;
             label17.Location = new System.Drawing.Point(190, 23);
             label17.Name = "label17";
-            label17.Size = new System.Drawing.Size(128, PARAM4_INDEX);
+            label17.Size = new System.Drawing.Size(128, 13);
             label17.TabIndex = 9;
             label17.Text = "Порог срабатывания, %";
             // 
@@ -682,7 +682,7 @@ namespace E8_SetRelay
             // 
             domainUpDownParam1_3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             domainUpDownParam1_3.Items.AddRange(new object[] { "Измерение 1", "Измерение 2", "Измерение 3", "Измерение 4", "Измерение 5", "Измерение 6", "Измерение 7" });
-            domainUpDownParam1_3.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+            domainUpDownParam1_3.Location = new System.Drawing.Point(10, 42);
             domainUpDownParam1_3.Name = "domainUpDownParam1_3";
             domainUpDownParam1_3.Size = new System.Drawing.Size(178, 21);
             domainUpDownParam1_3.TabIndex = 7;
@@ -694,7 +694,7 @@ namespace E8_SetRelay
             comboBoxAlg1_3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             comboBoxAlg1_3.FormattingEnabled = true;
             comboBoxAlg1_3.Items.AddRange(new object[] { "Отключено", "Превышение с гистерезисом", "Принижение с гистерезисом", "Превышение без гистерезиса", "Принижение без гистерезиса" });
-            comboBoxAlg1_3.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+            comboBoxAlg1_3.Location = new System.Drawing.Point(10, 16);
             comboBoxAlg1_3.Name = "comboBoxAlg1_3";
             comboBoxAlg1_3.Size = new System.Drawing.Size(178, 21);
             comboBoxAlg1_3.TabIndex = 6;
@@ -828,7 +828,7 @@ namespace E8_SetRelay
             checkBoxDI3_3.Location = new System.Drawing.Point(22, 66);
             checkBoxDI3_3.Name = "checkBoxDI3_3";
             checkBoxDI3_3.Size = new System.Drawing.Size(46, 17);
-            checkBoxDI3_3.TabIndex = LEVEL4_INDEX;
+            checkBoxDI3_3.TabIndex = 15;
             checkBoxDI3_3.Text = "DI 3";
             checkBoxDI3_3.UseVisualStyleBackColor = true;
             checkBoxDI3_3.CheckedChanged += new System.EventHandler(this.checkBoxDI1_3_CheckedChanged);
@@ -839,7 +839,7 @@ namespace E8_SetRelay
             checkBoxDI2_3.Location = new System.Drawing.Point(22, 43);
             checkBoxDI2_3.Name = "checkBoxDI2_3";
             checkBoxDI2_3.Size = new System.Drawing.Size(46, 17);
-            checkBoxDI2_3.TabIndex = ALG4_INDEX;
+            checkBoxDI2_3.TabIndex = 14;
             checkBoxDI2_3.Text = "DI 2";
             checkBoxDI2_3.UseVisualStyleBackColor = true;
             checkBoxDI2_3.CheckedChanged += new System.EventHandler(this.checkBoxDI1_3_CheckedChanged);
@@ -850,7 +850,7 @@ namespace E8_SetRelay
             checkBoxDI1_3.Location = new System.Drawing.Point(22, 20);
             checkBoxDI1_3.Name = "checkBoxDI1_3";
             checkBoxDI1_3.Size = new System.Drawing.Size(46, 17);
-            checkBoxDI1_3.TabIndex = PARAM4_INDEX;
+            checkBoxDI1_3.TabIndex = 13;
             checkBoxDI1_3.Text = "DI 1";
             checkBoxDI1_3.UseVisualStyleBackColor = true;
             checkBoxDI1_3.CheckedChanged += new System.EventHandler(this.checkBoxDI1_3_CheckedChanged);
@@ -874,7 +874,7 @@ namespace E8_SetRelay
             // radioButtonTU3
             // 
             radioButtonTU3.AutoSize = true;
-            radioButtonTU3.Location = new System.Drawing.Point(PARAM4_INDEX, 200);
+            radioButtonTU3.Location = new System.Drawing.Point(13, 200);
             radioButtonTU3.Name = "radioButtonTU3";
             radioButtonTU3.Size = new System.Drawing.Size(56, 17);
             radioButtonTU3.TabIndex = 7;
@@ -886,7 +886,7 @@ namespace E8_SetRelay
             // radioButtonOrNot3
             // 
             radioButtonOrNot3.AutoSize = true;
-            radioButtonOrNot3.Location = new System.Drawing.Point(PARAM4_INDEX, 170);
+            radioButtonOrNot3.Location = new System.Drawing.Point(13, 170);
             radioButtonOrNot3.Name = "radioButtonOrNot3";
             radioButtonOrNot3.Size = new System.Drawing.Size(67, 17);
             radioButtonOrNot3.TabIndex = 6;
@@ -898,7 +898,7 @@ namespace E8_SetRelay
             // radioButtonAndNot3
             // 
             radioButtonAndNot3.AutoSize = true;
-            radioButtonAndNot3.Location = new System.Drawing.Point(PARAM4_INDEX, 140);
+            radioButtonAndNot3.Location = new System.Drawing.Point(13, 140);
             radioButtonAndNot3.Name = "radioButtonAndNot3";
             radioButtonAndNot3.Size = new System.Drawing.Size(49, 17);
             radioButtonAndNot3.TabIndex = 5;
@@ -910,7 +910,7 @@ namespace E8_SetRelay
             // radioButtonOr3
             // 
             radioButtonOr3.AutoSize = true;
-            radioButtonOr3.Location = new System.Drawing.Point(PARAM4_INDEX, MIN_INTERVAL);
+            radioButtonOr3.Location = new System.Drawing.Point(13, 110);
             radioButtonOr3.Name = "radioButtonOr3";
             radioButtonOr3.Size = new System.Drawing.Size(51, 17);
             radioButtonOr3.TabIndex = 4;
@@ -922,7 +922,7 @@ namespace E8_SetRelay
             // radioButtonAnd3
             // 
             radioButtonAnd3.AutoSize = true;
-            radioButtonAnd3.Location = new System.Drawing.Point(PARAM4_INDEX, 80);
+            radioButtonAnd3.Location = new System.Drawing.Point(13, 80);
             radioButtonAnd3.Name = "radioButtonAnd3";
             radioButtonAnd3.Size = new System.Drawing.Size(33, 17);
             radioButtonAnd3.TabIndex = 3;
@@ -934,7 +934,7 @@ namespace E8_SetRelay
             // radioButtonOn3
             // 
             radioButtonOn3.AutoSize = true;
-            radioButtonOn3.Location = new System.Drawing.Point(PARAM4_INDEX, 50);
+            radioButtonOn3.Location = new System.Drawing.Point(13, 50);
             radioButtonOn3.Name = "radioButtonOn3";
             radioButtonOn3.Size = new System.Drawing.Size(113, 17);
             radioButtonOn3.TabIndex = 2;
@@ -947,7 +947,7 @@ namespace E8_SetRelay
             // 
             radioButtonOff3.AutoSize = true;
             radioButtonOff3.Checked = true;
-            radioButtonOff3.Location = new System.Drawing.Point(PARAM4_INDEX, 20);
+            radioButtonOff3.Location = new System.Drawing.Point(13, 20);
             radioButtonOff3.Name = "radioButtonOff3";
             radioButtonOff3.Size = new System.Drawing.Size(81, 17);
             radioButtonOff3.TabIndex = 1;
@@ -962,7 +962,7 @@ namespace E8_SetRelay
             label10.AutoSize = true;
             label10.Location = new System.Drawing.Point(360, 30);
             label10.Name = "label10";
-            label10.Size = new System.Drawing.Size(114, PARAM4_INDEX);
+            label10.Size = new System.Drawing.Size(114, 13);
             label10.TabIndex = 2;
             label10.Text = "Реле не установлено";
             // 
@@ -1051,7 +1051,7 @@ namespace E8_SetRelay
             labelPulseWudth4.Enabled = false;
             labelPulseWudth4.Location = new System.Drawing.Point(604, 235);
             labelPulseWudth4.Name = "labelPulseWudth4";
-            labelPulseWudth4.Size = new System.Drawing.Size(182, PARAM4_INDEX);
+            labelPulseWudth4.Size = new System.Drawing.Size(182, 13);
             labelPulseWudth4.TabIndex = 22;
             labelPulseWudth4.Text = "Длительность импульса MODBUS";
             // 
@@ -1083,7 +1083,7 @@ namespace E8_SetRelay
             labelTimeCheck4.Enabled = false;
             labelTimeCheck4.Location = new System.Drawing.Point(611, 26);
             labelTimeCheck4.Name = "labelTimeCheck4";
-            labelTimeCheck4.Size = new System.Drawing.Size(115, PARAM4_INDEX);
+            labelTimeCheck4.Size = new System.Drawing.Size(115, 13);
             labelTimeCheck4.TabIndex = 19;
             labelTimeCheck4.Text = "Время перепроверки";
             // 
@@ -1097,7 +1097,7 @@ namespace E8_SetRelay
             groupBoxParam4_4.Location = new System.Drawing.Point(282, 246);
             groupBoxParam4_4.Name = "groupBoxParam4_4";
             groupBoxParam4_4.Size = new System.Drawing.Size(320, 70);
-            groupBoxParam4_4.TabIndex = LEVEL4_INDEX;
+            groupBoxParam4_4.TabIndex = 15;
             groupBoxParam4_4.TabStop = false;
             groupBoxParam4_4.Text = "Параметр 4";
             // 
@@ -1106,8 +1106,8 @@ namespace E8_SetRelay
             label20.AutoSize = true;
             label20.Location = new System.Drawing.Point(190, 23);
             label20.Name = "label20";
-            label20.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-            label20.TabIndex = PARAM3_INDEX;
+            label20.Size = new System.Drawing.Size(128, 13);
+            label20.TabIndex = 10;
             label20.Text = "Порог срабатывания, %";
             // 
             // textBoxLevel4_4
@@ -1125,7 +1125,7 @@ namespace E8_SetRelay
             // 
             domainUpDownParam4_4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             domainUpDownParam4_4.Items.AddRange(new object[] { "Измерение 1", "Измерение 2", "Измерение 3", "Измерение 4", "Измерение 5", "Измерение 6", "Измерение 7" });
-            domainUpDownParam4_4.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+            domainUpDownParam4_4.Location = new System.Drawing.Point(10, 42);
             domainUpDownParam4_4.Name = "domainUpDownParam4_4";
             domainUpDownParam4_4.Size = new System.Drawing.Size(178, 21);
             domainUpDownParam4_4.TabIndex = 7;
@@ -1137,7 +1137,7 @@ namespace E8_SetRelay
             comboBoxAlg4_4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             comboBoxAlg4_4.FormattingEnabled = true;
             comboBoxAlg4_4.Items.AddRange(new object[] { "Отключено", "Превышение с гистерезисом", "Принижение с гистерезисом", "Превышение без гистерезиса", "Принижение без гистерезиса" });
-            comboBoxAlg4_4.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+            comboBoxAlg4_4.Location = new System.Drawing.Point(10, 16);
             comboBoxAlg4_4.Name = "comboBoxAlg4_4";
             comboBoxAlg4_4.Size = new System.Drawing.Size(178, 21);
             comboBoxAlg4_4.TabIndex = 6;
@@ -1154,7 +1154,7 @@ namespace E8_SetRelay
             groupBoxParam3_4.Location = new System.Drawing.Point(282, 172);
             groupBoxParam3_4.Name = "groupBoxParam3_4";
             groupBoxParam3_4.Size = new System.Drawing.Size(320, 70);
-            groupBoxParam3_4.TabIndex = ALG4_INDEX;
+            groupBoxParam3_4.TabIndex = 14;
             groupBoxParam3_4.TabStop = false;
             groupBoxParam3_4.Text = "Параметр 3";
             // 
@@ -1163,8 +1163,8 @@ namespace E8_SetRelay
             label21.AutoSize = true;
             label21.Location = new System.Drawing.Point(190, 23);
             label21.Name = "label21";
-            label21.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-            label21.TabIndex = PARAM3_INDEX;
+            label21.Size = new System.Drawing.Size(128, 13);
+            label21.TabIndex = 10;
             label21.Text = "Порог срабатывания, %";
             // 
             // textBoxLevel3_4
@@ -1182,7 +1182,7 @@ namespace E8_SetRelay
             // 
             domainUpDownParam3_4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             domainUpDownParam3_4.Items.AddRange(new object[] { "Измерение 1", "Измерение 2", "Измерение 3", "Измерение 4", "Измерение 5", "Измерение 6", "Измерение 7" });
-            domainUpDownParam3_4.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+            domainUpDownParam3_4.Location = new System.Drawing.Point(10, 42);
             domainUpDownParam3_4.Name = "domainUpDownParam3_4";
             domainUpDownParam3_4.Size = new System.Drawing.Size(178, 21);
             domainUpDownParam3_4.TabIndex = 7;
@@ -1194,7 +1194,7 @@ namespace E8_SetRelay
             comboBoxAlg3_4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             comboBoxAlg3_4.FormattingEnabled = true;
             comboBoxAlg3_4.Items.AddRange(new object[] { "Отключено", "Превышение с гистерезисом", "Принижение с гистерезисом", "Превышение без гистерезиса", "Принижение без гистерезиса" });
-            comboBoxAlg3_4.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+            comboBoxAlg3_4.Location = new System.Drawing.Point(10, 16);
             comboBoxAlg3_4.Name = "comboBoxAlg3_4";
             comboBoxAlg3_4.Size = new System.Drawing.Size(178, 21);
             comboBoxAlg3_4.TabIndex = 6;

@@ -4,7 +4,7 @@ namespace E8_SetRelay
     {
         private void InitializeRelays4To6()
         {
-            this.groupBoxParam2_4.TabIndex = PARAM4_INDEX;
+            this.groupBoxParam2_4.TabIndex = 13;
             this.groupBoxParam2_4.TabStop = false;
             this.groupBoxParam2_4.Text = "Параметр 2";
             // 
@@ -13,8 +13,8 @@ namespace E8_SetRelay
             this.label22.AutoSize = true;
             this.label22.Location = new System.Drawing.Point(190, 23);
             this.label22.Name = "label22";
-            this.label22.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-            this.label22.TabIndex = PARAM3_INDEX;
+            this.label22.Size = new System.Drawing.Size(128, 13);
+            this.label22.TabIndex = 10;
             this.label22.Text = "Порог срабатывания, %";
             // 
             // textBoxLevel2_4
@@ -39,7 +39,7 @@ namespace E8_SetRelay
             "Измерение 5",
             "Измерение 6",
             "Измерение 7"});
-            this.domainUpDownParam2_4.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+            this.domainUpDownParam2_4.Location = new System.Drawing.Point(10, 42);
             this.domainUpDownParam2_4.Name = "domainUpDownParam2_4";
             this.domainUpDownParam2_4.Size = new System.Drawing.Size(178, 21);
             this.domainUpDownParam2_4.TabIndex = 7;
@@ -56,7 +56,7 @@ namespace E8_SetRelay
             "Принижение с гистерезисом",
             "Превышение без гистерезиса",
             "Принижение без гистерезиса"});
-            this.comboBoxAlg2_4.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+            this.comboBoxAlg2_4.Location = new System.Drawing.Point(10, 16);
             this.comboBoxAlg2_4.Name = "comboBoxAlg2_4";
             this.comboBoxAlg2_4.Size = new System.Drawing.Size(178, 21);
             this.comboBoxAlg2_4.TabIndex = 6;
@@ -73,7 +73,7 @@ namespace E8_SetRelay
             this.groupBoxParam1_4.Location = new System.Drawing.Point(282, 24);
             this.groupBoxParam1_4.Name = "groupBoxParam1_4";
             this.groupBoxParam1_4.Size = new System.Drawing.Size(320, 70);
-            this.groupBoxParam1_4.TabIndex = LEVEL3_INDEX;
+            this.groupBoxParam1_4.TabIndex = 12;
             this.groupBoxParam1_4.TabStop = false;
             this.groupBoxParam1_4.Text = "Параметр 1";
             // 
@@ -82,7 +82,7 @@ namespace E8_SetRelay
             this.label23.AutoSize = true;
             this.label23.Location = new System.Drawing.Point(190, 23);
             this.label23.Name = "label23";
-            this.label23.Size = new System.Drawing.Size(128, PARAM4_INDEX);
+            this.label23.Size = new System.Drawing.Size(128, 13);
             this.label23.TabIndex = 9;
             this.label23.Text = "Порог срабатывания, %";
             // 
@@ -108,7 +108,7 @@ namespace E8_SetRelay
             "Измерение 5",
             "Измерение 6",
             "Измерение 7"});
-            this.domainUpDownParam1_4.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+            this.domainUpDownParam1_4.Location = new System.Drawing.Point(10, 42);
             this.domainUpDownParam1_4.Name = "domainUpDownParam1_4";
             this.domainUpDownParam1_4.Size = new System.Drawing.Size(178, 21);
             this.domainUpDownParam1_4.TabIndex = 7;
@@ -125,7 +125,7 @@ namespace E8_SetRelay
             "Принижение с гистерезисом",
             "Превышение без гистерезиса",
             "Принижение без гистерезиса"});
-            this.comboBoxAlg1_4.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+            this.comboBoxAlg1_4.Location = new System.Drawing.Point(10, 16);
             this.comboBoxAlg1_4.Name = "comboBoxAlg1_4";
             this.comboBoxAlg1_4.Size = new System.Drawing.Size(178, 21);
             this.comboBoxAlg1_4.TabIndex = 6;
@@ -259,7 +259,7 @@ namespace E8_SetRelay
             this.checkBoxDI3_4.Location = new System.Drawing.Point(22, 66);
             this.checkBoxDI3_4.Name = "checkBoxDI3_4";
             this.checkBoxDI3_4.Size = new System.Drawing.Size(46, 17);
-            this.checkBoxDI3_4.TabIndex = LEVEL4_INDEX;
+            this.checkBoxDI3_4.TabIndex = 15;
             this.checkBoxDI3_4.Text = "DI 3";
             this.checkBoxDI3_4.UseVisualStyleBackColor = true;
             this.checkBoxDI3_4.CheckedChanged += new System.EventHandler(this.checkBoxDI1_4_CheckedChanged);
@@ -270,7 +270,7 @@ namespace E8_SetRelay
             this.checkBoxDI2_4.Location = new System.Drawing.Point(22, 43);
             this.checkBoxDI2_4.Name = "checkBoxDI2_4";
             this.checkBoxDI2_4.Size = new System.Drawing.Size(46, 17);
-            this.checkBoxDI2_4.TabIndex = ALG4_INDEX;
+            this.checkBoxDI2_4.TabIndex = 14;
             this.checkBoxDI2_4.Text = "DI 2";
             this.checkBoxDI2_4.UseVisualStyleBackColor = true;
             this.checkBoxDI2_4.CheckedChanged += new System.EventHandler(this.checkBoxDI1_4_CheckedChanged);
@@ -281,7 +281,7 @@ namespace E8_SetRelay
             this.checkBoxDI1_4.Location = new System.Drawing.Point(22, 20);
             this.checkBoxDI1_4.Name = "checkBoxDI1_4";
             this.checkBoxDI1_4.Size = new System.Drawing.Size(46, 17);
-            this.checkBoxDI1_4.TabIndex = PARAM4_INDEX;
+            this.checkBoxDI1_4.TabIndex = 13;
             this.checkBoxDI1_4.Text = "DI 1";
             this.checkBoxDI1_4.UseVisualStyleBackColor = true;
             this.checkBoxDI1_4.CheckedChanged += new System.EventHandler(this.checkBoxDI1_4_CheckedChanged);
@@ -305,7 +305,7 @@ namespace E8_SetRelay
             // radioButtonTU4
             // 
             this.radioButtonTU4.AutoSize = true;
-            this.radioButtonTU4.Location = new System.Drawing.Point(PARAM4_INDEX, 200);
+            this.radioButtonTU4.Location = new System.Drawing.Point(13, 200);
             this.radioButtonTU4.Name = "radioButtonTU4";
             this.radioButtonTU4.Size = new System.Drawing.Size(56, 17);
             this.radioButtonTU4.TabIndex = 7;
@@ -317,7 +317,7 @@ namespace E8_SetRelay
             // radioButtonOrNot4
             // 
             this.radioButtonOrNot4.AutoSize = true;
-            this.radioButtonOrNot4.Location = new System.Drawing.Point(PARAM4_INDEX, 170);
+            this.radioButtonOrNot4.Location = new System.Drawing.Point(13, 170);
             this.radioButtonOrNot4.Name = "radioButtonOrNot4";
             this.radioButtonOrNot4.Size = new System.Drawing.Size(67, 17);
             this.radioButtonOrNot4.TabIndex = 6;
@@ -329,7 +329,7 @@ namespace E8_SetRelay
             // radioButtonAndNot4
             // 
             this.radioButtonAndNot4.AutoSize = true;
-            this.radioButtonAndNot4.Location = new System.Drawing.Point(PARAM4_INDEX, 140);
+            this.radioButtonAndNot4.Location = new System.Drawing.Point(13, 140);
             this.radioButtonAndNot4.Name = "radioButtonAndNot4";
             this.radioButtonAndNot4.Size = new System.Drawing.Size(49, 17);
             this.radioButtonAndNot4.TabIndex = 5;
@@ -341,7 +341,7 @@ namespace E8_SetRelay
             // radioButtonOr4
             // 
             this.radioButtonOr4.AutoSize = true;
-            this.radioButtonOr4.Location = new System.Drawing.Point(PARAM4_INDEX, MIN_INTERVAL);
+            this.radioButtonOr4.Location = new System.Drawing.Point(13, 110);
             this.radioButtonOr4.Name = "radioButtonOr4";
             this.radioButtonOr4.Size = new System.Drawing.Size(51, 17);
             this.radioButtonOr4.TabIndex = 4;
@@ -353,7 +353,7 @@ namespace E8_SetRelay
             // radioButtonAnd4
             // 
             this.radioButtonAnd4.AutoSize = true;
-            this.radioButtonAnd4.Location = new System.Drawing.Point(PARAM4_INDEX, 80);
+            this.radioButtonAnd4.Location = new System.Drawing.Point(13, 80);
             this.radioButtonAnd4.Name = "radioButtonAnd4";
             this.radioButtonAnd4.Size = new System.Drawing.Size(33, 17);
             this.radioButtonAnd4.TabIndex = 3;
@@ -365,7 +365,7 @@ namespace E8_SetRelay
             // radioButtonOn4
             // 
             this.radioButtonOn4.AutoSize = true;
-            this.radioButtonOn4.Location = new System.Drawing.Point(PARAM4_INDEX, 50);
+            this.radioButtonOn4.Location = new System.Drawing.Point(13, 50);
             this.radioButtonOn4.Name = "radioButtonOn4";
             this.radioButtonOn4.Size = new System.Drawing.Size(113, 17);
             this.radioButtonOn4.TabIndex = 2;
@@ -378,7 +378,7 @@ namespace E8_SetRelay
             // 
             this.radioButtonOff4.AutoSize = true;
             this.radioButtonOff4.Checked = true;
-            this.radioButtonOff4.Location = new System.Drawing.Point(PARAM4_INDEX, 20);
+            this.radioButtonOff4.Location = new System.Drawing.Point(13, 20);
             this.radioButtonOff4.Name = "radioButtonOff4";
             this.radioButtonOff4.Size = new System.Drawing.Size(81, 17);
             this.radioButtonOff4.TabIndex = 1;
@@ -393,7 +393,7 @@ namespace E8_SetRelay
             this.label11.AutoSize = true;
             this.label11.Location = new System.Drawing.Point(360, 30);
             this.label11.Name = "label11";
-            this.label11.Size = new System.Drawing.Size(114, PARAM4_INDEX);
+            this.label11.Size = new System.Drawing.Size(114, 13);
             this.label11.TabIndex = 2;
             this.label11.Text = "Реле не установлено";
             // 
@@ -486,7 +486,7 @@ namespace E8_SetRelay
             this.labelPulseWudth5.Enabled = false;
             this.labelPulseWudth5.Location = new System.Drawing.Point(604, 235);
             this.labelPulseWudth5.Name = "labelPulseWudth5";
-            this.labelPulseWudth5.Size = new System.Drawing.Size(182, PARAM4_INDEX);
+            this.labelPulseWudth5.Size = new System.Drawing.Size(182, 13);
             this.labelPulseWudth5.TabIndex = 22;
             this.labelPulseWudth5.Text = "Длительность импульса MODBUS";
             // 
@@ -522,7 +522,7 @@ namespace E8_SetRelay
             this.labelTimeCheck5.Enabled = false;
             this.labelTimeCheck5.Location = new System.Drawing.Point(611, 26);
             this.labelTimeCheck5.Name = "labelTimeCheck5";
-            this.labelTimeCheck5.Size = new System.Drawing.Size(115, PARAM4_INDEX);
+            this.labelTimeCheck5.Size = new System.Drawing.Size(115, 13);
             this.labelTimeCheck5.TabIndex = 19;
             this.labelTimeCheck5.Text = "Время перепроверки";
             // 
@@ -536,7 +536,7 @@ namespace E8_SetRelay
             this.groupBoxParam4_5.Location = new System.Drawing.Point(282, 246);
             this.groupBoxParam4_5.Name = "groupBoxParam4_5";
             this.groupBoxParam4_5.Size = new System.Drawing.Size(320, 70);
-            this.groupBoxParam4_5.TabIndex = LEVEL4_INDEX;
+            this.groupBoxParam4_5.TabIndex = 15;
             this.groupBoxParam4_5.TabStop = false;
             this.groupBoxParam4_5.Text = "Параметр 4";
             // 
@@ -545,8 +545,8 @@ namespace E8_SetRelay
             this.label26.AutoSize = true;
             this.label26.Location = new System.Drawing.Point(190, 23);
             this.label26.Name = "label26";
-            this.label26.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-            this.label26.TabIndex = PARAM3_INDEX;
+            this.label26.Size = new System.Drawing.Size(128, 13);
+            this.label26.TabIndex = 10;
             this.label26.Text = "Порог срабатывания, %";
             // 
             // textBoxLevel4_5
@@ -571,7 +571,7 @@ namespace E8_SetRelay
             "Измерение 5",
             "Измерение 6",
             "Измерение 7"});
-            this.domainUpDownParam4_5.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+            this.domainUpDownParam4_5.Location = new System.Drawing.Point(10, 42);
             this.domainUpDownParam4_5.Name = "domainUpDownParam4_5";
             this.domainUpDownParam4_5.Size = new System.Drawing.Size(178, 21);
             this.domainUpDownParam4_5.TabIndex = 7;
@@ -588,7 +588,7 @@ namespace E8_SetRelay
             "Принижение с гистерезисом",
             "Превышение без гистерезиса",
             "Принижение без гистерезиса"});
-            this.comboBoxAlg4_5.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+            this.comboBoxAlg4_5.Location = new System.Drawing.Point(10, 16);
             this.comboBoxAlg4_5.Name = "comboBoxAlg4_5";
             this.comboBoxAlg4_5.Size = new System.Drawing.Size(178, 21);
             this.comboBoxAlg4_5.TabIndex = 6;
@@ -605,7 +605,7 @@ namespace E8_SetRelay
             this.groupBoxParam3_5.Location = new System.Drawing.Point(282, 172);
             this.groupBoxParam3_5.Name = "groupBoxParam3_5";
             this.groupBoxParam3_5.Size = new System.Drawing.Size(320, 70);
-            this.groupBoxParam3_5.TabIndex = ALG4_INDEX;
+            this.groupBoxParam3_5.TabIndex = 14;
             this.groupBoxParam3_5.TabStop = false;
             this.groupBoxParam3_5.Text = "Параметр 3";
             // 
@@ -614,8 +614,8 @@ namespace E8_SetRelay
             this.label27.AutoSize = true;
             this.label27.Location = new System.Drawing.Point(190, 23);
             this.label27.Name = "label27";
-            this.label27.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-            this.label27.TabIndex = PARAM3_INDEX;
+            this.label27.Size = new System.Drawing.Size(128, 13);
+            this.label27.TabIndex = 10;
             this.label27.Text = "Порог срабатывания, %";
             // 
             // textBoxLevel3_5
@@ -640,7 +640,7 @@ namespace E8_SetRelay
             "Измерение 5",
             "Измерение 6",
             "Измерение 7"});
-            this.domainUpDownParam3_5.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+            this.domainUpDownParam3_5.Location = new System.Drawing.Point(10, 42);
             this.domainUpDownParam3_5.Name = "domainUpDownParam3_5";
             this.domainUpDownParam3_5.Size = new System.Drawing.Size(178, 21);
             this.domainUpDownParam3_5.TabIndex = 7;
@@ -657,7 +657,7 @@ namespace E8_SetRelay
             "Принижение с гистерезисом",
             "Превышение без гистерезиса",
             "Принижение без гистерезиса"});
-            this.comboBoxAlg3_5.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+            this.comboBoxAlg3_5.Location = new System.Drawing.Point(10, 16);
             this.comboBoxAlg3_5.Name = "comboBoxAlg3_5";
             this.comboBoxAlg3_5.Size = new System.Drawing.Size(178, 21);
             this.comboBoxAlg3_5.TabIndex = 6;
@@ -674,7 +674,7 @@ namespace E8_SetRelay
             this.groupBoxParam2_5.Location = new System.Drawing.Point(282, 98);
             this.groupBoxParam2_5.Name = "groupBoxParam2_5";
             this.groupBoxParam2_5.Size = new System.Drawing.Size(320, 70);
-            this.groupBoxParam2_5.TabIndex = PARAM4_INDEX;
+            this.groupBoxParam2_5.TabIndex = 13;
             this.groupBoxParam2_5.TabStop = false;
             this.groupBoxParam2_5.Text = "Параметр 2";
             // 
@@ -683,8 +683,8 @@ namespace E8_SetRelay
             this.label28.AutoSize = true;
             this.label28.Location = new System.Drawing.Point(190, 23);
             this.label28.Name = "label28";
-            this.label28.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-            this.label28.TabIndex = PARAM3_INDEX;
+            this.label28.Size = new System.Drawing.Size(128, 13);
+            this.label28.TabIndex = 10;
             this.label28.Text = "Порог срабатывания, %";
             // 
             // textBoxLevel2_5
@@ -709,7 +709,7 @@ namespace E8_SetRelay
             "Измерение 5",
             "Измерение 6",
             "Измерение 7"});
-            this.domainUpDownParam2_5.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+            this.domainUpDownParam2_5.Location = new System.Drawing.Point(10, 42);
             this.domainUpDownParam2_5.Name = "domainUpDownParam2_5";
             this.domainUpDownParam2_5.Size = new System.Drawing.Size(178, 21);
             this.domainUpDownParam2_5.TabIndex = 7;
@@ -726,7 +726,7 @@ namespace E8_SetRelay
             "Принижение с гистерезисом",
             "Превышение без гистерезиса",
             "Принижение без гистерезиса"});
-            this.comboBoxAlg2_5.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+            this.comboBoxAlg2_5.Location = new System.Drawing.Point(10, 16);
             this.comboBoxAlg2_5.Name = "comboBoxAlg2_5";
             this.comboBoxAlg2_5.Size = new System.Drawing.Size(178, 21);
             this.comboBoxAlg2_5.TabIndex = 6;
@@ -743,7 +743,7 @@ namespace E8_SetRelay
             this.groupBoxParam1_5.Location = new System.Drawing.Point(282, 24);
             this.groupBoxParam1_5.Name = "groupBoxParam1_5";
             this.groupBoxParam1_5.Size = new System.Drawing.Size(320, 70);
-            this.groupBoxParam1_5.TabIndex = LEVEL3_INDEX;
+            this.groupBoxParam1_5.TabIndex = 12;
             this.groupBoxParam1_5.TabStop = false;
             this.groupBoxParam1_5.Text = "Параметр 1";
             // 
@@ -752,7 +752,7 @@ namespace E8_SetRelay
             this.label29.AutoSize = true;
             this.label29.Location = new System.Drawing.Point(190, 23);
             this.label29.Name = "label29";
-            this.label29.Size = new System.Drawing.Size(128, PARAM4_INDEX);
+            this.label29.Size = new System.Drawing.Size(128, 13);
             this.label29.TabIndex = 9;
             this.label29.Text = "Порог срабатывания, %";
             // 
@@ -778,7 +778,7 @@ namespace E8_SetRelay
             "Измерение 5",
             "Измерение 6",
             "Измерение 7"});
-            this.domainUpDownParam1_5.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+            this.domainUpDownParam1_5.Location = new System.Drawing.Point(10, 42);
             this.domainUpDownParam1_5.Name = "domainUpDownParam1_5";
             this.domainUpDownParam1_5.Size = new System.Drawing.Size(178, 21);
             this.domainUpDownParam1_5.TabIndex = 7;
@@ -795,7 +795,7 @@ namespace E8_SetRelay
             "Принижение с гистерезисом",
             "Превышение без гистерезиса",
             "Принижение без гистерезиса"});
-            this.comboBoxAlg1_5.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+            this.comboBoxAlg1_5.Location = new System.Drawing.Point(10, 16);
             this.comboBoxAlg1_5.Name = "comboBoxAlg1_5";
             this.comboBoxAlg1_5.Size = new System.Drawing.Size(178, 21);
             this.comboBoxAlg1_5.TabIndex = 6;
@@ -929,7 +929,7 @@ namespace E8_SetRelay
             this.checkBoxDI3_5.Location = new System.Drawing.Point(22, 66);
             this.checkBoxDI3_5.Name = "checkBoxDI3_5";
             this.checkBoxDI3_5.Size = new System.Drawing.Size(46, 17);
-            this.checkBoxDI3_5.TabIndex = LEVEL4_INDEX;
+            this.checkBoxDI3_5.TabIndex = 15;
             this.checkBoxDI3_5.Text = "DI 3";
             this.checkBoxDI3_5.UseVisualStyleBackColor = true;
             this.checkBoxDI3_5.CheckedChanged += new System.EventHandler(this.checkBoxDI1_5_CheckedChanged);
@@ -940,7 +940,7 @@ namespace E8_SetRelay
             this.checkBoxDI2_5.Location = new System.Drawing.Point(22, 43);
             this.checkBoxDI2_5.Name = "checkBoxDI2_5";
             this.checkBoxDI2_5.Size = new System.Drawing.Size(46, 17);
-            this.checkBoxDI2_5.TabIndex = ALG4_INDEX;
+            this.checkBoxDI2_5.TabIndex = 14;
             this.checkBoxDI2_5.Text = "DI 2";
             this.checkBoxDI2_5.UseVisualStyleBackColor = true;
             this.checkBoxDI2_5.CheckedChanged += new System.EventHandler(this.checkBoxDI1_5_CheckedChanged);
@@ -951,7 +951,7 @@ namespace E8_SetRelay
             this.checkBoxDI1_5.Location = new System.Drawing.Point(22, 20);
             this.checkBoxDI1_5.Name = "checkBoxDI1_5";
             this.checkBoxDI1_5.Size = new System.Drawing.Size(46, 17);
-            this.checkBoxDI1_5.TabIndex = PARAM4_INDEX;
+            this.checkBoxDI1_5.TabIndex = 13;
             this.checkBoxDI1_5.Text = "DI 1";
             this.checkBoxDI1_5.UseVisualStyleBackColor = true;
             this.checkBoxDI1_5.CheckedChanged += new System.EventHandler(this.checkBoxDI1_5_CheckedChanged);
@@ -975,7 +975,7 @@ namespace E8_SetRelay
             // radioButtonTU5
             // 
             this.radioButtonTU5.AutoSize = true;
-            this.radioButtonTU5.Location = new System.Drawing.Point(PARAM4_INDEX, 200);
+            this.radioButtonTU5.Location = new System.Drawing.Point(13, 200);
             this.radioButtonTU5.Name = "radioButtonTU5";
             this.radioButtonTU5.Size = new System.Drawing.Size(56, 17);
             this.radioButtonTU5.TabIndex = 7;
@@ -987,7 +987,7 @@ namespace E8_SetRelay
             // radioButtonOrNot5
             // 
             this.radioButtonOrNot5.AutoSize = true;
-            this.radioButtonOrNot5.Location = new System.Drawing.Point(PARAM4_INDEX, 170);
+            this.radioButtonOrNot5.Location = new System.Drawing.Point(13, 170);
             this.radioButtonOrNot5.Name = "radioButtonOrNot5";
             this.radioButtonOrNot5.Size = new System.Drawing.Size(67, 17);
             this.radioButtonOrNot5.TabIndex = 6;
@@ -999,7 +999,7 @@ namespace E8_SetRelay
             // radioButtonAndNot5
             // 
             this.radioButtonAndNot5.AutoSize = true;
-            this.radioButtonAndNot5.Location = new System.Drawing.Point(PARAM4_INDEX, 140);
+            this.radioButtonAndNot5.Location = new System.Drawing.Point(13, 140);
             this.radioButtonAndNot5.Name = "radioButtonAndNot5";
             this.radioButtonAndNot5.Size = new System.Drawing.Size(49, 17);
             this.radioButtonAndNot5.TabIndex = 5;
@@ -1011,7 +1011,7 @@ namespace E8_SetRelay
             // radioButtonOr5
             // 
             this.radioButtonOr5.AutoSize = true;
-            this.radioButtonOr5.Location = new System.Drawing.Point(PARAM4_INDEX, MIN_INTERVAL);
+            this.radioButtonOr5.Location = new System.Drawing.Point(13, 110);
             this.radioButtonOr5.Name = "radioButtonOr5";
             this.radioButtonOr5.Size = new System.Drawing.Size(51, 17);
             this.radioButtonOr5.TabIndex = 4;
@@ -1023,7 +1023,7 @@ namespace E8_SetRelay
             // radioButtonAnd5
             // 
             this.radioButtonAnd5.AutoSize = true;
-            this.radioButtonAnd5.Location = new System.Drawing.Point(PARAM4_INDEX, 80);
+            this.radioButtonAnd5.Location = new System.Drawing.Point(13, 80);
             this.radioButtonAnd5.Name = "radioButtonAnd5";
             this.radioButtonAnd5.Size = new System.Drawing.Size(33, 17);
             this.radioButtonAnd5.TabIndex = 3;
@@ -1035,7 +1035,7 @@ namespace E8_SetRelay
             // radioButtonOn5
             // 
             this.radioButtonOn5.AutoSize = true;
-            this.radioButtonOn5.Location = new System.Drawing.Point(PARAM4_INDEX, 50);
+            this.radioButtonOn5.Location = new System.Drawing.Point(13, 50);
             this.radioButtonOn5.Name = "radioButtonOn5";
             this.radioButtonOn5.Size = new System.Drawing.Size(113, 17);
             this.radioButtonOn5.TabIndex = 2;
@@ -1048,7 +1048,7 @@ namespace E8_SetRelay
             // 
             this.radioButtonOff5.AutoSize = true;
             this.radioButtonOff5.Checked = true;
-            this.radioButtonOff5.Location = new System.Drawing.Point(PARAM4_INDEX, 20);
+            this.radioButtonOff5.Location = new System.Drawing.Point(13, 20);
             this.radioButtonOff5.Name = "radioButtonOff5";
             this.radioButtonOff5.Size = new System.Drawing.Size(81, 17);
             this.radioButtonOff5.TabIndex = 1;
@@ -1063,7 +1063,7 @@ namespace E8_SetRelay
             this.label12.AutoSize = true;
             this.label12.Location = new System.Drawing.Point(360, 30);
             this.label12.Name = "label12";
-            this.label12.Size = new System.Drawing.Size(114, PARAM4_INDEX);
+            this.label12.Size = new System.Drawing.Size(114, 13);
             this.label12.TabIndex = 2;
             this.label12.Text = "Реле не установлено";
             // 
@@ -1156,7 +1156,7 @@ namespace E8_SetRelay
             this.labelPulseWudth6.Enabled = false;
             this.labelPulseWudth6.Location = new System.Drawing.Point(604, 235);
             this.labelPulseWudth6.Name = "labelPulseWudth6";
-            this.labelPulseWudth6.Size = new System.Drawing.Size(182, PARAM4_INDEX);
+            this.labelPulseWudth6.Size = new System.Drawing.Size(182, 13);
             this.labelPulseWudth6.TabIndex = 22;
             this.labelPulseWudth6.Text = "Длительность импульса MODBUS";
             // 
@@ -1192,7 +1192,7 @@ namespace E8_SetRelay
             this.labelTimeCheck6.Enabled = false;
             this.labelTimeCheck6.Location = new System.Drawing.Point(611, 26);
             this.labelTimeCheck6.Name = "labelTimeCheck6";
-            this.labelTimeCheck6.Size = new System.Drawing.Size(115, PARAM4_INDEX);
+            this.labelTimeCheck6.Size = new System.Drawing.Size(115, 13);
             this.labelTimeCheck6.TabIndex = 19;
             this.labelTimeCheck6.Text = "Время перепроверки";
             // 
@@ -1206,7 +1206,7 @@ namespace E8_SetRelay
             this.groupBoxParam4_6.Location = new System.Drawing.Point(282, 246);
             this.groupBoxParam4_6.Name = "groupBoxParam4_6";
             this.groupBoxParam4_6.Size = new System.Drawing.Size(320, 70);
-            this.groupBoxParam4_6.TabIndex = LEVEL4_INDEX;
+            this.groupBoxParam4_6.TabIndex = 15;
             this.groupBoxParam4_6.TabStop = false;
             this.groupBoxParam4_6.Text = "Параметр 4";
             // 
@@ -1215,8 +1215,8 @@ namespace E8_SetRelay
             this.label32.AutoSize = true;
             this.label32.Location = new System.Drawing.Point(190, 23);
             this.label32.Name = "label32";
-            this.label32.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-            this.label32.TabIndex = PARAM3_INDEX;
+            this.label32.Size = new System.Drawing.Size(128, 13);
+            this.label32.TabIndex = 10;
             this.label32.Text = "Порог срабатывания, %";
             // 
             // textBoxLevel4_6
@@ -1241,7 +1241,7 @@ namespace E8_SetRelay
             "Измерение 5",
             "Измерение 6",
             "Измерение 7"});
-            this.domainUpDownParam4_6.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+            this.domainUpDownParam4_6.Location = new System.Drawing.Point(10, 42);
             this.domainUpDownParam4_6.Name = "domainUpDownParam4_6";
             this.domainUpDownParam4_6.Size = new System.Drawing.Size(178, 21);
             this.domainUpDownParam4_6.TabIndex = 7;
@@ -1258,7 +1258,7 @@ namespace E8_SetRelay
             "Принижение с гистерезисом",
             "Превышение без гистерезиса",
             "Принижение без гистерезиса"});
-            this.comboBoxAlg4_6.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+            this.comboBoxAlg4_6.Location = new System.Drawing.Point(10, 16);
             this.comboBoxAlg4_6.Name = "comboBoxAlg4_6";
             this.comboBoxAlg4_6.Size = new System.Drawing.Size(178, 21);
             this.comboBoxAlg4_6.TabIndex = 6;
@@ -1275,7 +1275,7 @@ namespace E8_SetRelay
             this.groupBoxParam3_6.Location = new System.Drawing.Point(282, 172);
             this.groupBoxParam3_6.Name = "groupBoxParam3_6";
             this.groupBoxParam3_6.Size = new System.Drawing.Size(320, 70);
-            this.groupBoxParam3_6.TabIndex = ALG4_INDEX;
+            this.groupBoxParam3_6.TabIndex = 14;
             this.groupBoxParam3_6.TabStop = false;
             this.groupBoxParam3_6.Text = "Параметр 3";
             // 
@@ -1284,8 +1284,8 @@ namespace E8_SetRelay
             this.label33.AutoSize = true;
             this.label33.Location = new System.Drawing.Point(190, 23);
             this.label33.Name = "label33";
-            this.label33.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-            this.label33.TabIndex = PARAM3_INDEX;
+            this.label33.Size = new System.Drawing.Size(128, 13);
+            this.label33.TabIndex = 10;
             this.label33.Text = "Порог срабатывания, %";
             // 
             // textBoxLevel3_6
@@ -1310,7 +1310,7 @@ namespace E8_SetRelay
             "Измерение 5",
             "Измерение 6",
             "Измерение 7"});
-            this.domainUpDownParam3_6.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+            this.domainUpDownParam3_6.Location = new System.Drawing.Point(10, 42);
             this.domainUpDownParam3_6.Name = "domainUpDownParam3_6";
             this.domainUpDownParam3_6.Size = new System.Drawing.Size(178, 21);
             this.domainUpDownParam3_6.TabIndex = 7;

@@ -13,7 +13,7 @@ namespace E8_SetRelay
 		/// </summary>
 		private void InitializeRelays6To8()
         {
-			comboBoxAlg3_6.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+			comboBoxAlg3_6.Location = new System.Drawing.Point(10, 16);
             comboBoxAlg3_6.Name = "comboBoxAlg3_6";
             comboBoxAlg3_6.Size = new System.Drawing.Size(178, 21);
             comboBoxAlg3_6.TabIndex = 6;
@@ -27,7 +27,7 @@ namespace E8_SetRelay
             groupBoxParam2_6.Location = new System.Drawing.Point(282, 98);
             groupBoxParam2_6.Name = "groupBoxParam2_6";
             groupBoxParam2_6.Size = new System.Drawing.Size(320, 70);
-            groupBoxParam2_6.TabIndex = PARAM4_INDEX;
+            groupBoxParam2_6.TabIndex = 13;
             groupBoxParam2_6.TabStop = false;
             groupBoxParam2_6.Text = "Параметр 2";
             // 
@@ -36,8 +36,8 @@ namespace E8_SetRelay
             label34.AutoSize = true;
             label34.Location = new System.Drawing.Point(190, 23);
             label34.Name = "label34";
-            label34.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-            label34.TabIndex = PARAM3_INDEX;
+            label34.Size = new System.Drawing.Size(128, 13);
+            label34.TabIndex = 10;
             label34.Text = "Порог срабатывания, %";
             // 
             // textBoxLevel2_6
@@ -62,7 +62,7 @@ namespace E8_SetRelay
             "Измерение 5",
             "Измерение 6",
             "Измерение 7"});
-			domainUpDownParam2_6.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+			domainUpDownParam2_6.Location = new System.Drawing.Point(10, 42);
             domainUpDownParam2_6.Name = "domainUpDownParam2_6";
             domainUpDownParam2_6.Size = new System.Drawing.Size(178, 21);
             domainUpDownParam2_6.TabIndex = 7;
@@ -79,7 +79,7 @@ namespace E8_SetRelay
             "Принижение с гистерезисом",
             "Превышение без гистерезиса",
             "Принижение без гистерезиса"});
-            comboBoxAlg2_6.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+            comboBoxAlg2_6.Location = new System.Drawing.Point(10, 16);
             comboBoxAlg2_6.Name = "comboBoxAlg2_6";
             comboBoxAlg2_6.Size = new System.Drawing.Size(178, 21);
             comboBoxAlg2_6.TabIndex = 6;
@@ -96,7 +96,7 @@ namespace E8_SetRelay
             groupBoxParam1_6.Location = new System.Drawing.Point(282, 24);
             groupBoxParam1_6.Name = "groupBoxParam1_6";
             groupBoxParam1_6.Size = new System.Drawing.Size(320, 70);
-            groupBoxParam1_6.TabIndex = LEVEL3_INDEX;
+            groupBoxParam1_6.TabIndex = 12;
             groupBoxParam1_6.TabStop = false;
             groupBoxParam1_6.Text = "Параметр 1";
             // 
@@ -105,7 +105,7 @@ namespace E8_SetRelay
             label35.AutoSize = true;
             label35.Location = new System.Drawing.Point(190, 23);
             label35.Name = "label35";
-            label35.Size = new System.Drawing.Size(128, PARAM4_INDEX);
+            label35.Size = new System.Drawing.Size(128, 13);
             label35.TabIndex = 9;
             label35.Text = "Порог срабатывания, %";
             // 
@@ -131,7 +131,7 @@ namespace E8_SetRelay
             "Измерение 5",
             "Измерение 6",
             "Измерение 7"});
-			domainUpDownParam1_6.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+			domainUpDownParam1_6.Location = new System.Drawing.Point(10, 42);
             domainUpDownParam1_6.Name = "domainUpDownParam1_6";
             domainUpDownParam1_6.Size = new System.Drawing.Size(178, 21);
             domainUpDownParam1_6.TabIndex = 7;
@@ -148,7 +148,7 @@ namespace E8_SetRelay
             "Принижение с гистерезисом",
             "Превышение без гистерезиса",
             "Принижение без гистерезиса"});
-            comboBoxAlg1_6.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+            comboBoxAlg1_6.Location = new System.Drawing.Point(10, 16);
             comboBoxAlg1_6.Name = "comboBoxAlg1_6";
             comboBoxAlg1_6.Size = new System.Drawing.Size(178, 21);
             comboBoxAlg1_6.TabIndex = 6;
@@ -282,7 +282,7 @@ namespace E8_SetRelay
             checkBoxDI3_6.Location = new System.Drawing.Point(22, 66);
             checkBoxDI3_6.Name = "checkBoxDI3_6";
             checkBoxDI3_6.Size = new System.Drawing.Size(46, 17);
-            checkBoxDI3_6.TabIndex = LEVEL4_INDEX;
+            checkBoxDI3_6.TabIndex = 15;
             checkBoxDI3_6.Text = "DI 3";
             checkBoxDI3_6.UseVisualStyleBackColor = true;
 			checkBoxDI3_6.CheckedChanged += new System.EventHandler(checkBoxDI1_6_CheckedChanged);
@@ -293,7 +293,7 @@ namespace E8_SetRelay
             checkBoxDI2_6.Location = new System.Drawing.Point(22, 43);
             checkBoxDI2_6.Name = "checkBoxDI2_6";
             checkBoxDI2_6.Size = new System.Drawing.Size(46, 17);
-            checkBoxDI2_6.TabIndex = ALG4_INDEX;
+            checkBoxDI2_6.TabIndex = 14;
             checkBoxDI2_6.Text = "DI 2";
             checkBoxDI2_6.UseVisualStyleBackColor = true;
 			checkBoxDI2_6.CheckedChanged += new System.EventHandler(checkBoxDI1_6_CheckedChanged);
@@ -304,7 +304,7 @@ namespace E8_SetRelay
             checkBoxDI1_6.Location = new System.Drawing.Point(22, 20);
             checkBoxDI1_6.Name = "checkBoxDI1_6";
             checkBoxDI1_6.Size = new System.Drawing.Size(46, 17);
-            checkBoxDI1_6.TabIndex = PARAM4_INDEX;
+            checkBoxDI1_6.TabIndex = 13;
             checkBoxDI1_6.Text = "DI 1";
             checkBoxDI1_6.UseVisualStyleBackColor = true;
 			checkBoxDI1_6.CheckedChanged += new System.EventHandler(checkBoxDI1_6_CheckedChanged);
@@ -328,7 +328,7 @@ namespace E8_SetRelay
             // radioButtonTU6
             // 
             radioButtonTU6.AutoSize = true;
-            radioButtonTU6.Location = new System.Drawing.Point(PARAM4_INDEX, 200);
+            radioButtonTU6.Location = new System.Drawing.Point(13, 200);
             radioButtonTU6.Name = "radioButtonTU6";
             radioButtonTU6.Size = new System.Drawing.Size(56, 17);
             radioButtonTU6.TabIndex = 7;
@@ -340,7 +340,7 @@ namespace E8_SetRelay
 			// radioButtonOrNot6
 			// 
 			radioButtonOrNot6.AutoSize = true;
-            radioButtonOrNot6.Location = new System.Drawing.Point(PARAM4_INDEX, 170);
+            radioButtonOrNot6.Location = new System.Drawing.Point(13, 170);
             radioButtonOrNot6.Name = "radioButtonOrNot6";
             radioButtonOrNot6.Size = new System.Drawing.Size(67, 17);
             radioButtonOrNot6.TabIndex = 6;
@@ -352,7 +352,7 @@ namespace E8_SetRelay
 			// radioButtonAndNot6
 			// 
 			radioButtonAndNot6.AutoSize = true;
-            radioButtonAndNot6.Location = new System.Drawing.Point(PARAM4_INDEX, 140);
+            radioButtonAndNot6.Location = new System.Drawing.Point(13, 140);
             radioButtonAndNot6.Name = "radioButtonAndNot6";
             radioButtonAndNot6.Size = new System.Drawing.Size(49, 17);
             radioButtonAndNot6.TabIndex = 5;
@@ -364,7 +364,7 @@ namespace E8_SetRelay
 			// radioButtonOr6
 			// 
 			radioButtonOr6.AutoSize = true;
-            radioButtonOr6.Location = new System.Drawing.Point(PARAM4_INDEX, MIN_INTERVAL);
+            radioButtonOr6.Location = new System.Drawing.Point(13, 110);
             radioButtonOr6.Name = "radioButtonOr6";
             radioButtonOr6.Size = new System.Drawing.Size(51, 17);
             radioButtonOr6.TabIndex = 4;
@@ -376,7 +376,7 @@ namespace E8_SetRelay
 			// radioButtonAnd6
 			// 
 			radioButtonAnd6.AutoSize = true;
-            radioButtonAnd6.Location = new System.Drawing.Point(PARAM4_INDEX, 80);
+            radioButtonAnd6.Location = new System.Drawing.Point(13, 80);
             radioButtonAnd6.Name = "radioButtonAnd6";
             radioButtonAnd6.Size = new System.Drawing.Size(33, 17);
             radioButtonAnd6.TabIndex = 3;
@@ -388,7 +388,7 @@ namespace E8_SetRelay
 			// radioButtonOn6
 			// 
 			radioButtonOn6.AutoSize = true;
-            radioButtonOn6.Location = new System.Drawing.Point(PARAM4_INDEX, 50);
+            radioButtonOn6.Location = new System.Drawing.Point(13, 50);
             radioButtonOn6.Name = "radioButtonOn6";
             radioButtonOn6.Size = new System.Drawing.Size(113, 17);
             radioButtonOn6.TabIndex = 2;
@@ -401,7 +401,7 @@ namespace E8_SetRelay
 			// 
 			radioButtonOff6.AutoSize = true;
             radioButtonOff6.Checked = true;
-            radioButtonOff6.Location = new System.Drawing.Point(PARAM4_INDEX, 20);
+            radioButtonOff6.Location = new System.Drawing.Point(13, 20);
             radioButtonOff6.Name = "radioButtonOff6";
             radioButtonOff6.Size = new System.Drawing.Size(81, 17);
             radioButtonOff6.TabIndex = 1;
@@ -416,7 +416,7 @@ namespace E8_SetRelay
 			label13.AutoSize = true;
 			label13.Location = new System.Drawing.Point(360, 30);
 			label13.Name = "label13";
-			label13.Size = new System.Drawing.Size(114, PARAM4_INDEX);
+			label13.Size = new System.Drawing.Size(114, 13);
 			label13.TabIndex = 2;
 			label13.Text = "Реле не установлено";
 			DO7.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
@@ -488,7 +488,7 @@ namespace E8_SetRelay
 			labelPulseWudth7.Enabled = false;
 			labelPulseWudth7.Location = new System.Drawing.Point(604, 235);
 			labelPulseWudth7.Name = "labelPulseWudth7";
-			labelPulseWudth7.Size = new System.Drawing.Size(182, PARAM4_INDEX);
+			labelPulseWudth7.Size = new System.Drawing.Size(182, 13);
 			labelPulseWudth7.TabIndex = 22;
 			labelPulseWudth7.Text = "Длительность импульса MODBUS";
 			numericUpDownTimeCheck7.Location = new System.Drawing.Point(684, 46);
@@ -515,7 +515,7 @@ namespace E8_SetRelay
 			labelTimeCheck7.Enabled = false;
 			labelTimeCheck7.Location = new System.Drawing.Point(611, 26);
 			labelTimeCheck7.Name = "labelTimeCheck7";
-			labelTimeCheck7.Size = new System.Drawing.Size(115, PARAM4_INDEX);
+			labelTimeCheck7.Size = new System.Drawing.Size(115, 13);
 			labelTimeCheck7.TabIndex = 19;
 			labelTimeCheck7.Text = "Время перепроверки";
 			// 
@@ -529,7 +529,7 @@ namespace E8_SetRelay
 			groupBoxParam4_7.Location = new System.Drawing.Point(282, 246);
 			groupBoxParam4_7.Name = "groupBoxParam4_7";
 			groupBoxParam4_7.Size = new System.Drawing.Size(320, 70);
-			groupBoxParam4_7.TabIndex = LEVEL4_INDEX;
+			groupBoxParam4_7.TabIndex = 15;
 			groupBoxParam4_7.TabStop = false;
 			groupBoxParam4_7.Text = "Параметр 4";
 			// 
@@ -538,8 +538,8 @@ namespace E8_SetRelay
 			label44.AutoSize = true;
 			label44.Location = new System.Drawing.Point(190, 23);
 			label44.Name = "label44";
-			label44.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-			label44.TabIndex = PARAM3_INDEX;
+			label44.Size = new System.Drawing.Size(128, 13);
+			label44.TabIndex = 10;
 			label44.Text = "Порог срабатывания, %";
 			// 
 			// textBoxLevel4_7
@@ -564,7 +564,7 @@ namespace E8_SetRelay
             "Измерение 5",
             "Измерение 6",
             "Измерение 7"});
-			domainUpDownParam4_7.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+			domainUpDownParam4_7.Location = new System.Drawing.Point(10, 42);
 			domainUpDownParam4_7.Name = "domainUpDownParam4_7";
 			domainUpDownParam4_7.Size = new System.Drawing.Size(178, 21);
 			domainUpDownParam4_7.TabIndex = 7;
@@ -581,7 +581,7 @@ namespace E8_SetRelay
             "Принижение с гистерезисом",
             "Превышение без гистерезиса",
             "Принижение без гистерезиса"});
-			comboBoxAlg4_7.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+			comboBoxAlg4_7.Location = new System.Drawing.Point(10, 16);
 			comboBoxAlg4_7.Name = "comboBoxAlg4_7";
 			comboBoxAlg4_7.Size = new System.Drawing.Size(178, 21);
 			comboBoxAlg4_7.TabIndex = 6;
@@ -598,7 +598,7 @@ namespace E8_SetRelay
 			groupBoxParam3_7.Location = new System.Drawing.Point(282, 172);
 			groupBoxParam3_7.Name = "groupBoxParam3_7";
 			groupBoxParam3_7.Size = new System.Drawing.Size(320, 70);
-			groupBoxParam3_7.TabIndex = ALG4_INDEX;
+			groupBoxParam3_7.TabIndex = 14;
 			groupBoxParam3_7.TabStop = false;
 			groupBoxParam3_7.Text = "Параметр 3";
 			// 
@@ -607,8 +607,8 @@ namespace E8_SetRelay
 			label45.AutoSize = true;
 			label45.Location = new System.Drawing.Point(190, 23);
 			label45.Name = "label45";
-			label45.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-			label45.TabIndex = PARAM3_INDEX;
+			label45.Size = new System.Drawing.Size(128, 13);
+			label45.TabIndex = 10;
 			label45.Text = "Порог срабатывания, %";
 			// 
 			// textBoxLevel3_7
@@ -633,7 +633,7 @@ namespace E8_SetRelay
             "Измерение 5",
             "Измерение 6",
             "Измерение 7"});
-			domainUpDownParam3_7.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+			domainUpDownParam3_7.Location = new System.Drawing.Point(10, 42);
 			domainUpDownParam3_7.Name = "domainUpDownParam3_7";
 			domainUpDownParam3_7.Size = new System.Drawing.Size(178, 21);
 			domainUpDownParam3_7.TabIndex = 7;
@@ -650,7 +650,7 @@ namespace E8_SetRelay
             "Принижение с гистерезисом",
             "Превышение без гистерезиса",
             "Принижение без гистерезиса"});
-			comboBoxAlg3_7.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+			comboBoxAlg3_7.Location = new System.Drawing.Point(10, 16);
 			comboBoxAlg3_7.Name = "comboBoxAlg3_7";
 			comboBoxAlg3_7.Size = new System.Drawing.Size(178, 21);
 			comboBoxAlg3_7.TabIndex = 6;
@@ -667,7 +667,7 @@ namespace E8_SetRelay
 			groupBoxParam2_7.Location = new System.Drawing.Point(282, 98);
 			groupBoxParam2_7.Name = "groupBoxParam2_7";
 			groupBoxParam2_7.Size = new System.Drawing.Size(320, 70);
-			groupBoxParam2_7.TabIndex = PARAM4_INDEX;
+			groupBoxParam2_7.TabIndex = 13;
 			groupBoxParam2_7.TabStop = false;
 			groupBoxParam2_7.Text = "Параметр 2";
 			// 
@@ -676,8 +676,8 @@ namespace E8_SetRelay
 			label46.AutoSize = true;
 			label46.Location = new System.Drawing.Point(190, 23);
 			label46.Name = "label46";
-			label46.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-			label46.TabIndex = PARAM3_INDEX;
+			label46.Size = new System.Drawing.Size(128, 13);
+			label46.TabIndex = 10;
 			label46.Text = "Порог срабатывания, %";
 			// 
 			// textBoxLevel2_7
@@ -702,7 +702,7 @@ namespace E8_SetRelay
             "Измерение 5",
             "Измерение 6",
             "Измерение 7"});
-			domainUpDownParam2_7.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+			domainUpDownParam2_7.Location = new System.Drawing.Point(10, 42);
 			domainUpDownParam2_7.Name = "domainUpDownParam2_7";
 			domainUpDownParam2_7.Size = new System.Drawing.Size(178, 21);
 			domainUpDownParam2_7.TabIndex = 7;
@@ -719,7 +719,7 @@ namespace E8_SetRelay
             "Принижение с гистерезисом",
             "Превышение без гистерезиса",
             "Принижение без гистерезиса"});
-			comboBoxAlg2_7.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+			comboBoxAlg2_7.Location = new System.Drawing.Point(10, 16);
 			comboBoxAlg2_7.Name = "comboBoxAlg2_7";
 			comboBoxAlg2_7.Size = new System.Drawing.Size(178, 21);
 			comboBoxAlg2_7.TabIndex = 6;
@@ -736,7 +736,7 @@ namespace E8_SetRelay
 			groupBoxParam1_7.Location = new System.Drawing.Point(282, 24);
 			groupBoxParam1_7.Name = "groupBoxParam1_7";
 			groupBoxParam1_7.Size = new System.Drawing.Size(320, 70);
-			groupBoxParam1_7.TabIndex = LEVEL3_INDEX;
+			groupBoxParam1_7.TabIndex = 12;
 			groupBoxParam1_7.TabStop = false;
 			groupBoxParam1_7.Text = "Параметр 1";
 			// 
@@ -745,7 +745,7 @@ namespace E8_SetRelay
 			label47.AutoSize = true;
 			label47.Location = new System.Drawing.Point(190, 23);
 			label47.Name = "label47";
-			label47.Size = new System.Drawing.Size(128, PARAM4_INDEX);
+			label47.Size = new System.Drawing.Size(128, 13);
 			label47.TabIndex = 9;
 			label47.Text = "Порог срабатывания, %";
 			// 
@@ -771,7 +771,7 @@ namespace E8_SetRelay
             "Измерение 5",
             "Измерение 6",
             "Измерение 7"});
-			domainUpDownParam1_7.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+			domainUpDownParam1_7.Location = new System.Drawing.Point(10, 42);
 			domainUpDownParam1_7.Name = "domainUpDownParam1_7";
 			domainUpDownParam1_7.Size = new System.Drawing.Size(178, 21);
 			domainUpDownParam1_7.TabIndex = 7;
@@ -788,7 +788,7 @@ namespace E8_SetRelay
             "Принижение с гистерезисом",
             "Превышение без гистерезиса",
             "Принижение без гистерезиса"});
-			comboBoxAlg1_7.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+			comboBoxAlg1_7.Location = new System.Drawing.Point(10, 16);
 			comboBoxAlg1_7.Name = "comboBoxAlg1_7";
 			comboBoxAlg1_7.Size = new System.Drawing.Size(178, 21);
 			comboBoxAlg1_7.TabIndex = 6;
@@ -922,7 +922,7 @@ namespace E8_SetRelay
 			checkBoxDI3_7.Location = new System.Drawing.Point(22, 66);
 			checkBoxDI3_7.Name = "checkBoxDI3_7";
 			checkBoxDI3_7.Size = new System.Drawing.Size(46, 17);
-			checkBoxDI3_7.TabIndex = LEVEL4_INDEX;
+			checkBoxDI3_7.TabIndex = 15;
 			checkBoxDI3_7.Text = "DI 3";
 			checkBoxDI3_7.UseVisualStyleBackColor = true;
 			checkBoxDI3_7.CheckedChanged += new System.EventHandler(checkBoxDI1_7_CheckedChanged);
@@ -933,7 +933,7 @@ namespace E8_SetRelay
 			checkBoxDI2_7.Location = new System.Drawing.Point(22, 43);
 			checkBoxDI2_7.Name = "checkBoxDI2_7";
 			checkBoxDI2_7.Size = new System.Drawing.Size(46, 17);
-			checkBoxDI2_7.TabIndex = ALG4_INDEX;
+			checkBoxDI2_7.TabIndex = 14;
 			checkBoxDI2_7.Text = "DI 2";
 			checkBoxDI2_7.UseVisualStyleBackColor = true;
 			checkBoxDI2_7.CheckedChanged += new System.EventHandler(checkBoxDI1_7_CheckedChanged);
@@ -944,7 +944,7 @@ namespace E8_SetRelay
 			checkBoxDI1_7.Location = new System.Drawing.Point(22, 20);
 			checkBoxDI1_7.Name = "checkBoxDI1_7";
 			checkBoxDI1_7.Size = new System.Drawing.Size(46, 17);
-			checkBoxDI1_7.TabIndex = PARAM4_INDEX;
+			checkBoxDI1_7.TabIndex = 13;
 			checkBoxDI1_7.Text = "DI 1";
 			checkBoxDI1_7.UseVisualStyleBackColor = true;
 			checkBoxDI1_7.CheckedChanged += new System.EventHandler(checkBoxDI1_7_CheckedChanged);
@@ -968,7 +968,7 @@ namespace E8_SetRelay
 			// radioButtonTU7
 			// 
 			radioButtonTU7.AutoSize = true;
-			radioButtonTU7.Location = new System.Drawing.Point(PARAM4_INDEX, 200);
+			radioButtonTU7.Location = new System.Drawing.Point(13, 200);
 			radioButtonTU7.Name = "radioButtonTU7";
 			radioButtonTU7.Size = new System.Drawing.Size(56, 17);
 			radioButtonTU7.TabIndex = 7;
@@ -980,7 +980,7 @@ namespace E8_SetRelay
 			// radioButtonOrNot7
 			// 
 			radioButtonOrNot7.AutoSize = true;
-			radioButtonOrNot7.Location = new System.Drawing.Point(PARAM4_INDEX, 170);
+			radioButtonOrNot7.Location = new System.Drawing.Point(13, 170);
 			radioButtonOrNot7.Name = "radioButtonOrNot7";
 			radioButtonOrNot7.Size = new System.Drawing.Size(67, 17);
 			radioButtonOrNot7.TabIndex = 6;
@@ -992,7 +992,7 @@ namespace E8_SetRelay
 			// radioButtonAndNot7
 			// 
 			radioButtonAndNot7.AutoSize = true;
-			radioButtonAndNot7.Location = new System.Drawing.Point(PARAM4_INDEX, 140);
+			radioButtonAndNot7.Location = new System.Drawing.Point(13, 140);
 			radioButtonAndNot7.Name = "radioButtonAndNot7";
 			radioButtonAndNot7.Size = new System.Drawing.Size(49, 17);
 			radioButtonAndNot7.TabIndex = 5;
@@ -1004,7 +1004,7 @@ namespace E8_SetRelay
 			// radioButtonOr7
 			// 
 			radioButtonOr7.AutoSize = true;
-			radioButtonOr7.Location = new System.Drawing.Point(PARAM4_INDEX, MIN_INTERVAL);
+			radioButtonOr7.Location = new System.Drawing.Point(13, 110);
 			radioButtonOr7.Name = "radioButtonOr7";
 			radioButtonOr7.Size = new System.Drawing.Size(51, 17);
 			radioButtonOr7.TabIndex = 4;
@@ -1016,7 +1016,7 @@ namespace E8_SetRelay
 			// radioButtonAnd7
 			// 
 			radioButtonAnd7.AutoSize = true;
-			radioButtonAnd7.Location = new System.Drawing.Point(PARAM4_INDEX, 80);
+			radioButtonAnd7.Location = new System.Drawing.Point(13, 80);
 			radioButtonAnd7.Name = "radioButtonAnd7";
 			radioButtonAnd7.Size = new System.Drawing.Size(33, 17);
 			radioButtonAnd7.TabIndex = 3;
@@ -1028,7 +1028,7 @@ namespace E8_SetRelay
 			// radioButtonOn7
 			// 
 			radioButtonOn7.AutoSize = true;
-			radioButtonOn7.Location = new System.Drawing.Point(PARAM4_INDEX, 50);
+			radioButtonOn7.Location = new System.Drawing.Point(13, 50);
 			radioButtonOn7.Name = "radioButtonOn7";
 			radioButtonOn7.Size = new System.Drawing.Size(113, 17);
 			radioButtonOn7.TabIndex = 2;
@@ -1041,7 +1041,7 @@ namespace E8_SetRelay
 			// 
 			radioButtonOff7.AutoSize = true;
 			radioButtonOff7.Checked = true;
-			radioButtonOff7.Location = new System.Drawing.Point(PARAM4_INDEX, 20);
+			radioButtonOff7.Location = new System.Drawing.Point(13, 20);
 			radioButtonOff7.Name = "radioButtonOff7";
 			radioButtonOff7.Size = new System.Drawing.Size(81, 17);
 			radioButtonOff7.TabIndex = 1;
@@ -1056,7 +1056,7 @@ namespace E8_SetRelay
 			label18.AutoSize = true;
 			label18.Location = new System.Drawing.Point(360, 30);
 			label18.Name = "label18";
-			label18.Size = new System.Drawing.Size(114, PARAM4_INDEX);
+			label18.Size = new System.Drawing.Size(114, 13);
 			label18.TabIndex = 2;
 			label18.Text = "Реле не установлено";
 			DO8.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
@@ -1128,7 +1128,7 @@ namespace E8_SetRelay
 			labelPulseWudth8.Enabled = false;
 			labelPulseWudth8.Location = new System.Drawing.Point(604, 235);
 			labelPulseWudth8.Name = "labelPulseWudth8";
-			labelPulseWudth8.Size = new System.Drawing.Size(182, PARAM4_INDEX);
+			labelPulseWudth8.Size = new System.Drawing.Size(182, 13);
 			labelPulseWudth8.TabIndex = 22;
 			labelPulseWudth8.Text = "Длительность импульса MODBUS";
 			numericUpDownTimeCheck8.Location = new System.Drawing.Point(684, 46);
@@ -1155,7 +1155,7 @@ namespace E8_SetRelay
 			labelTimeCheck8.Enabled = false;
 			labelTimeCheck8.Location = new System.Drawing.Point(611, 26);
 			labelTimeCheck8.Name = "labelTimeCheck8";
-			labelTimeCheck8.Size = new System.Drawing.Size(115, PARAM4_INDEX);
+			labelTimeCheck8.Size = new System.Drawing.Size(115, 13);
 			labelTimeCheck8.TabIndex = 19;
 			labelTimeCheck8.Text = "Время перепроверки";
 			// 
@@ -1169,7 +1169,7 @@ namespace E8_SetRelay
 			groupBoxParam4_8.Location = new System.Drawing.Point(282, 246);
 			groupBoxParam4_8.Name = "groupBoxParam4_8";
 			groupBoxParam4_8.Size = new System.Drawing.Size(320, 70);
-			groupBoxParam4_8.TabIndex = LEVEL4_INDEX;
+			groupBoxParam4_8.TabIndex = 15;
 			groupBoxParam4_8.TabStop = false;
 			groupBoxParam4_8.Text = "Параметр 4";
 			// 
@@ -1178,8 +1178,8 @@ namespace E8_SetRelay
 			label38.AutoSize = true;
 			label38.Location = new System.Drawing.Point(190, 23);
 			label38.Name = "label38";
-			label38.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-			label38.TabIndex = PARAM3_INDEX;
+			label38.Size = new System.Drawing.Size(128, 13);
+			label38.TabIndex = 10;
 			label38.Text = "Порог срабатывания, %";
 			// 
 			// textBoxLevel4_8
@@ -1204,7 +1204,7 @@ namespace E8_SetRelay
             "Измерение 5",
             "Измерение 6",
             "Измерение 7"});
-			domainUpDownParam4_8.Location = new System.Drawing.Point(PARAM3_INDEX, 42);
+			domainUpDownParam4_8.Location = new System.Drawing.Point(10, 42);
 			domainUpDownParam4_8.Name = "domainUpDownParam4_8";
 			domainUpDownParam4_8.Size = new System.Drawing.Size(178, 21);
 			domainUpDownParam4_8.TabIndex = 7;
@@ -1221,7 +1221,7 @@ namespace E8_SetRelay
             "Принижение с гистерезисом",
             "Превышение без гистерезиса",
             "Принижение без гистерезиса"});
-			comboBoxAlg4_8.Location = new System.Drawing.Point(PARAM3_INDEX, 16);
+			comboBoxAlg4_8.Location = new System.Drawing.Point(10, 16);
 			comboBoxAlg4_8.Name = "comboBoxAlg4_8";
 			comboBoxAlg4_8.Size = new System.Drawing.Size(178, 21);
 			comboBoxAlg4_8.TabIndex = 6;
@@ -1238,7 +1238,7 @@ namespace E8_SetRelay
 			groupBoxParam3_8.Location = new System.Drawing.Point(282, 172);
 			groupBoxParam3_8.Name = "groupBoxParam3_8";
 			groupBoxParam3_8.Size = new System.Drawing.Size(320, 70);
-			groupBoxParam3_8.TabIndex = ALG4_INDEX;
+			groupBoxParam3_8.TabIndex = 14;
 			groupBoxParam3_8.TabStop = false;
 			groupBoxParam3_8.Text = "Параметр 3";
 			// 
@@ -1247,8 +1247,8 @@ namespace E8_SetRelay
 			label39.AutoSize = true;
 			label39.Location = new System.Drawing.Point(190, 23);
 			label39.Name = "label39";
-			label39.Size = new System.Drawing.Size(128, PARAM4_INDEX);
-			label39.TabIndex = PARAM3_INDEX;
+			label39.Size = new System.Drawing.Size(128, 13);
+			label39.TabIndex = 10;
 			label39.Text = "Порог срабатывания, %";
 			// 
 			// textBoxLevel3_8
