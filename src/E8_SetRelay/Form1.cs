@@ -192,7 +192,7 @@ namespace E8_SetRelay
             //
             AddUpDownParam(portNothing);
             // Если трехфазная система, то необходим полный перечень измерений!
-            if (sch == MIN_INTERVAL)
+            if (sch == 110)
             {
                 AddUpDownParam(namePar + "Ua");
                 AddUpDownParam(namePar + "Ub");
@@ -216,7 +216,7 @@ namespace E8_SetRelay
             // This must run before any PrepareDOn call. The relays' SelectedIndex values point
             // into the lists built here, and an index past the end of a list is rejected by the
             // control.
-            PrepareMeasureParam(rc1[27], rc1[LEVEL4_INDEX], rc1[16]);
+            PrepareMeasureParam(rc1[27], rc1[15], rc1[16]);
 
             // This byte sets how many relay channels are shown. It is read as 0, 2, 4, 6 or 8. Any
             // other value matches no case, so the panels, colours and countRelay keep whatever
@@ -611,12 +611,12 @@ namespace E8_SetRelay
             domainUpDownParam1_1.SelectedIndex = (int)GetUInt(index + 8);   // Номер переменной
             // The comparison type is a zero-based position in the combo box. The order of the
             // combo items must match the device's numbering.
-            comboBoxAlg1_1.SelectedIndex = (int)GetUInt(index + PARAM3_INDEX);          // Тип сравнения 
+            comboBoxAlg1_1.SelectedIndex = (int)GetUInt(index + 10);          // Тип сравнения 
             // Each condition is three consecutive registers: variable, comparison type and level.
             // The four conditions follow one another, each six bytes after the last.
-            textBoxLevel1_1.Text = ConvToPS(GetUInt(index + LEVEL3_INDEX));     // Уровень сравнения в процентах
+            textBoxLevel1_1.Text = ConvToPS(GetUInt(index + 12));     // Уровень сравнения в процентах
             //
-            domainUpDownParam2_1.SelectedIndex = (int)GetUInt(index + ALG4_INDEX);   // Номер переменной
+            domainUpDownParam2_1.SelectedIndex = (int)GetUInt(index + 14);   // Номер переменной
             comboBoxAlg2_1.SelectedIndex = (int)GetUInt(index + 16);          // Тип сравнения 
             textBoxLevel2_1.Text = ConvToPS(GetUInt(index + 18));     // Уровень сравнения в процентах
             //
@@ -674,10 +674,10 @@ namespace E8_SetRelay
             // The variable number indexes the list rebuilt by PrepareMeasureParam, where 0 is the
             // "nothing" entry.
             domainUpDownParam1_2.SelectedIndex = (int)GetUInt(index + 8);   // Номер переменной
-            comboBoxAlg1_2.SelectedIndex = (int)GetUInt(index + PARAM3_INDEX);          // Тип сравнения 
-            textBoxLevel1_2.Text = ConvToPS(GetUInt(index + LEVEL3_INDEX));     // Уровень сравнения в процентах
+            comboBoxAlg1_2.SelectedIndex = (int)GetUInt(index + 10);          // Тип сравнения 
+            textBoxLevel1_2.Text = ConvToPS(GetUInt(index + 12));     // Уровень сравнения в процентах
             //
-            domainUpDownParam2_2.SelectedIndex = (int)GetUInt(index + ALG4_INDEX);   // Номер переменной
+            domainUpDownParam2_2.SelectedIndex = (int)GetUInt(index + 14);   // Номер переменной
             comboBoxAlg2_2.SelectedIndex = (int)GetUInt(index + 16);          // Тип сравнения 
             textBoxLevel2_2.Text = ConvToPS(GetUInt(index + 18));     // Уровень сравнения в процентах
             //
@@ -734,10 +734,10 @@ namespace E8_SetRelay
             numericUpDownPulseWidth3.Value = GetUInt(index + 6);
             //
             domainUpDownParam1_3.SelectedIndex = (int)GetUInt(index + 8);   // Номер переменной
-            comboBoxAlg1_3.SelectedIndex = (int)GetUInt(index + PARAM3_INDEX);          // Тип сравнения 
-            textBoxLevel1_3.Text = ConvToPS(GetUInt(index + LEVEL3_INDEX));     // Уровень сравнения в процентах
+            comboBoxAlg1_3.SelectedIndex = (int)GetUInt(index + 10);          // Тип сравнения 
+            textBoxLevel1_3.Text = ConvToPS(GetUInt(index + 12));     // Уровень сравнения в процентах
             //
-            domainUpDownParam2_3.SelectedIndex = (int)GetUInt(index + ALG4_INDEX);   // Номер переменной
+            domainUpDownParam2_3.SelectedIndex = (int)GetUInt(index + 14);   // Номер переменной
             comboBoxAlg2_3.SelectedIndex = (int)GetUInt(index + 16);          // Тип сравнения 
             textBoxLevel2_3.Text = ConvToPS(GetUInt(index + 18));     // Уровень сравнения в процентах
             //
@@ -796,10 +796,10 @@ namespace E8_SetRelay
             // The variable number indexes the list rebuilt by PrepareMeasureParam, where 0 is the
             // "nothing" entry.
             domainUpDownParam1_4.SelectedIndex = (int)GetUInt(index + 8);   // Номер переменной
-            comboBoxAlg1_4.SelectedIndex = (int)GetUInt(index + PARAM3_INDEX);          // Тип сравнения 
-            textBoxLevel1_4.Text = ConvToPS(GetUInt(index + LEVEL3_INDEX));     // Уровень сравнения в процентах
+            comboBoxAlg1_4.SelectedIndex = (int)GetUInt(index + 10);          // Тип сравнения 
+            textBoxLevel1_4.Text = ConvToPS(GetUInt(index + 12));     // Уровень сравнения в процентах
             //
-            domainUpDownParam2_4.SelectedIndex = (int)GetUInt(index + ALG4_INDEX);   // Номер переменной
+            domainUpDownParam2_4.SelectedIndex = (int)GetUInt(index + 14);   // Номер переменной
             comboBoxAlg2_4.SelectedIndex = (int)GetUInt(index + 16);          // Тип сравнения 
             textBoxLevel2_4.Text = ConvToPS(GetUInt(index + 18));     // Уровень сравнения в процентах
             //
