@@ -143,8 +143,8 @@ namespace E8_SetRelay
 		}
 
 		/// <summary>
-		/// The stored value is seconds times MAX_TIME_CHECK; the ValueChanged handlers divide by
-		/// the same constant for display. Input is clamped to 0..MAX_TIME_CHECK first, and a parse
+		/// The stored value is tenths of a second, the seconds times 10; the ValueChanged handlers
+		/// divide by 10 for display. Input is clamped to 0..MAX_TIME_CHECK first, and a parse
 		/// failure counts as 0.
 		/// </summary>
 		int CheckTimeCheck(string s)
@@ -168,7 +168,7 @@ namespace E8_SetRelay
 				MessageBox.Show("Допустимый диапазон значений: 0 ... "+MAX_TIME_CHECK.ToString("F1"), "Не правильные данные.");
 				d = 0;
 			}
-			return (int) (d*MAX_TIME_CHECK);
+			return (int) (d*10);
 		}
 
 		/// <summary>
@@ -200,7 +200,7 @@ namespace E8_SetRelay
 		}
 
 		/// <summary>
-		/// Uses the same MAX_TIME_CHECK scale as GetPulseWidth, so the entry and the display
+		/// Uses the same scale of 10 as GetPulseWidth, so the entry and the display
 		/// convert by the same factor.
 		/// </summary>
 		int CheckPulseWidth(string s)
@@ -224,7 +224,7 @@ namespace E8_SetRelay
 				MessageBox.Show("Допустимый диапазон значений: 0 ... "+MAX_PULSE_WIDTH.ToString("F1"), "Не правильные данные.");
 				d = 0;
 			}
-			return (int) (d*MAX_TIME_CHECK);
+			return (int) (d*10);
 		}
 
 		string GetPulseWidth(decimal v)
@@ -235,7 +235,7 @@ namespace E8_SetRelay
 			{
 				return "Бесконечно";
 			}
-			return (d/MAX_TIME_CHECK).ToString("F1");
+			return (d/10).ToString("F1");
 		}
 
 		/// <summary>
@@ -906,7 +906,7 @@ namespace E8_SetRelay
 		private void numericUpDownTimeCheck1_ValueChanged(object sender, System.EventArgs e)
 		{
 			double d = (double)numericUpDownTimeCheck1.Value;
-			textBoxTimeCheck1.Text = (d/MAX_TIME_CHECK).ToString("F1");
+			textBoxTimeCheck1.Text = (d/10).ToString("F1");
 			// Marks check-time word +2 of relay 1's block as changed.
 			checkBuffer[2] = true;
 		}
@@ -914,49 +914,49 @@ namespace E8_SetRelay
 		private void numericUpDownTimeCheck2_ValueChanged(object sender, System.EventArgs e)
 		{
 			double d = (double)numericUpDownTimeCheck2.Value;
-			textBoxTimeCheck2.Text = (d/MAX_TIME_CHECK).ToString("F1");
+			textBoxTimeCheck2.Text = (d/10).ToString("F1");
 			checkBuffer[18] = true;
 		}
 
 		private void numericUpDownTimeCheck3_ValueChanged(object sender, System.EventArgs e)
 		{
 			double d = (double)numericUpDownTimeCheck3.Value;
-			textBoxTimeCheck3.Text = (d/MAX_TIME_CHECK).ToString("F1");
+			textBoxTimeCheck3.Text = (d/10).ToString("F1");
 			checkBuffer[34] = true;
 		}
 
 		private void numericUpDownTimeCheck4_ValueChanged(object sender, System.EventArgs e)
 		{
 			double d = (double)numericUpDownTimeCheck4.Value;
-			textBoxTimeCheck4.Text = (d/MAX_TIME_CHECK).ToString("F1");
+			textBoxTimeCheck4.Text = (d/10).ToString("F1");
 			checkBuffer[50] = true;
 		}
 
 		private void numericUpDownTimeCheck5_ValueChanged(object sender, System.EventArgs e)
 		{
 			double d = (double)numericUpDownTimeCheck5.Value;
-			textBoxTimeCheck5.Text = (d/MAX_TIME_CHECK).ToString("F1");
+			textBoxTimeCheck5.Text = (d/10).ToString("F1");
 			checkBuffer[66] = true;
 		}
 
 		private void numericUpDownTimeCheck6_ValueChanged(object sender, System.EventArgs e)
 		{
 			double d = (double)numericUpDownTimeCheck6.Value;
-			textBoxTimeCheck6.Text = (d/MAX_TIME_CHECK).ToString("F1");
+			textBoxTimeCheck6.Text = (d/10).ToString("F1");
 			checkBuffer[82] = true;
 		}
 
 		private void numericUpDownTimeCheck7_ValueChanged(object sender, System.EventArgs e)
 		{
 			double d = (double)numericUpDownTimeCheck7.Value;
-			textBoxTimeCheck7.Text = (d/MAX_TIME_CHECK).ToString("F1");
+			textBoxTimeCheck7.Text = (d/10).ToString("F1");
 			checkBuffer[98] = true;
 		}
 
 		private void numericUpDownTimeCheck8_ValueChanged(object sender, System.EventArgs e)
 		{
 			double d = (double)numericUpDownTimeCheck8.Value;
-			textBoxTimeCheck8.Text = (d/MAX_TIME_CHECK).ToString("F1");
+			textBoxTimeCheck8.Text = (d/10).ToString("F1");
 			checkBuffer[114] = true;
 		}
 

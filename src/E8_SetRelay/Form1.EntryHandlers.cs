@@ -318,7 +318,7 @@ namespace E8_SetRelay
         #region ==================== Смена значения таймеров ====================
         /// <summary>
         /// The numeric control holds the check time in device units. The text box shows that value
-        /// divided by MAX_TIME_CHECK, with one decimal place.
+        /// divided by 10, with one decimal place.
         /// </summary>
         private void textBoxTimeCheck1_Leave(object sender, EventArgs e)
         {
@@ -327,8 +327,8 @@ namespace E8_SetRelay
             // raw text.
             numericUpDownTimeCheck1.Value = (decimal)CheckTimeCheck(textBoxTimeCheck1.Text);
             // The text is rewritten from the control so the box always shows the value that will
-            // be sent. For example, a stored value equal to MAX_TIME_CHECK is shown as "1.0".
-            textBoxTimeCheck1.Text = ((double)numericUpDownTimeCheck1.Value / MAX_TIME_CHECK).ToString("F1");
+            // be sent. For example, a stored value of 10 is shown as "1.0".
+            textBoxTimeCheck1.Text = ((double)numericUpDownTimeCheck1.Value / 10).ToString("F1");
         }
         /// <summary>
         /// Enter (code 13) does the same conversion as leaving the box, so either action commits
@@ -339,98 +339,98 @@ namespace E8_SetRelay
             if (e.KeyChar == 13)
             {
                 numericUpDownTimeCheck1.Value = (decimal)CheckTimeCheck(textBoxTimeCheck1.Text);
-                textBoxTimeCheck1.Text = ((double)numericUpDownTimeCheck1.Value / MAX_TIME_CHECK).ToString("F1");
+                textBoxTimeCheck1.Text = ((double)numericUpDownTimeCheck1.Value / 10).ToString("F1");
             }
         }
         private void textBoxTimeCheck2_Leave(object sender, EventArgs e)
         {
             numericUpDownTimeCheck2.Value = (decimal)CheckTimeCheck(textBoxTimeCheck2.Text);
-            textBoxTimeCheck2.Text = ((double)numericUpDownTimeCheck2.Value / MAX_TIME_CHECK).ToString("F1");
+            textBoxTimeCheck2.Text = ((double)numericUpDownTimeCheck2.Value / 10).ToString("F1");
         }
         private void textBoxTimeCheck2_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
                 numericUpDownTimeCheck2.Value = (decimal)CheckTimeCheck(textBoxTimeCheck2.Text);
-                textBoxTimeCheck2.Text = ((double)numericUpDownTimeCheck2.Value / MAX_TIME_CHECK).ToString("F1");
+                textBoxTimeCheck2.Text = ((double)numericUpDownTimeCheck2.Value / 10).ToString("F1");
             }
         }
         private void textBoxTimeCheck3_Leave(object sender, EventArgs e)
         {
             numericUpDownTimeCheck3.Value = (decimal)CheckTimeCheck(textBoxTimeCheck3.Text);
-            textBoxTimeCheck3.Text = ((double)numericUpDownTimeCheck3.Value / MAX_TIME_CHECK).ToString("F1");
+            textBoxTimeCheck3.Text = ((double)numericUpDownTimeCheck3.Value / 10).ToString("F1");
         }
         private void textBoxTimeCheck3_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
                 numericUpDownTimeCheck3.Value = (decimal)CheckTimeCheck(textBoxTimeCheck3.Text);
-                textBoxTimeCheck3.Text = ((double)numericUpDownTimeCheck3.Value / MAX_TIME_CHECK).ToString("F1");
+                textBoxTimeCheck3.Text = ((double)numericUpDownTimeCheck3.Value / 10).ToString("F1");
             }
         }
         private void textBoxTimeCheck4_Leave(object sender, EventArgs e)
         {
             numericUpDownTimeCheck4.Value = (decimal)CheckTimeCheck(textBoxTimeCheck4.Text);
-            textBoxTimeCheck4.Text = ((double)numericUpDownTimeCheck4.Value / MAX_TIME_CHECK).ToString("F1");
+            textBoxTimeCheck4.Text = ((double)numericUpDownTimeCheck4.Value / 10).ToString("F1");
         }
         private void textBoxTimeCheck4_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
                 numericUpDownTimeCheck4.Value = (decimal)CheckTimeCheck(textBoxTimeCheck4.Text);
-                textBoxTimeCheck4.Text = ((double)numericUpDownTimeCheck4.Value / MAX_TIME_CHECK).ToString("F1");
+                textBoxTimeCheck4.Text = ((double)numericUpDownTimeCheck4.Value / 10).ToString("F1");
             }
         }
         private void textBoxTimeCheck5_Leave(object sender, EventArgs e)
         {
             numericUpDownTimeCheck5.Value = (decimal)CheckTimeCheck(textBoxTimeCheck5.Text);
-            textBoxTimeCheck5.Text = ((double)numericUpDownTimeCheck5.Value / MAX_TIME_CHECK).ToString("F1");
+            textBoxTimeCheck5.Text = ((double)numericUpDownTimeCheck5.Value / 10).ToString("F1");
         }
         private void textBoxTimeCheck5_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
                 numericUpDownTimeCheck5.Value = (decimal)CheckTimeCheck(textBoxTimeCheck5.Text);
-                textBoxTimeCheck5.Text = ((double)numericUpDownTimeCheck5.Value / MAX_TIME_CHECK).ToString("F1");
+                textBoxTimeCheck5.Text = ((double)numericUpDownTimeCheck5.Value / 10).ToString("F1");
             }
         }
         private void textBoxTimeCheck6_Leave(object sender, EventArgs e)
         {
             numericUpDownTimeCheck6.Value = (decimal)CheckTimeCheck(textBoxTimeCheck6.Text);
-            textBoxTimeCheck6.Text = ((double)numericUpDownTimeCheck6.Value / MAX_TIME_CHECK).ToString("F1");
+            textBoxTimeCheck6.Text = ((double)numericUpDownTimeCheck6.Value / 10).ToString("F1");
         }
         private void textBoxTimeCheck6_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
                 numericUpDownTimeCheck6.Value = (decimal)CheckTimeCheck(textBoxTimeCheck6.Text);
-                textBoxTimeCheck6.Text = ((double)numericUpDownTimeCheck6.Value / MAX_TIME_CHECK).ToString("F1");
+                textBoxTimeCheck6.Text = ((double)numericUpDownTimeCheck6.Value / 10).ToString("F1");
             }
         }
         private void textBoxTimeCheck7_Leave(object sender, EventArgs e)
         {
             numericUpDownTimeCheck7.Value = (decimal)CheckTimeCheck(textBoxTimeCheck7.Text);
-            textBoxTimeCheck7.Text = ((double)numericUpDownTimeCheck7.Value / MAX_TIME_CHECK).ToString("F1");
+            textBoxTimeCheck7.Text = ((double)numericUpDownTimeCheck7.Value / 10).ToString("F1");
         }
         private void textBoxTimeCheck7_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
                 numericUpDownTimeCheck7.Value = (decimal)CheckTimeCheck(textBoxTimeCheck7.Text);
-                textBoxTimeCheck7.Text = ((double)numericUpDownTimeCheck7.Value / MAX_TIME_CHECK).ToString("F1");
+                textBoxTimeCheck7.Text = ((double)numericUpDownTimeCheck7.Value / 10).ToString("F1");
             }
         }
         private void textBoxTimeCheck8_Leave(object sender, EventArgs e)
         {
             numericUpDownTimeCheck8.Value = (decimal)CheckTimeCheck(textBoxTimeCheck8.Text);
-            textBoxTimeCheck8.Text = ((double)numericUpDownTimeCheck8.Value / MAX_TIME_CHECK).ToString("F1");
+            textBoxTimeCheck8.Text = ((double)numericUpDownTimeCheck8.Value / 10).ToString("F1");
         }
         private void textBoxTimeCheck8_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
                 numericUpDownTimeCheck8.Value = (decimal)CheckTimeCheck(textBoxTimeCheck8.Text);
-                textBoxTimeCheck8.Text = ((double)numericUpDownTimeCheck8.Value / MAX_TIME_CHECK).ToString("F1");
+                textBoxTimeCheck8.Text = ((double)numericUpDownTimeCheck8.Value / 10).ToString("F1");
             }
         }
         #endregion
@@ -646,8 +646,8 @@ namespace E8_SetRelay
             catch { }
         }
         /// <summary>
-        /// The arrow keys step the check-time control by one raw unit. On screen that is
-        /// 1/MAX_TIME_CHECK of the displayed value.
+        /// The arrow keys step the check-time control by one raw unit. On screen that is a step
+        /// of 0.1.
         /// </summary>
         private void textBoxTimeCheck1_KeyDown(object sender, KeyEventArgs e)
         {
