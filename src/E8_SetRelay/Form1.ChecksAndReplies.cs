@@ -833,16 +833,16 @@ namespace E8_SetRelay
 				{
 					if(f_skipTimerTrimm)
 					{
-						timer1.Interval += LEVEL4_INDEX;
+						timer1.Interval += 15;
 					}
 				}
 				// A new request is sent only when no complete reply is waiting, so requests and
 				// replies stay one-to-one.
 				PutCommand();
 				cnt ++;
-				// Every PARAM3_INDEX+1 unanswered ticks, the buffer and its pending flags are
+				// Every 11 unanswered ticks, the buffer and its pending flags are
 				// passed to TestForm.
-				if (cnt>PARAM3_INDEX)
+				if (cnt>10)
 				{
 					cnt = 0;
 					TestForm.ShowParam(outputBuffer, checkBuffer);
