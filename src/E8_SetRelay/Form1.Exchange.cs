@@ -718,13 +718,13 @@ namespace E8_SetRelay
             outputBuffer[(index + 8)] = (ushort)comboBoxAlg2_1.SelectedIndex;  //принцип 2
             outputBuffer[(index + 9)] = ConvertToUnt16(textBoxLevel2_1.Text);  //ур.срб. 2
 
-            outputBuffer[(index + 10)] = (ushort)domainUpDownParam3_1.SelectedIndex;  //параметр 3
-            outputBuffer[(index + 11)] = (ushort)comboBoxAlg3_1.SelectedIndex;  //принцип 3
-            outputBuffer[(index + 12)] = ConvertToUnt16(textBoxLevel3_1.Text);  //ур.срб. 3
+            outputBuffer[(index + PARAM3_INDEX)] = (ushort)domainUpDownParam3_1.SelectedIndex;  //параметр 3
+            outputBuffer[(index + ALG3_INDEX)] = (ushort)comboBoxAlg3_1.SelectedIndex;  //принцип 3
+            outputBuffer[(index + LEVEL3_INDEX)] = ConvertToUnt16(textBoxLevel3_1.Text);  //ур.срб. 3
 
-            outputBuffer[(index + 13)] = (ushort)domainUpDownParam4_1.SelectedIndex;  //параметр 4
-            outputBuffer[(index + 14)] = (ushort)comboBoxAlg4_1.SelectedIndex;  //принцип 4
-            outputBuffer[(index + 15)] = ConvertToUnt16(textBoxLevel4_1.Text);  //ур.срб. 4
+            outputBuffer[(index + PARAM4_INDEX)] = (ushort)domainUpDownParam4_1.SelectedIndex;  //параметр 4
+            outputBuffer[(index + ALG4_INDEX)] = (ushort)comboBoxAlg4_1.SelectedIndex;  //принцип 4
+            outputBuffer[(index + LEVEL4_INDEX)] = ConvertToUnt16(textBoxLevel4_1.Text);  //ур.срб. 4
         }
 
         /// <summary>
@@ -743,13 +743,13 @@ namespace E8_SetRelay
             outputBuffer[(index + 8)] = (ushort)comboBoxAlg2_2.SelectedIndex;  //принцип 2
             outputBuffer[(index + 9)] = ConvertToUnt16(textBoxLevel2_2.Text);  //ур.срб. 2
 
-            outputBuffer[(index + 10)] = (ushort)domainUpDownParam3_2.SelectedIndex;  //параметр 3
-            outputBuffer[(index + 11)] = (ushort)comboBoxAlg3_2.SelectedIndex;  //принцип 3
-            outputBuffer[(index + 12)] = ConvertToUnt16(textBoxLevel3_2.Text);  //ур.срб. 3
+            outputBuffer[(index + PARAM3_INDEX)] = (ushort)domainUpDownParam3_2.SelectedIndex;  //параметр 3
+            outputBuffer[(index + ALG3_INDEX)] = (ushort)comboBoxAlg3_2.SelectedIndex;  //принцип 3
+            outputBuffer[(index + LEVEL3_INDEX)] = ConvertToUnt16(textBoxLevel3_2.Text);  //ур.срб. 3
 
-            outputBuffer[(index + 13)] = (ushort)domainUpDownParam4_2.SelectedIndex;  //параметр 4
-            outputBuffer[(index + 14)] = (ushort)comboBoxAlg4_2.SelectedIndex;  //принцип 4
-            outputBuffer[(index + 15)] = ConvertToUnt16(textBoxLevel4_2.Text);  //ур.срб. 4
+            outputBuffer[(index + PARAM4_INDEX)] = (ushort)domainUpDownParam4_2.SelectedIndex;  //параметр 4
+            outputBuffer[(index + ALG4_INDEX)] = (ushort)comboBoxAlg4_2.SelectedIndex;  //принцип 4
+            outputBuffer[(index + LEVEL4_INDEX)] = ConvertToUnt16(textBoxLevel4_2.Text);  //ур.срб. 4
         }
 
         /// <summary>
@@ -768,13 +768,13 @@ namespace E8_SetRelay
             outputBuffer[(index + 8)] = (ushort)comboBoxAlg2_3.SelectedIndex;  //принцип 2
             outputBuffer[(index + 9)] = ConvertToUnt16(textBoxLevel2_3.Text);  //ур.срб. 2
 
-            outputBuffer[(index + 10)] = (ushort)domainUpDownParam3_3.SelectedIndex;  //параметр 3
-            outputBuffer[(index + 11)] = (ushort)comboBoxAlg3_3.SelectedIndex;  //принцип 3
-            outputBuffer[(index + 12)] = ConvertToUnt16(textBoxLevel3_3.Text);  //ур.срб. 3
+            outputBuffer[(index + PARAM3_INDEX)] = (ushort)domainUpDownParam3_3.SelectedIndex;  //параметр 3
+            outputBuffer[(index + ALG3_INDEX)] = (ushort)comboBoxAlg3_3.SelectedIndex;  //принцип 3
+            outputBuffer[(index + LEVEL3_INDEX)] = ConvertToUnt16(textBoxLevel3_3.Text);  //ур.срб. 3
 
-            outputBuffer[(index + 13)] = (ushort)domainUpDownParam4_3.SelectedIndex;  //параметр 4
-            outputBuffer[(index + 14)] = (ushort)comboBoxAlg4_3.SelectedIndex;  //принцип 4
-            outputBuffer[(index + 15)] = ConvertToUnt16(textBoxLevel4_3.Text);  //ур.срб. 4
+            outputBuffer[(index + PARAM4_INDEX)] = (ushort)domainUpDownParam4_3.SelectedIndex;  //параметр 4
+            outputBuffer[(index + ALG4_INDEX)] = (ushort)comboBoxAlg4_3.SelectedIndex;  //принцип 4
+            outputBuffer[(index + LEVEL4_INDEX)] = ConvertToUnt16(textBoxLevel4_3.Text);  //ур.срб. 4
         }
 
         /// <summary>
@@ -793,13 +793,13 @@ namespace E8_SetRelay
             outputBuffer[(index + 8)] = (ushort)comboBoxAlg2_4.SelectedIndex;  //принцип 2
             outputBuffer[(index + 9)] = ConvertToUnt16(textBoxLevel2_4.Text);  //ур.срб. 2
 
-            outputBuffer[(index + 10)] = (ushort)domainUpDownParam3_4.SelectedIndex;  //параметр 3
-            outputBuffer[(index + 11)] = (ushort)comboBoxAlg3_4.SelectedIndex;  //принцип 3
-            outputBuffer[(index + 12)] = ConvertToUnt16(textBoxLevel3_4.Text);  //ур.срб. 3
+            outputBuffer[(index + PARAM3_INDEX)] = (ushort)domainUpDownParam3_4.SelectedIndex;  //параметр 3
+            outputBuffer[(index + ALG3_INDEX)] = (ushort)comboBoxAlg3_4.SelectedIndex;  //принцип 3
+            outputBuffer[(index + LEVEL3_INDEX)] = ConvertToUnt16(textBoxLevel3_4.Text);  //ур.срб. 3
 
-            outputBuffer[(index + 13)] = (ushort)domainUpDownParam4_4.SelectedIndex;  //параметр 4
-            outputBuffer[(index + 14)] = (ushort)comboBoxAlg4_4.SelectedIndex;  //принцип 4
-            outputBuffer[(index + 15)] = ConvertToUnt16(textBoxLevel4_4.Text);  //ур.срб. 4
+            outputBuffer[(index + PARAM4_INDEX)] = (ushort)domainUpDownParam4_4.SelectedIndex;  //параметр 4
+            outputBuffer[(index + ALG4_INDEX)] = (ushort)comboBoxAlg4_4.SelectedIndex;  //принцип 4
+            outputBuffer[(index + LEVEL4_INDEX)] = ConvertToUnt16(textBoxLevel4_4.Text);  //ур.срб. 4
         }
 
         /// <summary>
@@ -818,13 +818,13 @@ namespace E8_SetRelay
             outputBuffer[(index + 8)] = (ushort)comboBoxAlg2_5.SelectedIndex;  //принцип 2
             outputBuffer[(index + 9)] = ConvertToUnt16(textBoxLevel2_5.Text);  //ур.срб. 2
 
-            outputBuffer[(index + 10)] = (ushort)domainUpDownParam3_5.SelectedIndex;  //параметр 3
-            outputBuffer[(index + 11)] = (ushort)comboBoxAlg3_5.SelectedIndex;  //принцип 3
-            outputBuffer[(index + 12)] = ConvertToUnt16(textBoxLevel3_5.Text);  //ур.срб. 3
+            outputBuffer[(index + PARAM3_INDEX)] = (ushort)domainUpDownParam3_5.SelectedIndex;  //параметр 3
+            outputBuffer[(index + ALG3_INDEX)] = (ushort)comboBoxAlg3_5.SelectedIndex;  //принцип 3
+            outputBuffer[(index + LEVEL3_INDEX)] = ConvertToUnt16(textBoxLevel3_5.Text);  //ур.срб. 3
 
-            outputBuffer[(index + 13)] = (ushort)domainUpDownParam4_5.SelectedIndex;  //параметр 4
-            outputBuffer[(index + 14)] = (ushort)comboBoxAlg4_5.SelectedIndex;  //принцип 4
-            outputBuffer[(index + 15)] = ConvertToUnt16(textBoxLevel4_5.Text);  //ур.срб. 4
+            outputBuffer[(index + PARAM4_INDEX)] = (ushort)domainUpDownParam4_5.SelectedIndex;  //параметр 4
+            outputBuffer[(index + ALG4_INDEX)] = (ushort)comboBoxAlg4_5.SelectedIndex;  //принцип 4
+            outputBuffer[(index + LEVEL4_INDEX)] = ConvertToUnt16(textBoxLevel4_5.Text);  //ур.срб. 4
         }
 
         /// <summary>
@@ -843,13 +843,13 @@ namespace E8_SetRelay
             outputBuffer[(index + 8)] = (ushort)comboBoxAlg2_6.SelectedIndex;  //принцип 2
             outputBuffer[(index + 9)] = ConvertToUnt16(textBoxLevel2_6.Text);  //ур.срб. 2
 
-            outputBuffer[(index + 10)] = (ushort)domainUpDownParam3_6.SelectedIndex;  //параметр 3
-            outputBuffer[(index + 11)] = (ushort)comboBoxAlg3_6.SelectedIndex;  //принцип 3
-            outputBuffer[(index + 12)] = ConvertToUnt16(textBoxLevel3_6.Text);  //ур.срб. 3
+            outputBuffer[(index + PARAM3_INDEX)] = (ushort)domainUpDownParam3_6.SelectedIndex;  //параметр 3
+            outputBuffer[(index + ALG3_INDEX)] = (ushort)comboBoxAlg3_6.SelectedIndex;  //принцип 3
+            outputBuffer[(index + LEVEL3_INDEX)] = ConvertToUnt16(textBoxLevel3_6.Text);  //ур.срб. 3
 
-            outputBuffer[(index + 13)] = (ushort)domainUpDownParam4_6.SelectedIndex;  //параметр 4
-            outputBuffer[(index + 14)] = (ushort)comboBoxAlg4_6.SelectedIndex;  //принцип 4
-            outputBuffer[(index + 15)] = ConvertToUnt16(textBoxLevel4_6.Text);  //ур.срб. 4
+            outputBuffer[(index + PARAM4_INDEX)] = (ushort)domainUpDownParam4_6.SelectedIndex;  //параметр 4
+            outputBuffer[(index + ALG4_INDEX)] = (ushort)comboBoxAlg4_6.SelectedIndex;  //принцип 4
+            outputBuffer[(index + LEVEL4_INDEX)] = ConvertToUnt16(textBoxLevel4_6.Text);  //ур.срб. 4
         }
 
         /// <summary>
@@ -868,13 +868,13 @@ namespace E8_SetRelay
             outputBuffer[(index + 8)] = (ushort)comboBoxAlg2_7.SelectedIndex;  //принцип 2
             outputBuffer[(index + 9)] = ConvertToUnt16(textBoxLevel2_7.Text);  //ур.срб. 2
 
-            outputBuffer[(index + 10)] = (ushort)domainUpDownParam3_7.SelectedIndex;  //параметр 3
-            outputBuffer[(index + 11)] = (ushort)comboBoxAlg3_7.SelectedIndex;  //принцип 3
-            outputBuffer[(index + 12)] = ConvertToUnt16(textBoxLevel3_7.Text);  //ур.срб. 3
+            outputBuffer[(index + PARAM3_INDEX)] = (ushort)domainUpDownParam3_7.SelectedIndex;  //параметр 3
+            outputBuffer[(index + ALG3_INDEX)] = (ushort)comboBoxAlg3_7.SelectedIndex;  //принцип 3
+            outputBuffer[(index + LEVEL3_INDEX)] = ConvertToUnt16(textBoxLevel3_7.Text);  //ур.срб. 3
 
-            outputBuffer[(index + 13)] = (ushort)domainUpDownParam4_7.SelectedIndex;  //параметр 4
-            outputBuffer[(index + 14)] = (ushort)comboBoxAlg4_7.SelectedIndex;  //принцип 4
-            outputBuffer[(index + 15)] = ConvertToUnt16(textBoxLevel4_7.Text);  //ур.срб. 4
+            outputBuffer[(index + PARAM4_INDEX)] = (ushort)domainUpDownParam4_7.SelectedIndex;  //параметр 4
+            outputBuffer[(index + ALG4_INDEX)] = (ushort)comboBoxAlg4_7.SelectedIndex;  //принцип 4
+            outputBuffer[(index + LEVEL4_INDEX)] = ConvertToUnt16(textBoxLevel4_7.Text);  //ур.срб. 4
         }
     }
 }
