@@ -707,7 +707,7 @@ namespace E8_SetRelay
 							f_cmdRelay = false;
 							byte[] r = new byte[20];
 							Port.GetSendData(ref r);
-							int add = (int)(r[2]*256+r[3]+1);
+							int add = r[2]*256+r[3]+1;
 							MessageBox.Show("Для реле "+ add.ToString() + " телеуправление не разрешено.");
 							return;
 						}

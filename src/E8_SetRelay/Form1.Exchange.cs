@@ -48,8 +48,8 @@ namespace E8_SetRelay
 
             // Raw register values go straight into the controls. A value outside the control's
             // Minimum..Maximum makes the Value setter throw ArgumentOutOfRangeException.
-            numericUpDownTimeCheck5.Value = (decimal)GetUInt(index + 4);  //время проверки сигналов
-            numericUpDownPulseWidth5.Value = (decimal)GetUInt(index + 6);  //мин. длит. команды
+            numericUpDownTimeCheck5.Value = GetUInt(index + 4);  //время проверки сигналов
+            numericUpDownPulseWidth5.Value = GetUInt(index + 6);  //мин. длит. команды
 
             // The register value is used directly as the list position, so it must be a valid
             // index of the control's items, otherwise the setter throws.
@@ -105,8 +105,8 @@ namespace E8_SetRelay
             checkBoxP3_6.Checked = (r & 1024) != 0;
             checkBoxP4_6.Checked = (r & 2048) != 0;
 
-            numericUpDownTimeCheck6.Value = (decimal)GetUInt(index + 4);  //время проверки сигналов
-            numericUpDownPulseWidth6.Value = (decimal)GetUInt(index + 6);  //мин. длит. команды
+            numericUpDownTimeCheck6.Value = GetUInt(index + 4);  //время проверки сигналов
+            numericUpDownPulseWidth6.Value = GetUInt(index + 6);  //мин. длит. команды
 
             domainUpDownParam1_6.SelectedIndex = (int)GetUInt(index + 8);  //параметр 1
             comboBoxAlg1_6.SelectedIndex = (int)GetUInt(index + 10);  //принцип 1
@@ -159,8 +159,8 @@ namespace E8_SetRelay
             checkBoxP3_7.Checked = (r & 1024) != 0;
             checkBoxP4_7.Checked = (r & 2048) != 0;
 
-            numericUpDownTimeCheck7.Value = (decimal)GetUInt(index + 4);  //время проверки сигналов
-            numericUpDownPulseWidth7.Value = (decimal)GetUInt(index + 6);  //мин. длит. команды
+            numericUpDownTimeCheck7.Value = GetUInt(index + 4);  //время проверки сигналов
+            numericUpDownPulseWidth7.Value = GetUInt(index + 6);  //мин. длит. команды
 
             domainUpDownParam1_7.SelectedIndex = (int)GetUInt(index + 8);  //параметр 1
             comboBoxAlg1_7.SelectedIndex = (int)GetUInt(index + 10);  //принцип 1
@@ -213,8 +213,8 @@ namespace E8_SetRelay
             checkBoxP3_8.Checked = (r & 1024) != 0;
             checkBoxP4_8.Checked = (r & 2048) != 0;
 
-            numericUpDownTimeCheck8.Value = (decimal)GetUInt(index + 4);  //время проверки сигналов
-            numericUpDownPulseWidth8.Value = (decimal)GetUInt(index + 6);  //мин. длит. команды
+            numericUpDownTimeCheck8.Value = GetUInt(index + 4);  //время проверки сигналов
+            numericUpDownPulseWidth8.Value = GetUInt(index + 6);  //мин. длит. команды
 
             domainUpDownParam1_8.SelectedIndex = (int)GetUInt(index + 8);  //параметр 1
             comboBoxAlg1_8.SelectedIndex = (int)GetUInt(index + 10);  //принцип 1
