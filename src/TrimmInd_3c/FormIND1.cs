@@ -134,9 +134,8 @@ namespace TrimmInd_3c {
         /// </summary>
         const int DEFAULT = 0xFE;
         /// <summary>
-        /// Both an index meaning all three panels (the Tag "255" of the outer panel, the screen box
-        /// and its radio buttons) and the level written by a single-colour fill. 255 is also the
-        /// level controls' Maximum, so that assignment stays in range.
+        /// An index meaning all three panels: the Tag "255" of the outer panel, the screen box and
+        /// its radio buttons.
         /// </summary>
         const int ALL = 0xFF;
 
@@ -566,8 +565,8 @@ namespace TrimmInd_3c {
                     numericUpDownColorU1.Value = (decimal)color;
                     numericUpDownColorM1.Value = (decimal)color;
                     numericUpDownColorD1.Value = (decimal)color;
-                    numericUpDownLevelU1.Value = (decimal)ALL;
-                    numericUpDownLevelD1.Value = (decimal)ALL;
+                    numericUpDownLevelU1.Value = 255;
+                    numericUpDownLevelD1.Value = 255;
                 }
                 break;
 
@@ -582,8 +581,8 @@ namespace TrimmInd_3c {
                     numericUpDownColorU2.Value = (decimal)color;
                     numericUpDownColorM2.Value = (decimal)color;
                     numericUpDownColorD2.Value = (decimal)color;
-                    numericUpDownLevelU2.Value = (decimal)ALL;
-                    numericUpDownLevelD2.Value = (decimal)ALL;
+                    numericUpDownLevelU2.Value = 255;
+                    numericUpDownLevelD2.Value = 255;
                 }
                 break;
 
@@ -598,8 +597,8 @@ namespace TrimmInd_3c {
                     numericUpDownColorU3.Value = (decimal)color;
                     numericUpDownColorM3.Value = (decimal)color;
                     numericUpDownColorD3.Value = (decimal)color;
-                    numericUpDownLevelU3.Value = (decimal)ALL;
-                    numericUpDownLevelD3.Value = (decimal)ALL;
+                    numericUpDownLevelU3.Value = 255;
+                    numericUpDownLevelD3.Value = 255;
                 }
                 break;
 
@@ -808,7 +807,7 @@ namespace TrimmInd_3c {
 
         /// <summary>
         /// Index must be set before the panels are filled, because the handlers fired during
-        /// filling index arr from it. 7 / 2 = 3 blocks are shown per screen.
+        /// filling index arr from it. 3 blocks are shown per screen.
         /// </summary>
         private void ShowIndParam() {
             int i, j;
@@ -823,7 +822,7 @@ namespace TrimmInd_3c {
                 i = 6;
             }
             Index = i;
-            for (j = 0; j < MAX_NUMBER_PARAM / 2; j++) {
+            for (j = 0; j < 3; j++) {
                 Showindparam(i++);
             }
         }
@@ -909,7 +908,7 @@ namespace TrimmInd_3c {
             int j = 0;
             dataRs[j++] = (short)TimeIzm;
             dataRs[j++] = (short)Mode;
-            for (int i = 0; i < 7; i++) {
+            for (int i = 0; i < MAX_NUMBER_PARAM; i++) {
                 dataRs[j++] = (short)arr[i].ThresholdLow;
                 dataRs[j++] = (short)arr[i].ColorLow;
                 dataRs[j++] = (short)arr[i].BlinkLow;
