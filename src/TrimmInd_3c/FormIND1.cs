@@ -31,7 +31,7 @@ namespace TrimmInd_3c {
             foreach (char c in s) {
                 char cc = c;
                 if (cc >= 0x60 && cc <= 0x7F) {
-                    cc =(char)((int) cc & 0xDF);
+                    cc =(char)(cc & 0xDF);
                 }
                 ls += cc;
             }
@@ -447,7 +447,6 @@ namespace TrimmInd_3c {
         /// therefore holds back any write.
         /// </summary>
         private void PutCommand() {
-            int i;
             #region ЧТЕНИЕ КОНФИГУРАЦИИ
             if (f_get_config == false) {
                 // Function 3 for 15 registers at 0x3005. The reply is 3 header bytes + 30 data
@@ -461,8 +460,7 @@ namespace TrimmInd_3c {
             // reply makes the same step be sent again. Steps: 0 reads time and mode, 1 passes,
             // 2..8 read the seven 12-register blocks, 9 shows the result and ends the read.
             if (f_get_param == true) {
-                i = cntParamGet;
-                switch (i) {
+                switch (cntParamGet) {
                     case 0:
                     // Two registers at 0x0700 answer in 3 + 4 + 2 = 9 bytes, handled under case
                     // 0x09.
@@ -503,7 +501,7 @@ namespace TrimmInd_3c {
                 bool f_put = false; // 
                 while (f_put == false) {
                     if (change[cntParamPut] == true) {
-                        SendDebug(DevNum, 6, (short) (0x0700 + cntParamPut), (short) dataRs[cntParamPut]); //поз 6B
+                        SendDebug(DevNum, 6, (short) (0x0700 + cntParamPut), dataRs[cntParamPut]); //поз 6B
                         change[cntParamPut] = false; // сброс
                         f_put = true;
                     }
@@ -1286,7 +1284,7 @@ namespace TrimmInd_3c {
                     #region ИСКЛЮЧИТЕЛЬНАЯ СИТУАЦИЯ
                     case 0x05:
                     // rc1[2] is the exception code; the password code stops the write sequence.
-                    if ((double)rc1[2] == ECXL_NO_PASS) {
+                    if (rc1[2] == ECXL_NO_PASS) {
                         f_put_param = false;
                         MessageBox.Show("Закройте текущее окно и введите пароль доступа.", "Парольная защита активирована");
                     } else {
