@@ -959,8 +959,8 @@ namespace E8_Trimm_101
             {
                 c = i;
                 // Lowers only the block from '@' to '_', which also maps '@' to '`', '[' to '{'
-                // and so on; it ORs the value of NumAperture, 32, into the code.
-                if ((c >= '@') && (c <= '_')) c |= (char)NumAperture;
+                // and so on.
+                if ((c >= '@') && (c <= '_')) c |= (char)32;
                 t += c;
             }
             return t;
@@ -1272,7 +1272,7 @@ namespace E8_Trimm_101
             tabPage.Controls.Add(Gr.ValueC = new ComboBox
             {
                 Name = numGr.ToString() + "cB" + i.ToString(),
-                Location = new System.Drawing.Point(38 + ((i / 8) * 130), Num_Parameters + ((i % 8) * 44)),
+                Location = new System.Drawing.Point(38 + ((i / 8) * 130), 34 + ((i % 8) * 44)),
                 Size = new System.Drawing.Size(88, 20),
                 Font = new System.Drawing.Font("Microsoft Sans Serif", 8f, System.Drawing.FontStyle.Regular),
                 TabIndex = i,
