@@ -66,15 +66,11 @@ namespace E8_Trimm_101
             }
             set { }
         }
-        /// <summary>
-        /// Returns NumAperture, not LastNumber; both are 32, so the two only diverge if one
-        /// constant is edited.
-        /// </summary>
         public short Last_Number
         {
             get
             {
-                return NumAperture;
+                return LastNumber;
             }
             set { }
         }
@@ -1127,8 +1123,8 @@ namespace E8_Trimm_101
                     {
                         // Combo values above 32 or below zero are forced to 32, so the item list
                         // must have at least 33 entries.
-                        if (Data > NumAperture) Data = NumAperture;
-                        if (Data < 0) Data = NumAperture;
+                        if (Data > LastNumber) Data = LastNumber;
+                        if (Data < 0) Data = LastNumber;
                         ValueC.SelectedIndex = Data;
                     }
                     else ValueT.Text = (Data / 100.0).ToString("F2");
@@ -1164,8 +1160,8 @@ namespace E8_Trimm_101
                 case 4:
                     for (int j = 0; j < Num_Aperture; j++)
                     {
-                        if (numGroup == 1) Gr1[j].data = NumAperture;
-                        else Gr2[j].data = NumAperture;
+                        if (numGroup == 1) Gr1[j].data = LastNumber;
+                        else Gr2[j].data = LastNumber;
                     }
                     break;
             }
