@@ -751,10 +751,10 @@ namespace E8_Trimm_101
         {
             double y;
             scale = 1.0;
-            if (pos == 9) y = (double)(1000.0);
+            if (pos == 9) y = 1000.0;
             else
             {
-                y = (double)(20000.0);
+                y = 20000.0;
                 if ((pos == 1) || (pos == 2) || (pos == 11))
                 { if (mon) scale = nomImon; else scale = nomIdev; }
                 else if ((pos > 2) && (pos < 6))
@@ -909,7 +909,7 @@ namespace E8_Trimm_101
                 if (i != 3)
                 {
                     if (i == 8) ss &= 0x03;
-                    r += (short)CalcOne(ss);
+                    r += CalcOne(ss);
                 }
             }
             return r;
@@ -938,8 +938,8 @@ namespace E8_Trimm_101
         public void SetTrimmCommand(byte cmd, int start, int length)
         {
             CMD = cmd;
-            START = (short)ToInt16(start);
-            LENGTH = (short)ToInt16(length);
+            START = ToInt16(start);
+            LENGTH = ToInt16(length);
             TrimmCommand = true;
         }
         public int Iabs(int a)
