@@ -15,7 +15,7 @@ using Xunit;
 /// </summary>
 public class MainWindowTests
 {
-    // Device registers: 0x400 + the ADDR_TX index (BasicFormE8conf101.6.cs).
+    // Device registers: 0x400 + the ADDR_TX index (BasicFormE8conf101.AddressesAndSaving.cs).
     const int REG_BRIGHT = 0x401;
     const int REG_K1_NOM = 0x40A;       // float, low word first
     const int REG_K1_DENOM = 0x40C;
