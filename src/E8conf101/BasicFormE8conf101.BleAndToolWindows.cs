@@ -193,8 +193,8 @@ namespace E8conf101
                     F_waitFirstAnsewBle = true;
                     // Polling restarts from command 0, and F_waitFirstAnsewBle marks that no reply
                     // has arrived yet over this link.
-                    next_cntr_send = 0;
-                    cntr_send = 0;
+                    next_cntr_send = DEV_NAME;
+                    cntr_send = DEV_NAME;
                     Ask();
                     PassEnterTextBox.BackColor = Color.White;
                     PassNewTextBox.BackColor = Color.White;
@@ -775,7 +775,7 @@ namespace E8conf101
                     CantConBleDev();
                 }
             }
-            next_cntr_send = 0;
+            next_cntr_send = DEV_NAME;
             F_waitFirstAnsewBle = true;
             cntrNoAnswBleDev = 10;
             SendTimer.Enabled = true;
@@ -924,7 +924,7 @@ namespace E8conf101
         {
             AnNum = (ushort)N;
             AnData = (ushort)D;
-            next_cntr_send = 10;
+            next_cntr_send = DEV_AN_SET_PWM;
         }
 
         private void AnPanel_SaveButtonEvent(int[] arr, int NumAn)
@@ -940,7 +940,7 @@ namespace E8conf101
         private void AnPanel_GetAnData(int N)
         {
             AnNum = (ushort)N;
-            next_cntr_send = 12;
+            next_cntr_send = DEV_AN_GET_DATA;
         }
         internal void ConfForm_SaveButtonEvent()
         {
@@ -948,7 +948,7 @@ namespace E8conf101
         }
         internal void ConfForm_ReadButtonEvent()
         {
-            next_cntr_send = 0;
+            next_cntr_send = DEV_NAME;
         }
 
         /// <summary>

@@ -172,7 +172,7 @@ namespace E8conf101
                 }
             }
  
-            next_cntr_send = 0;
+            next_cntr_send = DEV_NAME;
             SendTimer.Enabled = true;
             bleForm.Event_BleStopScaning += new BleForm.StopScaning(BleForm_Event_BleStopScaning);
             bleForm.Event_BleStartScaning += new BleForm.StartScaning(BleForm_Event_BleStartScaning);
@@ -466,8 +466,8 @@ namespace E8conf101
                     NameComPort = a.Text;
                     ComLabel.Text = NameComPort + ": Connected";
                     BaudLabel.Text = "Скорость: " + BaudRate;
-                    next_cntr_send = 0;
-                    cntr_send = 0;
+                    next_cntr_send = DEV_NAME;
+                    cntr_send = DEV_NAME;
 
                     // Opening a serial port ends any BLE session so the two links are never polled
                     // together.
@@ -552,8 +552,8 @@ namespace E8conf101
                     {
                         ComLabel.Text = NameComPort + ": Connected";
                         BaudLabel.Text = "Скорость: " + BaudRate;
-                        next_cntr_send = 0;
-                        cntr_send = 0;
+                        next_cntr_send = DEV_NAME;
+                        cntr_send = DEV_NAME;
                         if (F_useBluetooth)
                         {
                             bleExchange.Disconnect();
@@ -574,7 +574,7 @@ namespace E8conf101
 
         private void ReadButton_Click(object sender, EventArgs e)
         {
-            next_cntr_send = 2;
+            next_cntr_send = DEV_F3noDIDO;
         }
 
         private void setTimerInterval(int value)

@@ -843,13 +843,13 @@ namespace E8conf101
                         F_saveAll = false;
                         // When the save ends, polling returns to the settings read (request 2), so
                         // the form reloads the saved values.
-                        cntr_send = 2;
+                        cntr_send = DEV_F3noDIDO;
                     }
                 }
                 else
                 {
                     F_saveAll = false;
-                    cntr_send = 2;
+                    cntr_send = DEV_F3noDIDO;
                 }
             }
         }
@@ -869,76 +869,76 @@ namespace E8conf101
                 // through the save queue.
                 switch (cntr_send)
                 {
-                    case 0:
-                        cntr_send = 1;
+                    case DEV_NAME:
+                        cntr_send = DEV_SER_NUM;
                         break;
-                    case 1:
+                    case DEV_SER_NUM:
                         cntr_send = DEV_CONFIG;
                         break;
-                    case 65:
-                        cntr_send = 2;
+                    case DEV_CONFIG:
+                        cntr_send = DEV_F3noDIDO;
                         break;
-                    case 2:
-                        cntr_send = 6;
+                    case DEV_F3noDIDO:
+                        cntr_send = DEV_F4;
                         break;
-                    case 6:
-                        cntr_send = 6;
+                    case DEV_F4:
+                        cntr_send = DEV_F4;
                         break;
-                    case 13:
-                        cntr_send = 0;
+                    case DEV_SAVE_NAME:
+                        cntr_send = DEV_NAME;
                         break;
-                    case 15:
-                    case 16:
-                    case 17:
-                    case 18:
-                    case 19:
-                    case 20:
-                    case 21:
-                    case 22:
-                    case 23:
-                    case 24:
-                    case 25:
-                    case 26:
-                    case 27:
-                    case 28:
-                    case 29:
-                    case 30:
-                    case 31:
-                    case 32:
-                    case 33:
-                    case 34:
-                    case 35:
-                    case 36:
-                    case 37:
-                    case 38:
-                    case 42:
-                    case 43:
-                    case 44:
-                    case 45:
-                    case 46:
-                    case 47:
-                    case 48:
-                    case 49:
-                    case 50:
-                    case 51:
-                    case 52:
-                    case 53:
-                    case 58:
-                    case 59:
-                    case 61:
-                    case 62:
-                    case 63:
-                    case 64:
+                    case DEV_AN1_PAR_SAVE:
+                    case DEV_AN2_PAR_SAVE:
+                    case DEV_AN3_PAR_SAVE:
+                    case DEV_AN1_TYPE_SAVE:
+                    case DEV_AN2_TYPE_SAVE:
+                    case DEV_AN3_TYPE_SAVE:
+                    case DEV_AN1_BEG_SAVE:
+                    case DEV_AN2_BEG_SAVE:
+                    case DEV_AN3_BEG_SAVE:
+                    case DEV_AN1_END_SAVE:
+                    case DEV_AN2_END_SAVE:
+                    case DEV_AN3_END_SAVE:
+                    case DEV_RS1_NUM_SAVE:
+                    case DEV_RS2_NUM_SAVE:
+                    case DEV_RS3_NUM_SAVE:
+                    case DEV_RS1_BAUD_SAVE:
+                    case DEV_RS2_BAUD_SAVE:
+                    case DEV_RS3_BAUD_SAVE:
+                    case DEV_Ch1_NOM_SAVE:
+                    case DEV_Ch2_NOM_SAVE:
+                    case DEV_Ch3_NOM_SAVE:
+                    case DEV_Ch1_DENOM_SAVE:
+                    case DEV_Ch2_DENOM_SAVE:
+                    case DEV_Ch3_DENOM_SAVE:
+                    case DEV_RS1_PROT_SAVE:
+                    case DEV_RS2_PROT_SAVE:
+                    case DEV_RS3_PROT_SAVE:
+                    case DEV_RS1_CONF_SAVE:
+                    case DEV_RS2_CONF_SAVE:
+                    case DEV_RS3_CONF_SAVE:
+                    case DEV_RS1_PU25_PAR_SAVE:
+                    case DEV_RS2_PU25_PAR_SAVE:
+                    case DEV_RS3_PU25_PAR_SAVE:
+                    case DEV_RS1_PU25_TIME_SAVE:
+                    case DEV_RS2_PU25_TIME_SAVE:
+                    case DEV_RS3_PU25_TIME_SAVE:
+                    case DEV_PASSW_EN_SAVE:
+                    case DEV_BRIGHT_SAVE:
+                    case DEV_Ch1_MULT_SAVE:
+                    case DEV_Ch2_MULT_SAVE:
+                    case DEV_Ch3_MULT_SAVE:
+                    case DEV_SHEME_SAVE:
                         SelectNextSave();
                         break;
-                    case 56:
-                        cntr_send = 6;
+                    case DEV_PASSW_ENTER:
+                        cntr_send = DEV_F4;
                         break;
-                    case 57:
-                        cntr_send = 6;
+                    case DEV_PASSW_NEW_SAVE:
+                        cntr_send = DEV_F4;
                         break;
-                    case 60:
-                        cntr_send = 6;
+                    case DEV_PASSW_RESET:
+                        cntr_send = DEV_F4;
                         break;
                     default:
                         break;
@@ -958,74 +958,74 @@ namespace E8conf101
             {
                 switch (cntr_send)
                 {
-                    case 0:
-                        cntr_send = 0;
+                    case DEV_NAME:
+                        cntr_send = DEV_NAME;
                         break;
-                    case 1:
-                        cntr_send = 0;
+                    case DEV_SER_NUM:
+                        cntr_send = DEV_NAME;
                         break;
-                    case 2:
-                        cntr_send = 0;
+                    case DEV_F3noDIDO:
+                        cntr_send = DEV_NAME;
                         break;
-                    case 60:
-                        cntr_send = 0;
+                    case DEV_PASSW_RESET:
+                        cntr_send = DEV_NAME;
                         break;
-                    case 6:
-                        cntr_send = 0;
+                    case DEV_F4:
+                        cntr_send = DEV_NAME;
                         break;
-                    case 15:
-                    case 16:
-                    case 17:
-                    case 18:
-                    case 19:
-                    case 20:
-                    case 21:
-                    case 22:
-                    case 23:
-                    case 24:
-                    case 25:
-                    case 26:
-                    case 27:
-                    case 28:
-                    case 29:
-                    case 30:
-                    case 31:
-                    case 32:
-                    case 33:
-                    case 34:
-                    case 35:
-                    case 36:
-                    case 37:
-                    case 38:
-                    case 42:
-                    case 43:
-                    case 44:
-                    case 45:
-                    case 46:
-                    case 47:
-                    case 48:
-                    case 49:
-                    case 50:
-                    case 51:
-                    case 52:
-                    case 53:
-                    case 58:
-                    case 59:
-                    case 61:
-                    case 62:
-                    case 63:
-                    case 64:
-                        cntr_send = 0;
+                    case DEV_AN1_PAR_SAVE:
+                    case DEV_AN2_PAR_SAVE:
+                    case DEV_AN3_PAR_SAVE:
+                    case DEV_AN1_TYPE_SAVE:
+                    case DEV_AN2_TYPE_SAVE:
+                    case DEV_AN3_TYPE_SAVE:
+                    case DEV_AN1_BEG_SAVE:
+                    case DEV_AN2_BEG_SAVE:
+                    case DEV_AN3_BEG_SAVE:
+                    case DEV_AN1_END_SAVE:
+                    case DEV_AN2_END_SAVE:
+                    case DEV_AN3_END_SAVE:
+                    case DEV_RS1_NUM_SAVE:
+                    case DEV_RS2_NUM_SAVE:
+                    case DEV_RS3_NUM_SAVE:
+                    case DEV_RS1_BAUD_SAVE:
+                    case DEV_RS2_BAUD_SAVE:
+                    case DEV_RS3_BAUD_SAVE:
+                    case DEV_Ch1_NOM_SAVE:
+                    case DEV_Ch2_NOM_SAVE:
+                    case DEV_Ch3_NOM_SAVE:
+                    case DEV_Ch1_DENOM_SAVE:
+                    case DEV_Ch2_DENOM_SAVE:
+                    case DEV_Ch3_DENOM_SAVE:
+                    case DEV_RS1_PROT_SAVE:
+                    case DEV_RS2_PROT_SAVE:
+                    case DEV_RS3_PROT_SAVE:
+                    case DEV_RS1_CONF_SAVE:
+                    case DEV_RS2_CONF_SAVE:
+                    case DEV_RS3_CONF_SAVE:
+                    case DEV_RS1_PU25_PAR_SAVE:
+                    case DEV_RS2_PU25_PAR_SAVE:
+                    case DEV_RS3_PU25_PAR_SAVE:
+                    case DEV_RS1_PU25_TIME_SAVE:
+                    case DEV_RS2_PU25_TIME_SAVE:
+                    case DEV_RS3_PU25_TIME_SAVE:
+                    case DEV_PASSW_EN_SAVE:
+                    case DEV_BRIGHT_SAVE:
+                    case DEV_Ch1_MULT_SAVE:
+                    case DEV_Ch2_MULT_SAVE:
+                    case DEV_Ch3_MULT_SAVE:
+                    case DEV_SHEME_SAVE:
+                        cntr_send = DEV_NAME;
                         cntrSaveOnePar = 0;
                         break;
-                    case 56:
+                    case DEV_PASSW_ENTER:
                         PassEnterTextBox.BackColor = Color.White;
-                        cntr_send = 0;
+                        cntr_send = DEV_NAME;
                         cntrSaveOnePar = 0;
                         break;
-                    case 57:
+                    case DEV_PASSW_NEW_SAVE:
                         PassEnterTextBox.BackColor = Color.White;
-                        cntr_send = 0;
+                        cntr_send = DEV_NAME;
                         cntrSaveOnePar = 0;
                         break;
                     default:
@@ -1044,92 +1044,92 @@ namespace E8conf101
             {
                 switch (cntr_send)
                 {
-                    case 0:
-                        cntr_send = 1;
+                    case DEV_NAME:
+                        cntr_send = DEV_SER_NUM;
                         break;
-                    case 1:
-                        cntr_send = 2;
+                    case DEV_SER_NUM:
+                        cntr_send = DEV_F3noDIDO;
                         break;
-                    case 2:
+                    case DEV_F3noDIDO:
                         // An exception code 6 on the settings read sends the request again; other
                         // codes move on to measurements.
                         if (receive[2] == 6)
                         {
-                            cntr_send = 2;
+                            cntr_send = DEV_F3noDIDO;
                         }
                         else
                         {
-                            cntr_send = 6;
+                            cntr_send = DEV_F4;
                         }
                         break;
-                    case 13:
-                    case 60:
-                        cntr_send = 6;
+                    case DEV_SAVE_NAME:
+                    case DEV_PASSW_RESET:
+                        cntr_send = DEV_F4;
                         break;
-                    case 6:
-                        cntr_send = 0;
+                    case DEV_F4:
+                        cntr_send = DEV_NAME;
                         break;
-                    case 15:
-                    case 16:
-                    case 17:
-                    case 18:
-                    case 19:
-                    case 20:
-                    case 21:
-                    case 22:
-                    case 23:
-                    case 24:
-                    case 25:
-                    case 26:
-                    case 27:
-                    case 28:
-                    case 29:
-                    case 30:
-                    case 31:
-                    case 32:
-                    case 33:
-                    case 34:
-                    case 35:
-                    case 36:
-                    case 37:
-                    case 38:
-                    case 42:
-                    case 43:
-                    case 44:
-                    case 45:
-                    case 46:
-                    case 47:
-                    case 48:
-                    case 49:
-                    case 50:
-                    case 51:
-                    case 52:
-                    case 53:
-                    case 58:
-                    case 59:
-                    case 61:
-                    case 62:
-                    case 63:
-                    case 64:
+                    case DEV_AN1_PAR_SAVE:
+                    case DEV_AN2_PAR_SAVE:
+                    case DEV_AN3_PAR_SAVE:
+                    case DEV_AN1_TYPE_SAVE:
+                    case DEV_AN2_TYPE_SAVE:
+                    case DEV_AN3_TYPE_SAVE:
+                    case DEV_AN1_BEG_SAVE:
+                    case DEV_AN2_BEG_SAVE:
+                    case DEV_AN3_BEG_SAVE:
+                    case DEV_AN1_END_SAVE:
+                    case DEV_AN2_END_SAVE:
+                    case DEV_AN3_END_SAVE:
+                    case DEV_RS1_NUM_SAVE:
+                    case DEV_RS2_NUM_SAVE:
+                    case DEV_RS3_NUM_SAVE:
+                    case DEV_RS1_BAUD_SAVE:
+                    case DEV_RS2_BAUD_SAVE:
+                    case DEV_RS3_BAUD_SAVE:
+                    case DEV_Ch1_NOM_SAVE:
+                    case DEV_Ch2_NOM_SAVE:
+                    case DEV_Ch3_NOM_SAVE:
+                    case DEV_Ch1_DENOM_SAVE:
+                    case DEV_Ch2_DENOM_SAVE:
+                    case DEV_Ch3_DENOM_SAVE:
+                    case DEV_RS1_PROT_SAVE:
+                    case DEV_RS2_PROT_SAVE:
+                    case DEV_RS3_PROT_SAVE:
+                    case DEV_RS1_CONF_SAVE:
+                    case DEV_RS2_CONF_SAVE:
+                    case DEV_RS3_CONF_SAVE:
+                    case DEV_RS1_PU25_PAR_SAVE:
+                    case DEV_RS2_PU25_PAR_SAVE:
+                    case DEV_RS3_PU25_PAR_SAVE:
+                    case DEV_RS1_PU25_TIME_SAVE:
+                    case DEV_RS2_PU25_TIME_SAVE:
+                    case DEV_RS3_PU25_TIME_SAVE:
+                    case DEV_PASSW_EN_SAVE:
+                    case DEV_BRIGHT_SAVE:
+                    case DEV_Ch1_MULT_SAVE:
+                    case DEV_Ch2_MULT_SAVE:
+                    case DEV_Ch3_MULT_SAVE:
+                    case DEV_SHEME_SAVE:
                         // Code 246 marks the password as wrong and goes back to reading settings.
                         // Code 6 repeats the same write, and any other code moves to the next
                         // saved item.
                         if (receive[2] == 246)
                         {
                             PassEnterTextBox.BackColor = Color.Red;
-                            cntr_send = 2;
+                            cntr_send = DEV_F3noDIDO;
                         }
                         else if (receive[2] != 6)
                         {
                             SelectNextSave();
                         }
                         break;
-                    case 56:
+                    case DEV_PASSW_ENTER:
                         if (receive[2] == 246)
                         {
                             PassEnterTextBox.BackColor = Color.Red;
                         }
-                        cntr_send = 6;
+                        cntr_send = DEV_F4;
                         // Code 249 means the device has locked password entry and must be
                         // restarted.
                         if (receive[2] == 249)
@@ -1139,10 +1139,10 @@ namespace E8conf101
                                 MessageBoxOptions.DefaultDesktopOnly);
                         }
                         break;
-                    case 57:
+                    case DEV_PASSW_NEW_SAVE:
                         // Any exception to the new-password write counts as a failure.
                         PassNewTextBox.BackColor = Color.Red;
-                        cntr_send = 6;
+                        cntr_send = DEV_F4;
                         break;
                     default:
                         break;
@@ -1206,87 +1206,87 @@ namespace E8conf101
                     {
                         switch (cntr_send)
                         {
-                            case 0:
+                            case DEV_NAME:
                                 cntrNoAnswDev = 0;
                                 // Only the name reply can fail after a valid frame; a failure
                                 // moves on as a missing answer does.
                                 F_e = ProcessNameVers(receive);
                                 break;
-                            case 1:
+                            case DEV_SER_NUM:
                                 cntrNoAnswDev = 0;
                                 ProcessSerNum(receive);
                                 break;
-                            case 65:
+                            case DEV_CONFIG:
                                 cntrNoAnswDev = 0;
                                 ProcessDevConf(receive);
                                 break;
-                            case 2:
+                            case DEV_F3noDIDO:
                                 Process_DEV_F3(receive);
                                 cntrNoAnswDev = 0;
                                 break;
-                            case 6:
+                            case DEV_F4:
                                 Process_DEV_F4(receive);
                                 cntrNoAnswDev = 0;
                                 break;
-                            case 9:
-                            case 15:
-                            case 16:
-                            case 17:
-                            case 18:
-                            case 19:
-                            case 20:
-                            case 21:
-                            case 22:
-                            case 23:
-                            case 24:
-                            case 25:
-                            case 26:
-                            case 27:
-                            case 28:
-                            case 29:
-                            case 30:
-                            case 31:
-                            case 32:
-                            case 33:
-                            case 34:
-                            case 35:
-                            case 36:
-                            case 37:
-                            case 38:
-                            case 39:
-                            case 42:
-                            case 43:
-                            case 44:
-                            case 45:
-                            case 46:
-                            case 47:
-                            case 48:
-                            case 49:
-                            case 50:
-                            case 51:
-                            case 52:
-                            case 53:
-                            case 58:
-                            case 59:
-                            case 61:
-                            case 62:
-                            case 63:
-                            case 64:
+                            case DEV_RESET:
+                            case DEV_AN1_PAR_SAVE:
+                            case DEV_AN2_PAR_SAVE:
+                            case DEV_AN3_PAR_SAVE:
+                            case DEV_AN1_TYPE_SAVE:
+                            case DEV_AN2_TYPE_SAVE:
+                            case DEV_AN3_TYPE_SAVE:
+                            case DEV_AN1_BEG_SAVE:
+                            case DEV_AN2_BEG_SAVE:
+                            case DEV_AN3_BEG_SAVE:
+                            case DEV_AN1_END_SAVE:
+                            case DEV_AN2_END_SAVE:
+                            case DEV_AN3_END_SAVE:
+                            case DEV_RS1_NUM_SAVE:
+                            case DEV_RS2_NUM_SAVE:
+                            case DEV_RS3_NUM_SAVE:
+                            case DEV_RS1_BAUD_SAVE:
+                            case DEV_RS2_BAUD_SAVE:
+                            case DEV_RS3_BAUD_SAVE:
+                            case DEV_Ch1_NOM_SAVE:
+                            case DEV_Ch2_NOM_SAVE:
+                            case DEV_Ch3_NOM_SAVE:
+                            case DEV_Ch1_DENOM_SAVE:
+                            case DEV_Ch2_DENOM_SAVE:
+                            case DEV_Ch3_DENOM_SAVE:
+                            case DEV_TUN:
+                            case DEV_RS1_PROT_SAVE:
+                            case DEV_RS2_PROT_SAVE:
+                            case DEV_RS3_PROT_SAVE:
+                            case DEV_RS1_CONF_SAVE:
+                            case DEV_RS2_CONF_SAVE:
+                            case DEV_RS3_CONF_SAVE:
+                            case DEV_RS1_PU25_PAR_SAVE:
+                            case DEV_RS2_PU25_PAR_SAVE:
+                            case DEV_RS3_PU25_PAR_SAVE:
+                            case DEV_RS1_PU25_TIME_SAVE:
+                            case DEV_RS2_PU25_TIME_SAVE:
+                            case DEV_RS3_PU25_TIME_SAVE:
+                            case DEV_PASSW_EN_SAVE:
+                            case DEV_BRIGHT_SAVE:
+                            case DEV_Ch1_MULT_SAVE:
+                            case DEV_Ch2_MULT_SAVE:
+                            case DEV_Ch3_MULT_SAVE:
+                            case DEV_SHEME_SAVE:
                                 cntrNoAnswDev = 0;
                                 break;
-                            case 56:
+                            case DEV_PASSW_ENTER:
                                 PassEnterTextBox.BackColor = Color.LightGreen;
                                 cntrNoAnswDev = 0;
                                 break;
-                            case 57:
+                            case DEV_PASSW_NEW_SAVE:
                                 PassNewTextBox.BackColor = Color.LightGreen;
                                 PassEnterTextBox.BackColor = Color.White;
                                 cntrNoAnswDev = 0;
                                 break;
-                            case 60:
+                            case DEV_PASSW_RESET:
                                 cntrNoAnswDev = 0;
                                 break;
-                            case 255:
+                            case EMPTY:
                                 cntrNoAnswDev = 0;
                                 break;
                             default:
@@ -1325,7 +1325,7 @@ namespace E8conf101
                         cntrNoAnswDev = 0;
                         // Setting next_cntr_send to 0 makes SelNextNoAnswerAsk restart from the
                         // name request, whatever was in progress.
-                        next_cntr_send = 0;
+                        next_cntr_send = DEV_NAME;
                         SelNextNoAnswerAsk();
                     }
                 }

@@ -30,159 +30,159 @@ namespace E8conf101
 
             switch (cntr_send)
             {
-                case 0:
+                case DEV_NAME:
                     F_is_send = AskDev_Name();
                     break;
                 case DEV_SAVE_NAME:
                     F_is_send = AskSaveName();
                     break;
 
-                case 15:
+                case DEV_AN1_PAR_SAVE:
                     F_is_send = AskSaveAn1Par();
                     break;
-                case 16:
+                case DEV_AN2_PAR_SAVE:
                     F_is_send = AskSaveAn2Par();
                     break;
-                case 17:
+                case DEV_AN3_PAR_SAVE:
                     F_is_send = AskSaveAn3Par();
                     break;
 
-                case 18:
+                case DEV_AN1_TYPE_SAVE:
                     F_is_send = AskSaveAn1Type();
                     break;
-                case 19:
+                case DEV_AN2_TYPE_SAVE:
                     F_is_send = AskSaveAn2Type();
                     break;
-                case 20:
+                case DEV_AN3_TYPE_SAVE:
                     F_is_send = AskSaveAn3Type();
                     break;
 
-                case 21:
+                case DEV_AN1_BEG_SAVE:
                     F_is_send = AskSaveAn1Beg();
                     break;
-                case 22:
+                case DEV_AN2_BEG_SAVE:
                     F_is_send = AskSaveAn2Beg();
                     break;
-                case 23:
+                case DEV_AN3_BEG_SAVE:
                     F_is_send = AskSaveAn3Beg();
                     break;
 
-                case 24:
+                case DEV_AN1_END_SAVE:
                     F_is_send = AskSaveAn1End();
                     break;
-                case 25:
+                case DEV_AN2_END_SAVE:
                     F_is_send = AskSaveAn2End();
                     break;
-                case 26:
+                case DEV_AN3_END_SAVE:
                     F_is_send = AskSaveAn3End();
                     break;
 
-                case 33:
+                case DEV_Ch1_NOM_SAVE:
                     F_is_send = AskSaveK1nom();
                     break;
-                case 34:
+                case DEV_Ch2_NOM_SAVE:
                     F_is_send = AskSaveK2nom();
                     break;
-                case 35:
+                case DEV_Ch3_NOM_SAVE:
                     F_is_send = AskSaveK3nom();
                     break;
 
-                case 36:
+                case DEV_Ch1_DENOM_SAVE:
                     F_is_send = AskSaveK1denom();
                     break;
-                case 37:
+                case DEV_Ch2_DENOM_SAVE:
                     F_is_send = AskSaveK2denom();
                     break;
-                case 38:
+                case DEV_Ch3_DENOM_SAVE:
                     F_is_send = AskSaveK3denom();
                     break;
 
-                case 27:
+                case DEV_RS1_NUM_SAVE:
                     F_is_send = AskSaveRs1Num();
                     break;
-                case 28:
+                case DEV_RS2_NUM_SAVE:
                     F_is_send = AskSaveRs2Num();
                     break;
-                case 29:
+                case DEV_RS3_NUM_SAVE:
                     F_is_send = AskSaveRs3Num();
                     break;
 
-                case 30:
+                case DEV_RS1_BAUD_SAVE:
                     F_is_send = AskSaveRs1Baud();
                     break;
-                case 31:
+                case DEV_RS2_BAUD_SAVE:
                     F_is_send = AskSaveRs2Baud();
                     break;
-                case 32:
+                case DEV_RS3_BAUD_SAVE:
                     F_is_send = AskSaveRs3Baud();
                     break;
 
-                case 42:
+                case DEV_RS1_PROT_SAVE:
                     F_is_send = AskSaveRs1Prot();
                     break;
-                case 43:
+                case DEV_RS2_PROT_SAVE:
                     F_is_send = AskSaveRs2Prot();
                     break;
-                case 44:
+                case DEV_RS3_PROT_SAVE:
                     F_is_send = AskSaveRs3Prot();
                     break;
 
-                case 45:
+                case DEV_RS1_CONF_SAVE:
                     F_is_send = AskSaveRs1Conf();
                     break;
-                case 46:
+                case DEV_RS2_CONF_SAVE:
                     F_is_send = AskSaveRs2Conf();
                     break;
-                case 47:
+                case DEV_RS3_CONF_SAVE:
                     F_is_send = AskSaveRs3Conf();
                     break;
 
                 case DEV_RS1_PU25_PAR_SAVE:
                     F_is_send = AskSaveRS1Pu25Par();
                     break;
-                case 49:
+                case DEV_RS2_PU25_PAR_SAVE:
                     F_is_send = AskSaveRS2Pu25Par();
                     break;
-                case 50:
+                case DEV_RS3_PU25_PAR_SAVE:
                     F_is_send = AskSaveRS3Pu25Par();
                     break;
 
-                case 51:
+                case DEV_RS1_PU25_TIME_SAVE:
                     F_is_send = AskSaveRS1Pu25Time();
                     break;
-                case 52:
+                case DEV_RS2_PU25_TIME_SAVE:
                     F_is_send = AskSaveRS2Pu25Time();
                     break;
-                case 53:
+                case DEV_RS3_PU25_TIME_SAVE:
                     F_is_send = AskSaveRS3Pu25Time();
                     break;
 
-                case 56:
+                case DEV_PASSW_ENTER:
                     F_is_send = AskPasswEnter();
                     break;
                 case DEV_PASSW_NEW_SAVE:
                     F_is_send = AskPasswNewSave();
                     break;
 
-                case 58:
+                case DEV_PASSW_EN_SAVE:
                     F_is_send = AskSavePasswEn();
                     break;
 
-                case 59:
+                case DEV_BRIGHT_SAVE:
                     F_is_send = AskSaveBright();
                     break;
 
-                case 60:
+                case DEV_PASSW_RESET:
                     F_is_send = AskPasswReset();
                     break;
 
-                case 61:
+                case DEV_Ch1_MULT_SAVE:
                     F_is_send = AskK1multSave();
                     break;
-                case 62:
+                case DEV_Ch2_MULT_SAVE:
                     F_is_send = AskK2multSave();
                     break;
-                case 63:
+                case DEV_Ch3_MULT_SAVE:
                     F_is_send = AskK3multSave();
                     break;
 
@@ -191,27 +191,27 @@ namespace E8conf101
                     break;
 
                 //чтение
-                case 1:
+                case DEV_SER_NUM:
                     F_is_send = AskDev_SerNum();
                     break;
 
-                case 65:
+                case DEV_CONFIG:
                     F_is_send = AskDev_Config();
                     break;
 
-                case 2:
+                case DEV_F3noDIDO:
                     F_is_send = AskDev_F3noDIDO();
                     break;
 
-                case 54:
+                case DEV_F3onlyDIDO:
                     F_is_send = AskDev_F3onlyDIDO();
                     break;
 
-                case 55:
+                case DEV_F3fromIP:
                     F_is_send = AskDev_F3fromIP1();
                     break;
 
-                case 6:
+                case DEV_F4:
                     F_is_send = AskDev_F4();
                     break;
 
@@ -889,7 +889,7 @@ namespace E8conf101
             ob.Select((ob.Text.Length), 0);
 
             // A new address restarts polling with request 0, the device name query.
-            next_cntr_send = 0;
+            next_cntr_send = DEV_NAME;
         }
 
         private void AboutToolStripMenuItem_Click(object sender, EventArgs e)
@@ -942,13 +942,13 @@ namespace E8conf101
             // the password boxes are also reset to white.
             if (SendTimer.Enabled == true)
             {
-                next_cntr_send = 0;
+                next_cntr_send = DEV_NAME;
                 PassEnterTextBox.BackColor = Color.White;
                 PassNewTextBox.BackColor = Color.White;
             }
             else
             {
-                next_cntr_send = 0;
+                next_cntr_send = DEV_NAME;
                 SendTimer.Enabled = true;
             }
         }
@@ -970,18 +970,18 @@ namespace E8conf101
         private void TunButton_Click(object sender, EventArgs e)
         {
             cntr_Tun = 0;
-            next_cntr_send = 7;
+            next_cntr_send = DEV_TUN_CP9010;
         }
 
         private void ResetButton_Click(object sender, EventArgs e)
         {
-            next_cntr_send = 9;
+            next_cntr_send = DEV_RESET;
         }
 
         private void SaveButton_Click(object sender, EventArgs e)
         {
             cntr_sendNom = 0;
-            next_cntr_send = 8;
+            next_cntr_send = DEV_SEND_NOM;
         }
 
         private void SumNumericUpDown_ValueChanged(object sender, EventArgs e)
