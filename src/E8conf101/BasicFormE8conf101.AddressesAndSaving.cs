@@ -271,7 +271,7 @@ namespace E8conf101
             ////////////////////////
             if (An2ParComboBox.BackColor == NeedSaveDevParam)
             {
-                queueDevSave[index++] = DEV_AN1_TYPE_SAVE - 2;
+                queueDevSave[index++] = DEV_AN2_PAR_SAVE;
             }
             if (An2TypeComboBox.BackColor == NeedSaveDevParam)
             {
@@ -379,7 +379,7 @@ namespace E8conf101
             }
             if (Pu25ParRs3comboBox.BackColor == NeedSaveDevParam)
             {
-                queueDevSave[index++] = DEV_RS1_PU25_PAR_SAVE + 2;
+                queueDevSave[index++] = DEV_RS3_PU25_PAR_SAVE;
             }
             if (Pu25TimeRs3TextBox.BackColor == NeedSaveDevParam)
             {
@@ -415,7 +415,7 @@ namespace E8conf101
             }
             else if (control.Name.Equals("An2ParComboBox"))
             {
-                writeParam(DEV_AN1_TYPE_SAVE - 2);
+                writeParam(DEV_AN2_PAR_SAVE);
             }
             else if (control.Name.Equals("An3ParComboBox"))
             {
@@ -547,7 +547,7 @@ namespace E8conf101
             }
             else if (control.Name.Equals("Pu25ParRs3comboBox"))
             {
-                writeParam(DEV_RS1_PU25_PAR_SAVE + 2);
+                writeParam(DEV_RS3_PU25_PAR_SAVE);
             }
             else if (control.Name.Equals("Pu25TimeRs1TextBox"))
             {
