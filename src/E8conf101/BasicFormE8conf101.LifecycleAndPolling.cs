@@ -318,7 +318,7 @@ namespace E8conf101
             // debug_window :
             Point p = new Point();
             p.X = this.Location.X + TransmProgressBar.Location.X;
-            p.Y = this.Location.Y + TransmProgressBar.Location.Y + DEV_RS1_CONF_SAVE;
+            p.Y = this.Location.Y + TransmProgressBar.Location.Y + 45;
             Size s = new Size(797, 200);
         }
 
@@ -606,7 +606,7 @@ namespace E8conf101
         {
             bool bBegin = false;
             string str = "";
-            // Leading bytes equal to DEV_RS1_PU25_PAR_SAVE are dropped until the first shown
+            // Leading bytes equal to 48 ('0') are dropped until the first shown
             // character; once bBegin is set, every later byte is kept whatever its value, so only
             // leading fill is removed.
             if (data[7] == 1)
@@ -616,7 +616,7 @@ namespace E8conf101
                 bBegin = true;
             }
             else
-                if (data[2] != DEV_RS1_PU25_PAR_SAVE)
+                if (data[2] != 48)
             {
                 str += Convert.ToChar(data[2]).ToString();
                 bBegin = true;
@@ -633,7 +633,7 @@ namespace E8conf101
                 str += Convert.ToChar(data[3]).ToString();
             }
             else
-                if (data[3] != DEV_RS1_PU25_PAR_SAVE)
+                if (data[3] != 48)
             {
                 str += Convert.ToChar(data[3]).ToString();
                 bBegin = true;
@@ -650,7 +650,7 @@ namespace E8conf101
                 str += Convert.ToChar(data[4]).ToString();
             }
             else
-                if (data[4] != DEV_RS1_PU25_PAR_SAVE)
+                if (data[4] != 48)
             {
                 str += Convert.ToChar(data[4]).ToString();
                 bBegin = true;
@@ -667,7 +667,7 @@ namespace E8conf101
                 str += Convert.ToChar(data[5]).ToString();
             }
             else
-                if (data[5] != DEV_RS1_PU25_PAR_SAVE)
+                if (data[5] != 48)
             {
                 str += Convert.ToChar(data[5]).ToString();
                 bBegin = true;
@@ -684,7 +684,7 @@ namespace E8conf101
                 str += Convert.ToChar(data[6]).ToString();
             }
             else
-                if (data[6] != DEV_RS1_PU25_PAR_SAVE)
+                if (data[6] != 48)
             {
                 str += Convert.ToChar(data[6]).ToString();
                 bBegin = true;
@@ -1086,9 +1086,9 @@ namespace E8conf101
 
             // Four bytes from pos are read in machine byte order; pos+3 must lie inside rc.
             rez = BitConverter.ToSingle(new byte[] { rc[pos], rc[pos + 1], rc[pos + 2], rc[pos + 3] }, 0);
-            // When the byte at DEV_RS1_BAUD_SAVE equals 1 the value is divided by √3 before
+            // When byte 30 equals 1 the value is divided by √3 before
             // rounding; for example 173.2 becomes 100.
-            if (rc[DEV_RS1_BAUD_SAVE] == 1)
+            if (rc[30] == 1)
             {
                 rez = (float)(rez / Math.Sqrt(3));
             }

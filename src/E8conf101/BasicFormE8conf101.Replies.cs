@@ -13,26 +13,26 @@ namespace E8conf101
             int c;
             string temp = "c";
             // The reply is accepted only when its length lies strictly between these two
-            // constants; any other length leaves the form unchanged.
-            if ((rs.Length < DEV_Ch2_NOM_SAVE) && (rs.Length > DEV_RS1_BAUD_SAVE))
+            // numbers; any other length leaves the form unchanged.
+            if ((rs.Length < 34) && (rs.Length > 30))
             {
                 // The device type is a 16-bit little-endian word in this reply, low byte at
-                // DEV_RS1_NUM_SAVE, unlike the big-endian getIntFromRx.
-                c = (rs[DEV_RS2_NUM_SAVE] * 256 + rs[DEV_RS1_NUM_SAVE]);
+                // 27, unlike the big-endian getIntFromRx.
+                c = (rs[28] * 256 + rs[27]);
                 confForm.TypeComboBox.Text = c.ToString();
                 confForm.InputComboBox.Text = (getFloatFromRxConfig(rs, 3)).ToString();
                 // The unit letter is added only for these two type codes; other types show the
                 // bare number.
-                if (c == DEV_F3onlyDIDO)
+                if (c == 54)
                 {
                     confForm.InputComboBox.Text += "A";
                 }
-                else if (c == DEV_F3fromIP)
+                else if (c == 55)
                 {
                     confForm.InputComboBox.Text += "V";
                 }
 
-                if (rs[DEV_RS1_BAUD_SAVE] == 1)
+                if (rs[30] == 1)
                 {
                     confForm.Sqrt3CheckBox.Checked = true;
                 }
@@ -47,33 +47,33 @@ namespace E8conf101
                 {
                     temp = "n";
                 }
-                confForm.NumChComboBox.Text = rs[DEV_AN1_PAR_SAVE].ToString() + temp;
+                confForm.NumChComboBox.Text = rs[15].ToString() + temp;
 
                 // A byte beyond AnTypesAll throws here and stops the rest of the parse.
-                confForm.AnOut1ComboBox.Text = confForm.AnTypesAll[rs[DEV_AN3_PAR_SAVE]];
-                confForm.AnOut2ComboBox.Text = confForm.AnTypesAll[rs[DEV_AN1_TYPE_SAVE]];
-                confForm.AnOut3ComboBox.Text = confForm.AnTypesAll[rs[DEV_AN2_TYPE_SAVE]];
+                confForm.AnOut1ComboBox.Text = confForm.AnTypesAll[rs[17]];
+                confForm.AnOut2ComboBox.Text = confForm.AnTypesAll[rs[18]];
+                confForm.AnOut3ComboBox.Text = confForm.AnTypesAll[rs[19]];
 
 
-                if (rs[DEV_AN3_TYPE_SAVE] > 0)
+                if (rs[20] > 0)
                 {
-                    confForm.NumRsComboBox.Text = (rs[DEV_AN3_TYPE_SAVE]).ToString();
+                    confForm.NumRsComboBox.Text = (rs[20]).ToString();
                 }
                 else
                 {
                     confForm.NumRsComboBox.Text = "нет";
                 }
 
-                if (rs[DEV_AN1_BEG_SAVE] == 1)
+                if (rs[21] == 1)
                 {
-                    confForm.NumEthComboBox.Text = rs[DEV_AN1_BEG_SAVE].ToString();
+                    confForm.NumEthComboBox.Text = rs[21].ToString();
                 }
                 else
                 {
                     confForm.NumEthComboBox.Text = "нет";
                 }
 
-                if (rs[DEV_AN2_BEG_SAVE] == 1)
+                if (rs[22] == 1)
                 {
                     confForm.NFCcomboBox.Text = "есть";
                 }
@@ -82,7 +82,7 @@ namespace E8conf101
                     confForm.NFCcomboBox.Text = "нет";
                 }
 
-                if (rs[DEV_AN3_BEG_SAVE] == 1)
+                if (rs[23] == 1)
                 {
                     confForm.USBcomboBox.Text = "есть";
                 }
@@ -91,7 +91,7 @@ namespace E8conf101
                     confForm.USBcomboBox.Text = "нет";
                 }
 
-                if (rs[DEV_AN1_END_SAVE] == 1)
+                if (rs[24] == 1)
                 {
                     confForm.RTCcomboBox.Text = "есть";
                 }
@@ -101,7 +101,7 @@ namespace E8conf101
                 }
                 // Two digit bytes combine as tens and units: 0 and 4 give 4, shown as "04"; 1 and
                 // 2 give "12".
-                i = rs[DEV_AN2_END_SAVE] * 10 + rs[DEV_AN3_END_SAVE];
+                i = rs[25] * 10 + rs[26];
                 if (i == 0)
                 {
                     confForm.DiDoComboBox.Text = "нет";
@@ -492,12 +492,12 @@ namespace E8conf101
                     PassNewTextBox.Enabled = true;
                 }
 
-                Ch1NomTextBox.Text = getFloatFromRx(rc, DEV_AN3_BEG_SAVE).ToString();
-                Ch1DenomTextBox.Text = getFloatFromRx(rc, DEV_RS1_NUM_SAVE).ToString();
+                Ch1NomTextBox.Text = getFloatFromRx(rc, 23).ToString();
+                Ch1DenomTextBox.Text = getFloatFromRx(rc, 27).ToString();
 
                 // The multiplier register is stored in steps of three, so 0, 3, 6 pick entries 0,
                 // 1, 2 of Multiple.
-                i = getIntFromRx(rc, DEV_RS2_BAUD_SAVE) / 3;
+                i = getIntFromRx(rc, 31) / 3;
                 if (i < Multiple.Length && i >= 0)
                 {
                     Ch1MultComboBox.Text = Multiple[i];
@@ -579,12 +579,12 @@ namespace E8conf101
                 }
 
                 // Аналговый выход № 1
-                An1ParComboBox.Text = GetPamAn(getIntFromRx(rc, DEV_RS1_CONF_SAVE));
-                An1TypeComboBox.Text = GetStrAnalogOut(getIntFromRx(rc, DEV_RS3_CONF_SAVE));
+                An1ParComboBox.Text = GetPamAn(getIntFromRx(rc, 45));
+                An1TypeComboBox.Text = GetStrAnalogOut(getIntFromRx(rc, 47));
 
                 // Range ends are stored as tenths: register 125 shows as 12.5.
-                f1 = getIntFromRx(rc, DEV_RS2_PU25_PAR_SAVE) / 10.0F;
-                f2 = getIntFromRx(rc, DEV_RS1_PU25_TIME_SAVE) / 10.0F;
+                f1 = getIntFromRx(rc, 49) / 10.0F;
+                f2 = getIntFromRx(rc, 51) / 10.0F;
                 An1BegTextBox.Text = f1.ToString("N1");
                 An1EndTextBox.Text = f2.ToString("N1");
 
@@ -608,18 +608,18 @@ namespace E8conf101
 
                 //RS - 485 № 1
 
-                i = getIntFromRx(rc, DEV_Ch1_NOM_SAVE) - 2;
+                i = getIntFromRx(rc, 33) - 2;
                 // Baud codes start at 2, so code 2 selects the first item. A code below 2 gives a
                 // negative index, which SelectedIndex rejects.
                 if (i < RS1BaudComboBox.Items.Count)
                 {
                     RS1BaudComboBox.SelectedIndex = i;
                 }
-                RS1NumComboBox.Text = getIntFromRx(rc, DEV_Ch3_NOM_SAVE).ToString();
-                RS1ProtComboBox.Text = GetProtocol(getIntFromRx(rc, DEV_Ch2_DENOM_SAVE));
-                RS1ConfComboBox.Text = GetParity(getIntFromRx(rc, DEV_TUN));
-                Pu25ParRs1comboBox.Text = GetPamAn(getIntFromRx(rc, DEV_CHECK_REGIME));
-                float f = getIntFromRx(rc, DEV_RS2_PROT_SAVE) / 10.0F;
+                RS1NumComboBox.Text = getIntFromRx(rc, 35).ToString();
+                RS1ProtComboBox.Text = GetProtocol(getIntFromRx(rc, 37));
+                RS1ConfComboBox.Text = GetParity(getIntFromRx(rc, 39));
+                Pu25ParRs1comboBox.Text = GetPamAn(getIntFromRx(rc, 41));
+                float f = getIntFromRx(rc, 43) / 10.0F;
                 Pu25TimeRs1TextBox.Text = f.ToString("N1");
 
 

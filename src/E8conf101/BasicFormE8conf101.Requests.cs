@@ -357,7 +357,7 @@ namespace E8conf101
             bool F_par_flag;
 
             setTimerInterval(330);
-            F_par_flag = ModBus.PrepareSend(NumDev, 3, 0x5000, DEV_SHEME_SAVE);
+            F_par_flag = ModBus.PrepareSend(NumDev, 3, 0x5000, 64);
             return F_par_flag;
         }
 
