@@ -186,7 +186,7 @@ namespace E8conf101
                 {
                     // Reset to 10 whenever a connection starts; BasicForm_Activated uses the same
                     // starting value.
-                    cntrNoAnswBleDev = 10;
+                    cntrNoAnswBleDev = QUANT_NO_ANSW_BLE;
                     ComLabel.Text = "Bluetooth Connected";
                     BaudLabel.Text = selectedDBni.Name;
                     F_useBluetooth = true;
@@ -777,7 +777,7 @@ namespace E8conf101
             }
             next_cntr_send = DEV_NAME;
             F_waitFirstAnsewBle = true;
-            cntrNoAnswBleDev = 10;
+            cntrNoAnswBleDev = QUANT_NO_ANSW_BLE;
             SendTimer.Enabled = true;
             this.Enabled = true;
         }

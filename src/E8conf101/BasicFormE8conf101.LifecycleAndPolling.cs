@@ -882,7 +882,7 @@ namespace E8conf101
                 cntrWdt += stepWdt;
                 // At 50 counted ticks the disconnect is shown once; F_wasWatchDog blocks any
                 // repeat until StopWatchDogTimer clears it.
-                if (cntrWdt >= 50)
+                if (cntrWdt >= NUM_CNTR_WDT)
                 {
                     F_wasWatchDog = true;
                     ShowBleIsDisconnected();
@@ -973,7 +973,7 @@ namespace E8conf101
                                     // After more than 10 silent ticks the next device is asked; a
                                     // link loss is reported only if a first answer had already
                                     // come, so a slow first connection is not reported as lost.
-                                    if (cntrNoAnswBleDev > 10)
+                                    if (cntrNoAnswBleDev > QUANT_NO_ANSW_BLE)
                                     {
                                         Ask();  // Пошлем следующему устройству
 

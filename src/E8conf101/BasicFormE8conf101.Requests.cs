@@ -934,7 +934,7 @@ namespace E8conf101
             }
             else
             {
-                cntrNoAnswBleDev = 10;
+                cntrNoAnswBleDev = QUANT_NO_ANSW_BLE;
             }
 
 
