@@ -89,14 +89,14 @@ namespace E8conf101
         string[] AnTypeUniv54_55 = new string[4] { "выкл.", "0-5мА", "4-20мА", "0-20мА" };    //54,55,
         private int[] queueDevSave = new int[256];
 
-        float[] UdevMgArr = new float[12];
-        float[] UdevResSumArr = new float[12];
-        float[] UdevResArr = new float[12];
-        int[] KtunArr = new int[12];
-        int[] cntrUdevResSumArr = new int[12];
+        float[] UdevMgArr = new float[NUM_CH];
+        float[] UdevResSumArr = new float[NUM_CH];
+        float[] UdevResArr = new float[NUM_CH];
+        int[] KtunArr = new int[NUM_CH];
+        int[] cntrUdevResSumArr = new int[NUM_CH];
 
-        TextBox[] UtextBoxArr = new TextBox[12];
-        Label[] UlabelArr = new Label[12];
+        TextBox[] UtextBoxArr = new TextBox[NUM_CH];
+        Label[] UlabelArr = new Label[NUM_CH];
         Color NeedSaveDevParam = Color.Yellow;
         Color NoNeedSaveDevParam = Color.White;
 
