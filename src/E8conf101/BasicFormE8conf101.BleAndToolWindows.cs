@@ -564,7 +564,7 @@ namespace E8conf101
                 // notice.
                 try
                 {
-                    bool retOk = await bleExchange.WriteE104bleHex(wrArr);
+                    await bleExchange.WriteE104bleHex(wrArr);
                 }
                 catch
                 {

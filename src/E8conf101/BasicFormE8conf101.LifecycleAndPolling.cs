@@ -526,7 +526,6 @@ namespace E8conf101
                     {
                         i.Checked = true;
                         BaudRate = Convert.ToInt32(i.Text);
-                        int tagRate = Convert.ToInt32(i.Tag);
                     }
                     else
                     {

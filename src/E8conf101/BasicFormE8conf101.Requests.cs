@@ -378,7 +378,7 @@ namespace E8conf101
             bool F_par_flag;
 
             setTimerInterval(440);
-            F_par_flag = ModBus.PrepareSend(NumDev, 3, 0x400, (ushort)0x45);
+            F_par_flag = ModBus.PrepareSend(NumDev, 3, 0x400, 0x45);
             return F_par_flag;
         }
 
