@@ -750,15 +750,15 @@ namespace E8conf101
         /// </summary>
         private GattCharacteristic GetGattChByName(string n)
         {
-            GattCharacteristic chS8w = null;
+            GattCharacteristic found = null;
             foreach (GattCharacteristic characteristic in this.characteristics)
             {
                 if (DisplayHelpers.GetCharacteristicName(characteristic).Equals(n))
                 {
-                    chS8w = characteristic;
+                    found = characteristic;
                 }
             }
-            return chS8w;
+            return found;
         }
 
     }
