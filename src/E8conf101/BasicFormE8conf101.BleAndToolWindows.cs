@@ -755,8 +755,8 @@ namespace E8conf101
                 strStops, NumDev.ToString() };
             TrimmRTC.FormRTC1 newFormRTC1 = new TrimmRTC.FormRTC1(this, comLine);
             // The clock window is wired to the same read and write handlers as the IEC 101 window.
-            newFormRTC1.Event_ComPortWriteFormIEC101+= new TrimmRTC.FormRTC1.ComPortWrite(FormIEC101_Event_ComPortWriteFormIEC101);
-            newFormRTC1.Event_ComPortReadFormIEC101 += new TrimmRTC.FormRTC1.ComPortRead(FormIEC101_Event_ComPortReadFormIEC101);
+            newFormRTC1.Event_ComPortWriteFormRTC1+= new TrimmRTC.FormRTC1.ComPortWrite(FormIEC101_Event_ComPortWriteFormIEC101);
+            newFormRTC1.Event_ComPortReadFormRTC1 += new TrimmRTC.FormRTC1.ComPortRead(FormIEC101_Event_ComPortReadFormIEC101);
             SendTimer.Enabled = false;
             newFormRTC1.Show();
             newFormRTC1.Activate();

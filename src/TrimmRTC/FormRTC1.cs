@@ -65,23 +65,23 @@ namespace TrimmRTC {
 
         #region Коммуникация
         internal delegate void ComPortWrite(byte[] buffer, int offset, int count);
-        internal event ComPortWrite Event_ComPortWriteFormIEC101;
+        internal event ComPortWrite Event_ComPortWriteFormRTC1;
 
         internal delegate int ComPortRead(ref byte[] buffer, int offset, int count, int lenRd);
-        internal event ComPortRead Event_ComPortReadFormIEC101;
+        internal event ComPortRead Event_ComPortReadFormRTC1;
 
         /// <summary>
         /// Событие - Вызов модуля чтения из порта
         /// </summary>
         private int Port_Event_ComPortRead(ref byte[] buffer, int offset, int count, int lenRd) {
-            return Event_ComPortReadFormIEC101(ref buffer, offset, count, lenRd);
+            return Event_ComPortReadFormRTC1(ref buffer, offset, count, lenRd);
         }
 
         /// <summary>
         /// событие - Вызов модуля записи в порт
         /// </summary>
         void Port_Event_ComPortWrite(byte[] buffer, int offset, int count) {
-            Event_ComPortWriteFormIEC101(buffer, offset, count);
+            Event_ComPortWriteFormRTC1(buffer, offset, count);
         }
         #endregion
 
