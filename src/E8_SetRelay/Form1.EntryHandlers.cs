@@ -325,7 +325,7 @@ namespace E8_SetRelay
             // CheckTimeCheck turns the typed text into device units. The control's Value is set
             // first, so the display below is rebuilt from the stored value rather than from the
             // raw text.
-            numericUpDownTimeCheck1.Value = (decimal)CheckTimeCheck(textBoxTimeCheck1.Text);
+            numericUpDownTimeCheck1.Value = CheckTimeCheck(textBoxTimeCheck1.Text);
             // The text is rewritten from the control so the box always shows the value that will
             // be sent. For example, a stored value of 10 is shown as "1.0".
             textBoxTimeCheck1.Text = ((double)numericUpDownTimeCheck1.Value / 10).ToString("F1");
@@ -338,98 +338,98 @@ namespace E8_SetRelay
         {
             if (e.KeyChar == 13)
             {
-                numericUpDownTimeCheck1.Value = (decimal)CheckTimeCheck(textBoxTimeCheck1.Text);
+                numericUpDownTimeCheck1.Value = CheckTimeCheck(textBoxTimeCheck1.Text);
                 textBoxTimeCheck1.Text = ((double)numericUpDownTimeCheck1.Value / 10).ToString("F1");
             }
         }
         private void textBoxTimeCheck2_Leave(object sender, EventArgs e)
         {
-            numericUpDownTimeCheck2.Value = (decimal)CheckTimeCheck(textBoxTimeCheck2.Text);
+            numericUpDownTimeCheck2.Value = CheckTimeCheck(textBoxTimeCheck2.Text);
             textBoxTimeCheck2.Text = ((double)numericUpDownTimeCheck2.Value / 10).ToString("F1");
         }
         private void textBoxTimeCheck2_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
-                numericUpDownTimeCheck2.Value = (decimal)CheckTimeCheck(textBoxTimeCheck2.Text);
+                numericUpDownTimeCheck2.Value = CheckTimeCheck(textBoxTimeCheck2.Text);
                 textBoxTimeCheck2.Text = ((double)numericUpDownTimeCheck2.Value / 10).ToString("F1");
             }
         }
         private void textBoxTimeCheck3_Leave(object sender, EventArgs e)
         {
-            numericUpDownTimeCheck3.Value = (decimal)CheckTimeCheck(textBoxTimeCheck3.Text);
+            numericUpDownTimeCheck3.Value = CheckTimeCheck(textBoxTimeCheck3.Text);
             textBoxTimeCheck3.Text = ((double)numericUpDownTimeCheck3.Value / 10).ToString("F1");
         }
         private void textBoxTimeCheck3_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
-                numericUpDownTimeCheck3.Value = (decimal)CheckTimeCheck(textBoxTimeCheck3.Text);
+                numericUpDownTimeCheck3.Value = CheckTimeCheck(textBoxTimeCheck3.Text);
                 textBoxTimeCheck3.Text = ((double)numericUpDownTimeCheck3.Value / 10).ToString("F1");
             }
         }
         private void textBoxTimeCheck4_Leave(object sender, EventArgs e)
         {
-            numericUpDownTimeCheck4.Value = (decimal)CheckTimeCheck(textBoxTimeCheck4.Text);
+            numericUpDownTimeCheck4.Value = CheckTimeCheck(textBoxTimeCheck4.Text);
             textBoxTimeCheck4.Text = ((double)numericUpDownTimeCheck4.Value / 10).ToString("F1");
         }
         private void textBoxTimeCheck4_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
-                numericUpDownTimeCheck4.Value = (decimal)CheckTimeCheck(textBoxTimeCheck4.Text);
+                numericUpDownTimeCheck4.Value = CheckTimeCheck(textBoxTimeCheck4.Text);
                 textBoxTimeCheck4.Text = ((double)numericUpDownTimeCheck4.Value / 10).ToString("F1");
             }
         }
         private void textBoxTimeCheck5_Leave(object sender, EventArgs e)
         {
-            numericUpDownTimeCheck5.Value = (decimal)CheckTimeCheck(textBoxTimeCheck5.Text);
+            numericUpDownTimeCheck5.Value = CheckTimeCheck(textBoxTimeCheck5.Text);
             textBoxTimeCheck5.Text = ((double)numericUpDownTimeCheck5.Value / 10).ToString("F1");
         }
         private void textBoxTimeCheck5_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
-                numericUpDownTimeCheck5.Value = (decimal)CheckTimeCheck(textBoxTimeCheck5.Text);
+                numericUpDownTimeCheck5.Value = CheckTimeCheck(textBoxTimeCheck5.Text);
                 textBoxTimeCheck5.Text = ((double)numericUpDownTimeCheck5.Value / 10).ToString("F1");
             }
         }
         private void textBoxTimeCheck6_Leave(object sender, EventArgs e)
         {
-            numericUpDownTimeCheck6.Value = (decimal)CheckTimeCheck(textBoxTimeCheck6.Text);
+            numericUpDownTimeCheck6.Value = CheckTimeCheck(textBoxTimeCheck6.Text);
             textBoxTimeCheck6.Text = ((double)numericUpDownTimeCheck6.Value / 10).ToString("F1");
         }
         private void textBoxTimeCheck6_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
-                numericUpDownTimeCheck6.Value = (decimal)CheckTimeCheck(textBoxTimeCheck6.Text);
+                numericUpDownTimeCheck6.Value = CheckTimeCheck(textBoxTimeCheck6.Text);
                 textBoxTimeCheck6.Text = ((double)numericUpDownTimeCheck6.Value / 10).ToString("F1");
             }
         }
         private void textBoxTimeCheck7_Leave(object sender, EventArgs e)
         {
-            numericUpDownTimeCheck7.Value = (decimal)CheckTimeCheck(textBoxTimeCheck7.Text);
+            numericUpDownTimeCheck7.Value = CheckTimeCheck(textBoxTimeCheck7.Text);
             textBoxTimeCheck7.Text = ((double)numericUpDownTimeCheck7.Value / 10).ToString("F1");
         }
         private void textBoxTimeCheck7_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
-                numericUpDownTimeCheck7.Value = (decimal)CheckTimeCheck(textBoxTimeCheck7.Text);
+                numericUpDownTimeCheck7.Value = CheckTimeCheck(textBoxTimeCheck7.Text);
                 textBoxTimeCheck7.Text = ((double)numericUpDownTimeCheck7.Value / 10).ToString("F1");
             }
         }
         private void textBoxTimeCheck8_Leave(object sender, EventArgs e)
         {
-            numericUpDownTimeCheck8.Value = (decimal)CheckTimeCheck(textBoxTimeCheck8.Text);
+            numericUpDownTimeCheck8.Value = CheckTimeCheck(textBoxTimeCheck8.Text);
             textBoxTimeCheck8.Text = ((double)numericUpDownTimeCheck8.Value / 10).ToString("F1");
         }
         private void textBoxTimeCheck8_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
-                numericUpDownTimeCheck8.Value = (decimal)CheckTimeCheck(textBoxTimeCheck8.Text);
+                numericUpDownTimeCheck8.Value = CheckTimeCheck(textBoxTimeCheck8.Text);
                 textBoxTimeCheck8.Text = ((double)numericUpDownTimeCheck8.Value / 10).ToString("F1");
             }
         }
@@ -444,7 +444,7 @@ namespace E8_SetRelay
         {
             // The checked value goes into the control first, and the box is then refilled from the
             // control. As a result, the box shows what is stored, not what was typed.
-            numericUpDownPulseWidth1.Value = (decimal)CheckPulseWidth(textBoxPulseWidth1.Text);
+            numericUpDownPulseWidth1.Value = CheckPulseWidth(textBoxPulseWidth1.Text);
             textBoxPulseWidth1.Text = GetPulseWidth(numericUpDownPulseWidth1.Value);
         }
         /// <summary>
@@ -454,98 +454,98 @@ namespace E8_SetRelay
         {
             if (e.KeyChar == 13)
             {
-                numericUpDownPulseWidth1.Value = (decimal)CheckPulseWidth(textBoxPulseWidth1.Text);
+                numericUpDownPulseWidth1.Value = CheckPulseWidth(textBoxPulseWidth1.Text);
                 textBoxPulseWidth1.Text = GetPulseWidth(numericUpDownPulseWidth1.Value);
             }
         }
         private void textBoxPulseWidth2_Leave(object sender, EventArgs e)
         {
-            numericUpDownPulseWidth2.Value = (decimal)CheckPulseWidth(textBoxPulseWidth2.Text);
+            numericUpDownPulseWidth2.Value = CheckPulseWidth(textBoxPulseWidth2.Text);
             textBoxPulseWidth2.Text = GetPulseWidth(numericUpDownPulseWidth2.Value);
         }
         private void textBoxPulseWidth2_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
-                numericUpDownPulseWidth2.Value = (decimal)CheckPulseWidth(textBoxPulseWidth2.Text);
+                numericUpDownPulseWidth2.Value = CheckPulseWidth(textBoxPulseWidth2.Text);
                 textBoxPulseWidth2.Text = GetPulseWidth(numericUpDownPulseWidth2.Value);
             }
         }
         private void textBoxPulseWidth3_Leave(object sender, EventArgs e)
         {
-            numericUpDownPulseWidth3.Value = (decimal)CheckPulseWidth(textBoxPulseWidth3.Text);
+            numericUpDownPulseWidth3.Value = CheckPulseWidth(textBoxPulseWidth3.Text);
             textBoxPulseWidth3.Text = GetPulseWidth(numericUpDownPulseWidth3.Value);
         }
         private void textBoxPulseWidth3_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
-                numericUpDownPulseWidth3.Value = (decimal)CheckPulseWidth(textBoxPulseWidth3.Text);
+                numericUpDownPulseWidth3.Value = CheckPulseWidth(textBoxPulseWidth3.Text);
                 textBoxPulseWidth3.Text = GetPulseWidth(numericUpDownPulseWidth3.Value);
             }
         }
         private void textBoxPulseWidth4_Leave(object sender, EventArgs e)
         {
-            numericUpDownPulseWidth4.Value = (decimal)CheckPulseWidth(textBoxPulseWidth4.Text);
+            numericUpDownPulseWidth4.Value = CheckPulseWidth(textBoxPulseWidth4.Text);
             textBoxPulseWidth4.Text = GetPulseWidth(numericUpDownPulseWidth4.Value);
         }
         private void textBoxPulseWidth4_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
-                numericUpDownPulseWidth4.Value = (decimal)CheckPulseWidth(textBoxPulseWidth4.Text);
+                numericUpDownPulseWidth4.Value = CheckPulseWidth(textBoxPulseWidth4.Text);
                 textBoxPulseWidth4.Text = GetPulseWidth(numericUpDownPulseWidth4.Value);
             }
         }
         private void textBoxPulseWidth5_Leave(object sender, EventArgs e)
         {
-            numericUpDownPulseWidth5.Value = (decimal)CheckPulseWidth(textBoxPulseWidth5.Text);
+            numericUpDownPulseWidth5.Value = CheckPulseWidth(textBoxPulseWidth5.Text);
             textBoxPulseWidth5.Text = GetPulseWidth(numericUpDownPulseWidth5.Value);
         }
         private void textBoxPulseWidth5_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
-                numericUpDownPulseWidth5.Value = (decimal)CheckPulseWidth(textBoxPulseWidth5.Text);
+                numericUpDownPulseWidth5.Value = CheckPulseWidth(textBoxPulseWidth5.Text);
                 textBoxPulseWidth5.Text = GetPulseWidth(numericUpDownPulseWidth5.Value);
             }
         }
         private void textBoxPulseWidth6_Leave(object sender, EventArgs e)
         {
-            numericUpDownPulseWidth6.Value = (decimal)CheckPulseWidth(textBoxPulseWidth6.Text);
+            numericUpDownPulseWidth6.Value = CheckPulseWidth(textBoxPulseWidth6.Text);
             textBoxPulseWidth6.Text = GetPulseWidth(numericUpDownPulseWidth6.Value);
         }
         private void textBoxPulseWidth6_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
-                numericUpDownPulseWidth6.Value = (decimal)CheckPulseWidth(textBoxPulseWidth6.Text);
+                numericUpDownPulseWidth6.Value = CheckPulseWidth(textBoxPulseWidth6.Text);
                 textBoxPulseWidth6.Text = GetPulseWidth(numericUpDownPulseWidth6.Value);
             }
         }
         private void textBoxPulseWidth7_Leave(object sender, EventArgs e)
         {
-            numericUpDownPulseWidth7.Value = (decimal)CheckPulseWidth(textBoxPulseWidth7.Text);
+            numericUpDownPulseWidth7.Value = CheckPulseWidth(textBoxPulseWidth7.Text);
             textBoxPulseWidth7.Text = GetPulseWidth(numericUpDownPulseWidth7.Value);
         }
         private void textBoxPulseWidth7_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
-                numericUpDownPulseWidth7.Value = (decimal)CheckPulseWidth(textBoxPulseWidth7.Text);
+                numericUpDownPulseWidth7.Value = CheckPulseWidth(textBoxPulseWidth7.Text);
                 textBoxPulseWidth7.Text = GetPulseWidth(numericUpDownPulseWidth7.Value);
             }
         }
         private void textBoxPulseWidth8_Leave(object sender, EventArgs e)
         {
-            numericUpDownPulseWidth8.Value = (decimal)CheckPulseWidth(textBoxPulseWidth8.Text);
+            numericUpDownPulseWidth8.Value = CheckPulseWidth(textBoxPulseWidth8.Text);
             textBoxPulseWidth8.Text = GetPulseWidth(numericUpDownPulseWidth8.Value);
         }
         private void textBoxPulseWidth8_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
-                numericUpDownPulseWidth8.Value = (decimal)CheckPulseWidth(textBoxPulseWidth8.Text);
+                numericUpDownPulseWidth8.Value = CheckPulseWidth(textBoxPulseWidth8.Text);
                 textBoxPulseWidth8.Text = GetPulseWidth(numericUpDownPulseWidth8.Value);
             }
         }

@@ -53,21 +53,21 @@ namespace E8_SetRelay
 
             // The register value is used directly as the list position, so it must be a valid
             // index of the control's items, otherwise the setter throws.
-            domainUpDownParam1_5.SelectedIndex = (int)GetUInt(index + 8);  //параметр 1
-            comboBoxAlg1_5.SelectedIndex = (int)GetUInt(index + 10);  //принцип 1
+            domainUpDownParam1_5.SelectedIndex = GetUInt(index + 8);  //параметр 1
+            comboBoxAlg1_5.SelectedIndex = GetUInt(index + 10);  //принцип 1
             // Each parameter triple takes 6 bytes (three registers): parameter, principle, level.
             textBoxLevel1_5.Text = ConvToPS(GetUInt(index + 12));  //ур.срб. 1
 
-            domainUpDownParam2_5.SelectedIndex = (int)GetUInt(index + 14);  //параметр 2
-            comboBoxAlg2_5.SelectedIndex = (int)GetUInt(index + 16);  //принцип 2
+            domainUpDownParam2_5.SelectedIndex = GetUInt(index + 14);  //параметр 2
+            comboBoxAlg2_5.SelectedIndex = GetUInt(index + 16);  //принцип 2
             textBoxLevel2_5.Text = ConvToPS(GetUInt(index + 18));  //ур.срб. 2
 
-            domainUpDownParam3_5.SelectedIndex = (int)GetUInt(index + 20);  //параметр 3
-            comboBoxAlg3_5.SelectedIndex = (int)GetUInt(index + 22);  //принцип 3
+            domainUpDownParam3_5.SelectedIndex = GetUInt(index + 20);  //параметр 3
+            comboBoxAlg3_5.SelectedIndex = GetUInt(index + 22);  //принцип 3
             textBoxLevel3_5.Text = ConvToPS(GetUInt(index + 24));  //ур.срб. 3
 
-            domainUpDownParam4_5.SelectedIndex = (int)GetUInt(index + 26);  //параметр 4
-            comboBoxAlg4_5.SelectedIndex = (int)GetUInt(index + 28);  //принцип 4
+            domainUpDownParam4_5.SelectedIndex = GetUInt(index + 26);  //параметр 4
+            comboBoxAlg4_5.SelectedIndex = GetUInt(index + 28);  //принцип 4
             textBoxLevel4_5.Text = ConvToPS(GetUInt(index + 30));  //ур.срб. 4
         }
 
@@ -108,20 +108,20 @@ namespace E8_SetRelay
             numericUpDownTimeCheck6.Value = GetUInt(index + 4);  //время проверки сигналов
             numericUpDownPulseWidth6.Value = GetUInt(index + 6);  //мин. длит. команды
 
-            domainUpDownParam1_6.SelectedIndex = (int)GetUInt(index + 8);  //параметр 1
-            comboBoxAlg1_6.SelectedIndex = (int)GetUInt(index + 10);  //принцип 1
+            domainUpDownParam1_6.SelectedIndex = GetUInt(index + 8);  //параметр 1
+            comboBoxAlg1_6.SelectedIndex = GetUInt(index + 10);  //принцип 1
             textBoxLevel1_6.Text = ConvToPS(GetUInt(index + 12));  //ур.срб. 1
 
-            domainUpDownParam2_6.SelectedIndex = (int)GetUInt(index + 14);  //параметр 2
-            comboBoxAlg2_6.SelectedIndex = (int)GetUInt(index + 16);  //принцип 2
+            domainUpDownParam2_6.SelectedIndex = GetUInt(index + 14);  //параметр 2
+            comboBoxAlg2_6.SelectedIndex = GetUInt(index + 16);  //принцип 2
             textBoxLevel2_6.Text = ConvToPS(GetUInt(index + 18));  //ур.срб. 2
 
-            domainUpDownParam3_6.SelectedIndex = (int)GetUInt(index + 20);  //параметр 3
-            comboBoxAlg3_6.SelectedIndex = (int)GetUInt(index + 22);  //принцип 3
+            domainUpDownParam3_6.SelectedIndex = GetUInt(index + 20);  //параметр 3
+            comboBoxAlg3_6.SelectedIndex = GetUInt(index + 22);  //принцип 3
             textBoxLevel3_6.Text = ConvToPS(GetUInt(index + 24));  //ур.срб. 3
 
-            domainUpDownParam4_6.SelectedIndex = (int)GetUInt(index + 26);  //параметр 4
-            comboBoxAlg4_6.SelectedIndex = (int)GetUInt(index + 28);  //принцип 4
+            domainUpDownParam4_6.SelectedIndex = GetUInt(index + 26);  //параметр 4
+            comboBoxAlg4_6.SelectedIndex = GetUInt(index + 28);  //принцип 4
             textBoxLevel4_6.Text = ConvToPS(GetUInt(index + 30));  //ур.срб. 4
         }
 
@@ -162,20 +162,20 @@ namespace E8_SetRelay
             numericUpDownTimeCheck7.Value = GetUInt(index + 4);  //время проверки сигналов
             numericUpDownPulseWidth7.Value = GetUInt(index + 6);  //мин. длит. команды
 
-            domainUpDownParam1_7.SelectedIndex = (int)GetUInt(index + 8);  //параметр 1
-            comboBoxAlg1_7.SelectedIndex = (int)GetUInt(index + 10);  //принцип 1
+            domainUpDownParam1_7.SelectedIndex = GetUInt(index + 8);  //параметр 1
+            comboBoxAlg1_7.SelectedIndex = GetUInt(index + 10);  //принцип 1
             textBoxLevel1_7.Text = ConvToPS(GetUInt(index + 12));  //ур.срб. 1
 
-            domainUpDownParam2_7.SelectedIndex = (int)GetUInt(index + 14);  //параметр 2
-            comboBoxAlg2_7.SelectedIndex = (int)GetUInt(index + 16);  //принцип 2
+            domainUpDownParam2_7.SelectedIndex = GetUInt(index + 14);  //параметр 2
+            comboBoxAlg2_7.SelectedIndex = GetUInt(index + 16);  //принцип 2
             textBoxLevel2_7.Text = ConvToPS(GetUInt(index + 18));  //ур.срб. 2
 
-            domainUpDownParam3_7.SelectedIndex = (int)GetUInt(index + 20);  //параметр 3
-            comboBoxAlg3_7.SelectedIndex = (int)GetUInt(index + 22);  //принцип 3
+            domainUpDownParam3_7.SelectedIndex = GetUInt(index + 20);  //параметр 3
+            comboBoxAlg3_7.SelectedIndex = GetUInt(index + 22);  //принцип 3
             textBoxLevel3_7.Text = ConvToPS(GetUInt(index + 24));  //ур.срб. 3
 
-            domainUpDownParam4_7.SelectedIndex = (int)GetUInt(index + 26);  //параметр 4
-            comboBoxAlg4_7.SelectedIndex = (int)GetUInt(index + 28);  //принцип 4
+            domainUpDownParam4_7.SelectedIndex = GetUInt(index + 26);  //параметр 4
+            comboBoxAlg4_7.SelectedIndex = GetUInt(index + 28);  //принцип 4
             textBoxLevel4_7.Text = ConvToPS(GetUInt(index + 30));  //ур.срб. 4
         }
 
@@ -216,20 +216,20 @@ namespace E8_SetRelay
             numericUpDownTimeCheck8.Value = GetUInt(index + 4);  //время проверки сигналов
             numericUpDownPulseWidth8.Value = GetUInt(index + 6);  //мин. длит. команды
 
-            domainUpDownParam1_8.SelectedIndex = (int)GetUInt(index + 8);  //параметр 1
-            comboBoxAlg1_8.SelectedIndex = (int)GetUInt(index + 10);  //принцип 1
+            domainUpDownParam1_8.SelectedIndex = GetUInt(index + 8);  //параметр 1
+            comboBoxAlg1_8.SelectedIndex = GetUInt(index + 10);  //принцип 1
             textBoxLevel1_8.Text = ConvToPS(GetUInt(index + 12));  //ур.срб. 1
 
-            domainUpDownParam2_8.SelectedIndex = (int)GetUInt(index + 14);  //параметр 2
-            comboBoxAlg2_8.SelectedIndex = (int)GetUInt(index + 16);  //принцип 2
+            domainUpDownParam2_8.SelectedIndex = GetUInt(index + 14);  //параметр 2
+            comboBoxAlg2_8.SelectedIndex = GetUInt(index + 16);  //принцип 2
             textBoxLevel2_8.Text = ConvToPS(GetUInt(index + 18));  //ур.срб. 2
 
-            domainUpDownParam3_8.SelectedIndex = (int)GetUInt(index + 20);  //параметр 3
-            comboBoxAlg3_8.SelectedIndex = (int)GetUInt(index + 22);  //принцип 3
+            domainUpDownParam3_8.SelectedIndex = GetUInt(index + 20);  //параметр 3
+            comboBoxAlg3_8.SelectedIndex = GetUInt(index + 22);  //принцип 3
             textBoxLevel3_8.Text = ConvToPS(GetUInt(index + 24));  //ур.срб. 3
 
-            domainUpDownParam4_8.SelectedIndex = (int)GetUInt(index + 26);  //параметр 4
-            comboBoxAlg4_8.SelectedIndex = (int)GetUInt(index + 28);  //принцип 4
+            domainUpDownParam4_8.SelectedIndex = GetUInt(index + 26);  //параметр 4
+            comboBoxAlg4_8.SelectedIndex = GetUInt(index + 28);  //принцип 4
             textBoxLevel4_8.Text = ConvToPS(GetUInt(index + 30));  //ур.срб. 4
         }
 

@@ -608,24 +608,24 @@ namespace E8_SetRelay
             numericUpDownTimeCheck1.Value = GetUInt(index + 4);
             numericUpDownPulseWidth1.Value = GetUInt(index + 6);
             //
-            domainUpDownParam1_1.SelectedIndex = (int)GetUInt(index + 8);   // Номер переменной
+            domainUpDownParam1_1.SelectedIndex = GetUInt(index + 8);   // Номер переменной
             // The comparison type is a zero-based position in the combo box. The order of the
             // combo items must match the device's numbering.
-            comboBoxAlg1_1.SelectedIndex = (int)GetUInt(index + 10);          // Тип сравнения 
+            comboBoxAlg1_1.SelectedIndex = GetUInt(index + 10);          // Тип сравнения 
             // Each condition is three consecutive registers: variable, comparison type and level.
             // The four conditions follow one another, each six bytes after the last.
             textBoxLevel1_1.Text = ConvToPS(GetUInt(index + 12));     // Уровень сравнения в процентах
             //
-            domainUpDownParam2_1.SelectedIndex = (int)GetUInt(index + 14);   // Номер переменной
-            comboBoxAlg2_1.SelectedIndex = (int)GetUInt(index + 16);          // Тип сравнения 
+            domainUpDownParam2_1.SelectedIndex = GetUInt(index + 14);   // Номер переменной
+            comboBoxAlg2_1.SelectedIndex = GetUInt(index + 16);          // Тип сравнения 
             textBoxLevel2_1.Text = ConvToPS(GetUInt(index + 18));     // Уровень сравнения в процентах
             //
-            domainUpDownParam3_1.SelectedIndex = (int)GetUInt(index + 20);   // Номер переменной
-            comboBoxAlg3_1.SelectedIndex = (int)GetUInt(index + 22);          // Тип сравнения 
+            domainUpDownParam3_1.SelectedIndex = GetUInt(index + 20);   // Номер переменной
+            comboBoxAlg3_1.SelectedIndex = GetUInt(index + 22);          // Тип сравнения 
             textBoxLevel3_1.Text = ConvToPS(GetUInt(index + 24));     // Уровень сравнения в процентах
             //
-            domainUpDownParam4_1.SelectedIndex = (int)GetUInt(index + 26);   // Номер переменной
-            comboBoxAlg4_1.SelectedIndex = (int)GetUInt(index + 28);          // Тип сравнения 
+            domainUpDownParam4_1.SelectedIndex = GetUInt(index + 26);   // Номер переменной
+            comboBoxAlg4_1.SelectedIndex = GetUInt(index + 28);          // Тип сравнения 
             textBoxLevel4_1.Text = ConvToPS(GetUInt(index + 30));     // Уровень сравнения в процентах
         }
 
@@ -673,20 +673,20 @@ namespace E8_SetRelay
             
             // The variable number indexes the list rebuilt by PrepareMeasureParam, where 0 is the
             // "nothing" entry.
-            domainUpDownParam1_2.SelectedIndex = (int)GetUInt(index + 8);   // Номер переменной
-            comboBoxAlg1_2.SelectedIndex = (int)GetUInt(index + 10);          // Тип сравнения 
+            domainUpDownParam1_2.SelectedIndex = GetUInt(index + 8);   // Номер переменной
+            comboBoxAlg1_2.SelectedIndex = GetUInt(index + 10);          // Тип сравнения 
             textBoxLevel1_2.Text = ConvToPS(GetUInt(index + 12));     // Уровень сравнения в процентах
             //
-            domainUpDownParam2_2.SelectedIndex = (int)GetUInt(index + 14);   // Номер переменной
-            comboBoxAlg2_2.SelectedIndex = (int)GetUInt(index + 16);          // Тип сравнения 
+            domainUpDownParam2_2.SelectedIndex = GetUInt(index + 14);   // Номер переменной
+            comboBoxAlg2_2.SelectedIndex = GetUInt(index + 16);          // Тип сравнения 
             textBoxLevel2_2.Text = ConvToPS(GetUInt(index + 18));     // Уровень сравнения в процентах
             //
-            domainUpDownParam3_2.SelectedIndex = (int)GetUInt(index + 20);   // Номер переменной
-            comboBoxAlg3_2.SelectedIndex = (int)GetUInt(index + 22);          // Тип сравнения 
+            domainUpDownParam3_2.SelectedIndex = GetUInt(index + 20);   // Номер переменной
+            comboBoxAlg3_2.SelectedIndex = GetUInt(index + 22);          // Тип сравнения 
             textBoxLevel3_2.Text = ConvToPS(GetUInt(index + 24));     // Уровень сравнения в процентах
             //
-            domainUpDownParam4_2.SelectedIndex = (int)GetUInt(index + 26);   // Номер переменной
-            comboBoxAlg4_2.SelectedIndex = (int)GetUInt(index + 28);          // Тип сравнения 
+            domainUpDownParam4_2.SelectedIndex = GetUInt(index + 26);   // Номер переменной
+            comboBoxAlg4_2.SelectedIndex = GetUInt(index + 28);          // Тип сравнения 
             textBoxLevel4_2.Text = ConvToPS(GetUInt(index + 30));     // Уровень сравнения в процентах
 
         }
@@ -733,20 +733,20 @@ namespace E8_SetRelay
             numericUpDownTimeCheck3.Value = GetUInt(index + 4);
             numericUpDownPulseWidth3.Value = GetUInt(index + 6);
             //
-            domainUpDownParam1_3.SelectedIndex = (int)GetUInt(index + 8);   // Номер переменной
-            comboBoxAlg1_3.SelectedIndex = (int)GetUInt(index + 10);          // Тип сравнения 
+            domainUpDownParam1_3.SelectedIndex = GetUInt(index + 8);   // Номер переменной
+            comboBoxAlg1_3.SelectedIndex = GetUInt(index + 10);          // Тип сравнения 
             textBoxLevel1_3.Text = ConvToPS(GetUInt(index + 12));     // Уровень сравнения в процентах
             //
-            domainUpDownParam2_3.SelectedIndex = (int)GetUInt(index + 14);   // Номер переменной
-            comboBoxAlg2_3.SelectedIndex = (int)GetUInt(index + 16);          // Тип сравнения 
+            domainUpDownParam2_3.SelectedIndex = GetUInt(index + 14);   // Номер переменной
+            comboBoxAlg2_3.SelectedIndex = GetUInt(index + 16);          // Тип сравнения 
             textBoxLevel2_3.Text = ConvToPS(GetUInt(index + 18));     // Уровень сравнения в процентах
             //
-            domainUpDownParam3_3.SelectedIndex = (int)GetUInt(index + 20);   // Номер переменной
-            comboBoxAlg3_3.SelectedIndex = (int)GetUInt(index + 22);          // Тип сравнения 
+            domainUpDownParam3_3.SelectedIndex = GetUInt(index + 20);   // Номер переменной
+            comboBoxAlg3_3.SelectedIndex = GetUInt(index + 22);          // Тип сравнения 
             textBoxLevel3_3.Text = ConvToPS(GetUInt(index + 24));     // Уровень сравнения в процентах
             //
-            domainUpDownParam4_3.SelectedIndex = (int)GetUInt(index + 26);   // Номер переменной
-            comboBoxAlg4_3.SelectedIndex = (int)GetUInt(index + 28);          // Тип сравнения 
+            domainUpDownParam4_3.SelectedIndex = GetUInt(index + 26);   // Номер переменной
+            comboBoxAlg4_3.SelectedIndex = GetUInt(index + 28);          // Тип сравнения 
             textBoxLevel4_3.Text = ConvToPS(GetUInt(index + 30));     // Уровень сравнения в процентах
 
         }
@@ -795,20 +795,20 @@ namespace E8_SetRelay
 
             // The variable number indexes the list rebuilt by PrepareMeasureParam, where 0 is the
             // "nothing" entry.
-            domainUpDownParam1_4.SelectedIndex = (int)GetUInt(index + 8);   // Номер переменной
-            comboBoxAlg1_4.SelectedIndex = (int)GetUInt(index + 10);          // Тип сравнения 
+            domainUpDownParam1_4.SelectedIndex = GetUInt(index + 8);   // Номер переменной
+            comboBoxAlg1_4.SelectedIndex = GetUInt(index + 10);          // Тип сравнения 
             textBoxLevel1_4.Text = ConvToPS(GetUInt(index + 12));     // Уровень сравнения в процентах
             //
-            domainUpDownParam2_4.SelectedIndex = (int)GetUInt(index + 14);   // Номер переменной
-            comboBoxAlg2_4.SelectedIndex = (int)GetUInt(index + 16);          // Тип сравнения 
+            domainUpDownParam2_4.SelectedIndex = GetUInt(index + 14);   // Номер переменной
+            comboBoxAlg2_4.SelectedIndex = GetUInt(index + 16);          // Тип сравнения 
             textBoxLevel2_4.Text = ConvToPS(GetUInt(index + 18));     // Уровень сравнения в процентах
             //
-            domainUpDownParam3_4.SelectedIndex = (int)GetUInt(index + 20);   // Номер переменной
-            comboBoxAlg3_4.SelectedIndex = (int)GetUInt(index + 22);          // Тип сравнения 
+            domainUpDownParam3_4.SelectedIndex = GetUInt(index + 20);   // Номер переменной
+            comboBoxAlg3_4.SelectedIndex = GetUInt(index + 22);          // Тип сравнения 
             textBoxLevel3_4.Text = ConvToPS(GetUInt(index + 24));     // Уровень сравнения в процентах
             //
-            domainUpDownParam4_4.SelectedIndex = (int)GetUInt(index + 26);   // Номер переменной
-            comboBoxAlg4_4.SelectedIndex = (int)GetUInt(index + 28);          // Тип сравнения 
+            domainUpDownParam4_4.SelectedIndex = GetUInt(index + 26);   // Номер переменной
+            comboBoxAlg4_4.SelectedIndex = GetUInt(index + 28);          // Тип сравнения 
             textBoxLevel4_4.Text = ConvToPS(GetUInt(index + 30));     // Уровень сравнения в процентах
             
         }
